@@ -1,0 +1,19 @@
+using System.Windows.Forms;
+using System.Drawing.Imaging;
+using Microsoft.Office.Interop.Excel;
+
+
+namespace JalsaDex
+{
+    /// <summary>
+    /// Fold layout of a card, kept in MySelectedTemplate.My_Template_Orienatation.
+    /// </summary>
+    public enum Card_Orientation
+    {
+        QuaterSide,
+        QuaterTop,
+        HalfSide,
+        HalfTop,
+        Front
+    }
+}
