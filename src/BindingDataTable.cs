@@ -72,7 +72,7 @@ namespace JalsaDex
                 }
                 #endregion
                 #region Card_Orientation.QuaterTop
-                if (MyCard_Orientation == Card_Orientation.QuaterTop || MyCard_Orientation == Card_Orientation.Quaterside)
+                if (MyCard_Orientation == Card_Orientation.QuaterTop || MyCard_Orientation == Card_Orientation.QuaterSide)
                 {
                     foreach (UserControl2 control in Side1.Controls)
                     {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using Microsoft.Office.Interop.Excel;
 
 
 namespace JalsaDex

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Reflection;
 using System.Drawing;
+using JalsaDex.Controls;
 
 namespace JalsaDex
 {

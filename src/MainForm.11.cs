@@ -1,5 +1,4 @@
 using BarcodeLib;
-using BizDraw;
 using JalsaDex;
 using System;
 using System.Drawing;

@@ -2,9 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Resources;
-using DrawEngine;
-using BizDraw.CorelDraw;
-using BizDraw.Utility;
 namespace JalsaDex
 {
     public partial class MainForm : Form

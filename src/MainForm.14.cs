@@ -104,7 +104,7 @@ namespace JalsaDex
 					int value2 = this.panel1.HorizontalScroll.Maximum;
 					// The vertical scroll position is halved only when the front side's height
 					// fits within both scroll maximums.
-					if (this.Child1.child.Height <= value && this.Child1.child.Height <= value2)
+					if (Child1.child.Height <= value && Child1.child.Height <= value2)
 					{
 						mainfrm.panel1.VerticalScroll.Value = (int)((float)mainfrm.panel1.VerticalScroll.Value / 2f);
 					}
@@ -115,7 +115,7 @@ namespace JalsaDex
 						toolStrip7.OverflowButton.ShowDropDownArrow = true;
 						toolStrip7.OverflowButton.ShowDropDown();
 					}
-					sendstatus(whichstatus: false);
+					sendstatus(false);
 					if (!tZoom.Text.Contains("%"))
 					{
 						tZoom.Text += "%";
@@ -550,7 +550,7 @@ namespace JalsaDex
 							tZoom.Text += "%";
 						}
 					}
-					if (this.Child1.child.gtshpe != "Rectangle" && this.Child1.child.gtshpe != "Rounded Rectangle")
+					if (Child1.child.gtshpe != "Rectangle" && Child1.child.gtshpe != "Rounded Rectangle")
 					{
 						this.panel1.Invalidate();
 						this.Refresh();

@@ -9,8 +9,6 @@ using System.Xml.Serialization;
 using BarcodeLib;
 using System.Drawing.Drawing2D;
 using JalsaDex.Controls;
-using Microsoft.Office.Interop.Excel;
-using Excel;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using System.Collections.Generic;
@@ -406,7 +404,7 @@ namespace JalsaDex
                 this.PasteControl.Enabled = false;
                 JalsaDex.Child1.child.Paste.Enabled = false;
                 JalsaDex.Child1.child.pastetoolStripMenuItem1.Enabled = false;
-                JalsaDex.MainForm.copypastecontrol = null;
+                this.copypastecontrol = null;
             }
             bool flag3 = e.Control && e.KeyCode == System.Windows.Forms.Keys.X;
             if (flag3)
@@ -415,7 +413,7 @@ namespace JalsaDex
                 this.PasteControl.Enabled = false;
                 JalsaDex.Child1.child.Paste.Enabled = false;
                 JalsaDex.Child1.child.pastetoolStripMenuItem1.Enabled = false;
-                JalsaDex.MainForm.copypastecontrol = null;
+                this.copypastecontrol = null;
             }
         }
         /// <summary>

@@ -12,10 +12,8 @@ using System.ComponentModel;
 using System.Drawing.Text;
 using System.Data.SqlClient;
 using BarcodeLib;
-using BizDraw;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Drawing.Imaging;
-using Excel = Microsoft.Office.Interop.Excel;
 
 
 

@@ -3,17 +3,13 @@ using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 using JalsaDex.Controls;
-using JalsaDex.Dialogs;
 using System.Runtime.InteropServices.ComTypes;
 using System.Data.SqlClient;
-using Excel;
 using PdfSharp;
 using System.Drawing.Printing;
 using PdfSharp.Drawing;
 using System.Xml.Serialization;
-using JalsaDex.Classes;
 using System.Windows.Forms.VisualStyles;
-using BizDraw;
 using System.Drawing.Drawing2D;
 using BarcodeLib;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Imaging;
-using BizDraw;
 using System.IO.Compression;
 using JalsaDex.Controls;
 using BarcodeLib;

@@ -15,15 +15,13 @@ namespace JalsaDex;
 /// Main window of the card designer. adddata2 turns stored layout items into new items on the
 /// panel27 canvas.
 /// </summary>
-public class MainForm : Form
+public partial class MainForm : Form
 {
-    private TrackBar Brightness;
 
     /// <summary>
     /// Parent of every item adddata2 creates. Each item's Location is measured from this panel's
     /// client area, and the most recently added item sits on top of its z-order.
     /// </summary>
-    public Panel panel27;
 
     /// <summary>
     /// Rebuilds con as a new item of the type its Name selects and copies the stored look onto it.

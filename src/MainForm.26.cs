@@ -1,5 +1,4 @@
 using BarcodeLib;
-using BizDraw;
 using Microsoft.Win32;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
@@ -15,9 +14,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using JalsaDex.Controls;
 using System.Xml.Linq;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms.VisualStyles;
-using JalsaDex.Classes;
 
 
 namespace JalsaDex

@@ -1,10 +1,7 @@
 namespace JalsaDex
 {
     using BarcodeLib;
-    using BizDraw;
     using JalsaDex.Controls;
-    using JalsaDex.Data;
-    using JalsaDex.ImportExportDlls;
     using Microsoft.Win32;
     using System;
     using System.Collections.Generic;
@@ -21,10 +18,8 @@ namespace JalsaDex
 
         public const string Buy_Site = "https://www.cardshop.example/order-birthday-card-designer.html";
         private ToolStripButton toolStripButton4;
-        public Panel panel1;
         private ToolStripMenuItem toolStripMenuItem2;
         private System.Drawing.Font ID_Font;
-        public static bool Demo;
 
         #endregion
 

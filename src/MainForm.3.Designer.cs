@@ -10,9 +10,7 @@ using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using BarcodeLib;
-using BizDraw;
 using JalsaDex.Controls;
-using ExcelApp = Microsoft.Office.Interop.Excel.Application;
 
 namespace JalsaDex
 {
@@ -111,10 +109,10 @@ namespace JalsaDex
             }
             e.Graphics.SmoothingMode = SmoothingMode.HighQuality;
             Pen pen2 = new Pen(Child4.child4.gridcolor);
-            if (this.mainfrm.gridview4)
+            if (mainfrm.gridview4)
             {
                 Child4.child4.grid = true;
-                if (this.mainfrm.gridtype4 == "Checked Grid")
+                if (mainfrm.gridtype4 == "Checked Grid")
                 {
                     int num14 = Child4.child4.gridsize;
 
@@ -133,7 +131,7 @@ namespace JalsaDex
                 }
             }
             pen2.Dispose();
-            if (!this.mainfrm.gridview4)
+            if (!mainfrm.gridview4)
             {
                 Child4.child4.grid = false;
             }
@@ -227,7 +225,7 @@ namespace JalsaDex
                 {
                     this.mainlist.Add(userControl);
                 }
-                this.mainlist.Sort(new Comparison<UserControl2>(this.sortMyInputs));
+                this.mainlist.Sort(new Comparison<UserControl2>(sortMyInputs));
                 foreach (UserControl2 userControl2 in this.mainlist)
                 {
                     StringFormat format2 = new StringFormat();

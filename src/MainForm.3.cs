@@ -13,13 +13,8 @@ namespace JalsaDex
 {
     public partial class MainForm : System.Windows.Forms.Form
     {
-        public System.Windows.Forms.ToolStripButton toolStripButton64;
-        public System.Windows.Forms.ToolStripButton toolStripButton65;
-        public System.Windows.Forms.ToolStripButton toolStripButton66;
-        public System.Windows.Forms.ToolStripButton toolStripButton67;
         System.Windows.Forms.SaveFileDialog saveFileDialog1;
         public System.Windows.Forms.ToolStripButton Save;
-        public System.Windows.Forms.ToolStripComboBox tZoom;
         public System.Windows.Forms.Panel panel26;
         public System.Windows.Forms.Panel panel29;
         public System.Windows.Forms.Panel panel28;
@@ -27,21 +22,21 @@ namespace JalsaDex
         public int inchwd;
         public int inchht;
 
-        public static MainForm mainfrm;
-        public int childht;
-        public int childwd;
-        string s;
 
-        public int discsize11;
-        public int discsize22;
-        public int minidiscsize1;
-        public int minidiscsize2;
         Child1 C1;
         Child2 C2;
         Child3 C3;
         Child4 C4;
 
-        public bool Brush= false;
+
+        /// <summary>The bitmap as a PNG stream, the form in which PDFsharp takes an image.</summary>
+        private static System.IO.MemoryStream PdfImageStream(Image image)
+        {
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+            stream.Position = 0;
+            return stream;
+        }
 
         public string retshape = "";
 
@@ -500,12 +495,12 @@ namespace JalsaDex
                             // to the exported pixels.
                             Bitmap bmp = fullshape(bcopy1);
 
-                            PdfSharp.Drawing.XImage image1 = PdfSharp.Drawing.XImage.FromGdiPlusImage(bmp);
+                            PdfSharp.Drawing.XImage image1 = PdfSharp.Drawing.XImage.FromStream(PdfImageStream(bmp));
 
                             property = saveFileDialog1.FileName;
 
                             // The image is placed 10 points from the top-left corner of the page.
-                            _gfx.DrawImage(image1, new Point(10, 10));
+                            _gfx.DrawImage(image1, new PdfSharp.Drawing.XPoint(10, 10));
                             image1.Dispose();
                             bmpcopyy1.Dispose();
                             bmpcopy1.Dispose();
@@ -565,13 +560,13 @@ namespace JalsaDex
                             Bitmap bmp1 = fullshape(bcopy2);
 
 
-                            PdfSharp.Drawing.XImage image1 = PdfSharp.Drawing.XImage.FromGdiPlusImage(bmp);
-                            PdfSharp.Drawing.XImage image2 = PdfSharp.Drawing.XImage.FromGdiPlusImage(bmp1);
+                            PdfSharp.Drawing.XImage image1 = PdfSharp.Drawing.XImage.FromStream(PdfImageStream(bmp));
+                            PdfSharp.Drawing.XImage image2 = PdfSharp.Drawing.XImage.FromStream(PdfImageStream(bmp1));
 
                             property = saveFileDialog1.FileName;
 
-                            _gfx.DrawImage(image1, new Point(10, 10));
-                            _gfx1.DrawImage(image2, new Point(10, 10));
+                            _gfx.DrawImage(image1, new PdfSharp.Drawing.XPoint(10, 10));
+                            _gfx1.DrawImage(image2, new PdfSharp.Drawing.XPoint(10, 10));
 
                             image1.Dispose();
                             bmpcopyy1.Dispose();
@@ -656,10 +651,10 @@ namespace JalsaDex
                             Bitmap bmp2 = fullshape(bcopy3);
                             Bitmap bmp3 = fullshape(bcopy4);
 
-                            PdfSharp.Drawing.XImage image1 = PdfSharp.Drawing.XImage.FromGdiPlusImage(bmp);
-                            PdfSharp.Drawing.XImage image2 = PdfSharp.Drawing.XImage.FromGdiPlusImage(bmp1);
-                            PdfSharp.Drawing.XImage image3 = PdfSharp.Drawing.XImage.FromGdiPlusImage(bmp2);
-                            PdfSharp.Drawing.XImage image4 = PdfSharp.Drawing.XImage.FromGdiPlusImage(bmp3);
+                            PdfSharp.Drawing.XImage image1 = PdfSharp.Drawing.XImage.FromStream(PdfImageStream(bmp));
+                            PdfSharp.Drawing.XImage image2 = PdfSharp.Drawing.XImage.FromStream(PdfImageStream(bmp1));
+                            PdfSharp.Drawing.XImage image3 = PdfSharp.Drawing.XImage.FromStream(PdfImageStream(bmp2));
+                            PdfSharp.Drawing.XImage image4 = PdfSharp.Drawing.XImage.FromStream(PdfImageStream(bmp3));
 
                             property = saveFileDialog1.FileName;
 
@@ -668,10 +663,10 @@ namespace JalsaDex
                             bmpcopyy2.Dispose();
                             bmpcopyy3.Dispose();
 
-                            _gfx.DrawImage(image1, new Point(10, 10));
-                            _gfx1.DrawImage(image2, new Point(10, 10));
-                            _gfx2.DrawImage(image3, new Point(10, 10));
-                            _gfx3.DrawImage(image4, new Point(10, 10));
+                            _gfx.DrawImage(image1, new PdfSharp.Drawing.XPoint(10, 10));
+                            _gfx1.DrawImage(image2, new PdfSharp.Drawing.XPoint(10, 10));
+                            _gfx2.DrawImage(image3, new PdfSharp.Drawing.XPoint(10, 10));
+                            _gfx3.DrawImage(image4, new PdfSharp.Drawing.XPoint(10, 10));
 
                             _gfx.Dispose();
                             _gfx1.Dispose();

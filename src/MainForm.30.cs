@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Text;
 using cam = System.Drawing.Imaging;
 using BarcodeLib;
-using BizDraw;
 using JalsaDex.Controls;
 using System.IO.Ports;
 using System.Drawing.Printing;

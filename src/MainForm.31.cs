@@ -1,5 +1,4 @@
 using JalsaDex.Controls;
-using JalsaDex.Qrcode;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -13,7 +12,6 @@ using System.Drawing.Text;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Excel;
 
 
 namespace JalsaDex

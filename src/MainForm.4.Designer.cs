@@ -2,17 +2,13 @@ using System.Drawing;
 using System.IO.Compression;
 using System.Timers;
 using System.Windows.Forms;
-using BizDraw;
 using BarcodeLib;
 using PdfSharp.Pdf.IO;
-using Excel = Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Core;
 using Microsoft.Win32;
 using PdfSharp.Drawing;
 using PdfSharp.Drawing.Layout;
 using PdfSharp.Pdf;
 using System.Security.Cryptography;
-using BarcodeLib.Symbology;
 using System.Data.OleDb;
 using System.Data.Common;
 using JalsaDex.Controls;
@@ -24,7 +20,6 @@ namespace JalsaDex
     {
         private TrackBar Brightness;
 
-        public Panel panel28;
 
         public void adddata3(Controls.UserControl2 con)
         {

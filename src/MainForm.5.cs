@@ -1,10 +1,8 @@
 using System;
-using BizDraw;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Resources;
 using System.Windows.Forms;
-using Excel;
 using System.Data.OleDb;
 using PdfSharp;
 using System.Drawing.Imaging;
@@ -414,7 +412,7 @@ namespace JalsaDex
 
             }
             // Runs on every call, including calls that changed nothing.
-            this.mainfrm.Refresh();
+            mainfrm.Refresh();
         }
     }
 }

@@ -10,13 +10,10 @@ using System.Windows.Forms;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using JalsaDex.Controls;
-using JalsaDex.IECore;
 using JalsaDex.Properties;
-using MultipleBackground;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf.IO;
-using BizDraw;
 
 namespace JalsaDex
 {

@@ -10,9 +10,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using System.IO;
 using text = System.IO.File;
-using Scale.Data;
-using ELTETIXCardandWristband;
-using Bizdraw;
 using PdfSharp;
 using PdfSharp.Pdf.Advanced;
 

@@ -68,7 +68,6 @@ namespace JalsaDex
 
         public bool brngfrontflag = true;
         public string datasettxt = "";
-        public bool Brush = true;
 
         public bool controlsizeflag = true;
 
@@ -466,14 +465,12 @@ namespace JalsaDex
         public string savefile2 = "";
 
         private bool flag = true;
-        public string retshape = "";
 
         private string openfile = "";
 
         private System.Drawing.Font arialFont = new System.Drawing.Font("Arial", 7);
 
         private List<JalsaDex.Controls.UserControl2> removelist = new List<JalsaDex.Controls.UserControl2>();
-        public string Last_Load_Properties = string.Empty;
         public string Temp_Zoom_Index = "";
         public string _Last_Zoom_Value = "100";
         private int _tempIndex = 1;

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Windows.Forms;
-using Child1;
-using Child3;
 
 namespace JalsaDex
 {
@@ -18,37 +16,37 @@ namespace JalsaDex
 		private void panel28_Paint(object sender, PaintEventArgs e)
 		{
 			Graphics graphics = e.Graphics;
-			Pen pen = new Pen(child3.chldbrdrclr, child3.chldbrdrwd);
-			pen.DashStyle = child3.chlddash;
-			// These sizes scale inversely with child3.ft. For example, ft = 100 gives 40, 80, 60
+			Pen pen = new Pen(Child3.child3.chldbrdrclr, Child3.child3.chldbrdrwd);
+			pen.DashStyle = Child3.child3.chlddash;
+			// These sizes scale inversely with Child3.child3.ft. For example, ft = 100 gives 40, 80, 60
 			// and 120. An ft of 0 makes the quotient infinite, so Convert.ToInt32 throws outside
 			// the try block below.
-			discsize11 = Convert.ToInt32(4000.0 / child3.ft);
-			discsize22 = Convert.ToInt32(8000.0 / child3.ft);
-			minidiscsize1 = Convert.ToInt32(6000.0 / child3.ft);
-			minidiscsize2 = Convert.ToInt32(12000.0 / child3.ft);
+			discsize11 = Convert.ToInt32(4000.0 / Child3.child3.ft);
+			discsize22 = Convert.ToInt32(8000.0 / Child3.child3.ft);
+			minidiscsize1 = Convert.ToInt32(6000.0 / Child3.child3.ft);
+			minidiscsize2 = Convert.ToInt32(12000.0 / Child3.child3.ft);
 			GraphicsPath graphicsPath = new GraphicsPath();
 			StringFormat stringFormat = new StringFormat();
 			stringFormat.Alignment = StringAlignment.Center;
 			stringFormat.Trimming = StringTrimming.None;
 			stringFormat.LineAlignment = StringAlignment.Center;
 			// watermarkopacity is the alpha value and must be in 0 to 255.
-			Brush brush = new SolidBrush(Color.FromArgb(child3.watermarkopacity, child3.watermrkclr));
+			Brush brush = new SolidBrush(Color.FromArgb(Child3.child3.watermarkopacity, Child3.child3.watermrkclr));
 			// If gtshpe matches none of these names, the path stays empty, and the fill and border
 			// draw nothing.
-			if (child3.gtshpe == "Rectangle")
+			if (Child3.child3.gtshpe == "Rectangle")
 			{
 				graphicsPath.AddRectangle(new Rectangle(0, 0, panel28.Width, panel28.Height));
 			}
-			else if (child3.gtshpe == "Rounded Rectangle")
+			else if (Child3.child3.gtshpe == "Rounded Rectangle")
 			{
 				graphicsPath = RoundedRectangle.Create(0, 0, panel28.Width, panel28.Height, 15);
 			}
-			else if (child3.gtshpe == "Ellipse")
+			else if (Child3.child3.gtshpe == "Ellipse")
 			{
 				graphicsPath.AddEllipse(0, 0, panel28.Width, panel28.Height);
 			}
-			else if (child3.gtshpe == "Standard Size (120 * 120)")
+			else if (Child3.child3.gtshpe == "Standard Size (120 * 120)")
 			{
 				// Both ellipses go into one path, and the default Alternate fill mode leaves the
 				// inner ellipse unfilled, so the card becomes a ring. For example, with ft = 100
@@ -59,7 +57,7 @@ namespace JalsaDex
 				graphicsPath.AddEllipse(x, y, discsize22, discsize22);
 				graphicsPath.AddEllipse(0, 0, panel28.Width, panel28.Height);
 			}
-			else if (child3.gtshpe == "Mini Size (80 * 80)")
+			else if (Child3.child3.gtshpe == "Mini Size (80 * 80)")
 			{
 				// The mini disc hole uses 6000/ft and 12000/ft, so for the same ft its hole is
 				// larger than the standard disc's. For example, ft = 100 gives a 120-wide hole at
@@ -69,43 +67,43 @@ namespace JalsaDex
 				graphicsPath.AddEllipse(x2, y2, minidiscsize2, minidiscsize2);
 				graphicsPath.AddEllipse(0, 0, panel28.Width, panel28.Height);
 			}
-			if (child3.ctype == "Solid Color")
+			if (Child3.child3.ctype == "Solid Color")
 			{
-				SolidBrush solidBrush = new SolidBrush(child3.clr);
+				SolidBrush solidBrush = new SolidBrush(Child3.child3.clr);
 				e.Graphics.FillPath(solidBrush, graphicsPath);
 				solidBrush.Dispose();
 			}
-			else if (child3.ctype == "Gradient")
+			else if (Child3.child3.ctype == "Gradient")
 			{
-				LinearGradientBrush linearGradientBrush = new LinearGradientBrush(new Rectangle(0, 0, panel26.Width, panel26.Height), child3.clr, child3.clrg, child3.anstyle);
+				LinearGradientBrush linearGradientBrush = new LinearGradientBrush(new Rectangle(0, 0, panel26.Width, panel26.Height), Child3.child3.clr, Child3.child3.clrg, Child3.child3.anstyle);
 				e.Graphics.FillPath(linearGradientBrush, graphicsPath);
 				linearGradientBrush.Dispose();
 			}
-			else if (child3.ctype == "Image")
+			else if (Child3.child3.ctype == "Image")
 			{
-				Bitmap img = new Bitmap(child3.dskimg);
+				Bitmap img = new Bitmap(Child3.child3.dskimg);
 				// An empty imgfiller is treated the same as Stretch.
-				if (child3.imgfiller == "Stretch" || child3.imgfiller == "")
+				if (Child3.child3.imgfiller == "Stretch" || Child3.child3.imgfiller == "")
 				{
 					tBrush = new TextureBrush(img, new Rectangle(0, 0, img.Width, img.Height));
 				}
-				if (child3.imgfiller == "Tile")
+				if (Child3.child3.imgfiller == "Tile")
 				{
 					tBrush = new TextureBrush(img, WrapMode.Tile, new Rectangle(0, 0, img.Width, img.Height));
 				}
-				if (child3.imgfiller == "TileFlipX")
+				if (Child3.child3.imgfiller == "TileFlipX")
 				{
 					tBrush = new TextureBrush(img, WrapMode.TileFlipX, new Rectangle(0, 0, img.Width, img.Height));
 				}
-				if (child3.imgfiller == "TileFlipXY")
+				if (Child3.child3.imgfiller == "TileFlipXY")
 				{
 					tBrush = new TextureBrush(img, WrapMode.TileFlipXY, new Rectangle(0, 0, img.Width, img.Height));
 				}
-				if (child3.imgfiller == "TileFlipY")
+				if (Child3.child3.imgfiller == "TileFlipY")
 				{
 					tBrush = new TextureBrush(img, WrapMode.TileFlipY, new Rectangle(0, 0, img.Width, img.Height));
 				}
-				if (child3.imgfiller == "Clamp")
+				if (Child3.child3.imgfiller == "Clamp")
 				{
 					tBrush = new TextureBrush(img, WrapMode.Clamp, new Rectangle(0, 0, img.Width, img.Height));
 				}
@@ -113,53 +111,53 @@ namespace JalsaDex
 				tBrush.Dispose();
 				img.Dispose();
 			}
-			else if (child3.ctype == "Style")
+			else if (Child3.child3.ctype == "Style")
 			{
-				// stylefiller runs before the HatchBrush reads child3.style.
-				child.stylefiller(child3.imgfiller);
-				HatchBrush hatchBrush = new HatchBrush(child3.style, child3.clr, child3.clrg);
+				// stylefiller runs before the HatchBrush reads Child3.child3.style.
+				child.stylefiller(Child3.child3.imgfiller);
+				HatchBrush hatchBrush = new HatchBrush(Child3.child3.style, Child3.child3.clr, Child3.child3.clrg);
 				e.Graphics.FillPath(hatchBrush, graphicsPath);
 				hatchBrush.Dispose();
 			}
 			// The card fill above has already been drawn, so high-quality smoothing applies only
 			// from the grid onward.
 			e.Graphics.SmoothingMode = SmoothingMode.HighQuality;
-			Pen pen2 = new Pen(child3.gridcolor);
-			// child3.grid is rewritten from mainfrm.gridview3 on every paint. Lines start at one
+			Pen pen2 = new Pen(Child3.child3.gridcolor);
+			// Child3.child3.grid is rewritten from mainfrm.gridview3 on every paint. Lines start at one
 			// gridsize in from the edge and stop before the far edge. For example, gridsize 20 and
 			// width 100 give vertical lines at 20, 40, 60 and 80. gridsize must be positive, or
 			// the loops never reach the edge.
 			if (mainfrm.gridview3)
 			{
-				child3.grid = true;
+				Child3.child3.grid = true;
 				if (mainfrm.gridtype3 == "Checked Grid")
 				{
-					int num = child3.gridsize;
+					int num = Child3.child3.gridsize;
 					while (num < panel26.Width)
 					{
 						graphics.DrawLine(pen2, num, 0, num, panel26.Height);
-						num += child3.gridsize;
+						num += Child3.child3.gridsize;
 					}
-					int num2 = child3.gridsize;
+					int num2 = Child3.child3.gridsize;
 					while (num2 < panel26.Height)
 					{
 						graphics.DrawLine(pen2, 0, num2, panel26.Width, num2);
-						num2 += child3.gridsize;
+						num2 += Child3.child3.gridsize;
 					}
 				}
 			}
 			pen2.Dispose();
 			if (!mainfrm.gridview3)
 			{
-				child3.grid = false;
+				Child3.child3.grid = false;
 			}
 			// sizeF is reshaped below, while sizeF2 keeps the measured height for the vertical
 			// placement of Center and Bottom.
-			SizeF sizeF = e.Graphics.MeasureString(child3.watermarktext, child3.watermarkfont);
-			SizeF sizeF2 = e.Graphics.MeasureString(child3.watermarktext, child3.watermarkfont);
-			if (child3.watermarkcheck)
+			SizeF sizeF = e.Graphics.MeasureString(Child3.child3.watermarktext, Child3.child3.watermarkfont);
+			SizeF sizeF2 = e.Graphics.MeasureString(Child3.child3.watermarktext, Child3.child3.watermarkfont);
+			if (Child3.child3.watermarkcheck)
 			{
-				child3.watermarkcheck = true;
+				Child3.child3.watermarkcheck = true;
 				if (sizeF.Width > (float)panel26.Width)
 				{
 					sizeF.Width = panel26.Width;
@@ -169,11 +167,11 @@ namespace JalsaDex
 				// drawn rectangle is then 196 wide and 95 high.
 				if (sizeF.Width > 380f && sizeF.Width < 760f)
 				{
-					sizeF = new Size(Convert.ToInt32(sizeF.Width - (float)child3.chldbrdrwd), Convert.ToInt32(sizeF.Height * 6f));
+					sizeF = new Size(Convert.ToInt32(sizeF.Width - (float)Child3.child3.chldbrdrwd), Convert.ToInt32(sizeF.Height * 6f));
 				}
 				else if (sizeF.Width > 120f && sizeF.Width < 380f)
 				{
-					sizeF = new Size(Convert.ToInt32(sizeF.Width - (float)child3.chldbrdrwd), Convert.ToInt32(sizeF.Height * 4f));
+					sizeF = new Size(Convert.ToInt32(sizeF.Width - (float)Child3.child3.chldbrdrwd), Convert.ToInt32(sizeF.Height * 4f));
 				}
 				else if (sizeF.Width < 120f)
 				{
@@ -181,41 +179,41 @@ namespace JalsaDex
 				}
 				else if (sizeF.Width > 760f && sizeF.Width < 1140f)
 				{
-					sizeF = new Size(Convert.ToInt32(sizeF.Width - (float)child3.chldbrdrwd), Convert.ToInt32(sizeF.Height * 8f));
+					sizeF = new Size(Convert.ToInt32(sizeF.Width - (float)Child3.child3.chldbrdrwd), Convert.ToInt32(sizeF.Height * 8f));
 				}
 				else if (sizeF.Width > 1140f && sizeF.Width < 1520f)
 				{
-					sizeF = new Size(Convert.ToInt32(sizeF.Width - (float)child3.chldbrdrwd), Convert.ToInt32(sizeF.Height * 10f));
+					sizeF = new Size(Convert.ToInt32(sizeF.Width - (float)Child3.child3.chldbrdrwd), Convert.ToInt32(sizeF.Height * 10f));
 				}
 				else if (sizeF.Width > 1520f)
 				{
-					sizeF = new Size(Convert.ToInt32(sizeF.Width - (float)child3.chldbrdrwd), Convert.ToInt32(sizeF.Height * 12f));
+					sizeF = new Size(Convert.ToInt32(sizeF.Width - (float)Child3.child3.chldbrdrwd), Convert.ToInt32(sizeF.Height * 12f));
 				}
-				if (child3.watermarkposition == "Top")
+				if (Child3.child3.watermarkposition == "Top")
 				{
 					// Math.Abs turns a negative centring offset positive. The box is shifted right
 					// by the border width and narrowed by it again.
 					int x3 = (int)Math.Abs(panel26.Width / 2 - sizeF.Width / 2f);
-					Rectangle r = new Rectangle(x3 + child3.chldbrdrwd, 20, Convert.ToInt32(sizeF.Width - (float)child3.chldbrdrwd), Convert.ToInt32(sizeF.Height) + 15);
-					e.Graphics.DrawString(child3.watermarktext, child3.watermarkfont, brush, r);
+					Rectangle r = new Rectangle(x3 + Child3.child3.chldbrdrwd, 20, Convert.ToInt32(sizeF.Width - (float)Child3.child3.chldbrdrwd), Convert.ToInt32(sizeF.Height) + 15);
+					e.Graphics.DrawString(Child3.child3.watermarktext, Child3.child3.watermarkfont, brush, r);
 				}
-				if (child3.watermarkposition == "Center")
+				if (Child3.child3.watermarkposition == "Center")
 				{
 					int x4 = (int)Math.Abs(panel26.Width / 2 - sizeF.Width / 2f);
 					int y3 = (int)Math.Abs(panel26.Height / 2 - sizeF2.Height / 2f);
-					Rectangle r2 = new Rectangle(x4 + child3.chldbrdrwd, y3, Convert.ToInt32(sizeF.Width - (float)child3.chldbrdrwd), Convert.ToInt32(sizeF.Height) + 15);
-					e.Graphics.DrawString(child3.watermarktext, child3.watermarkfont, brush, r2);
+					Rectangle r2 = new Rectangle(x4 + Child3.child3.chldbrdrwd, y3, Convert.ToInt32(sizeF.Width - (float)Child3.child3.chldbrdrwd), Convert.ToInt32(sizeF.Height) + 15);
+					e.Graphics.DrawString(Child3.child3.watermarktext, Child3.child3.watermarkfont, brush, r2);
 				}
-				if (child3.watermarkposition == "Bottom")
+				if (Child3.child3.watermarkposition == "Bottom")
 				{
 					int x5 = (int)Math.Abs(panel26.Width / 2 - sizeF.Width / 2f);
 					// The text is lifted by one measured line height so that line sits on the
 					// bottom edge.
 					int y4 = (int)Math.Abs((float)panel26.Height - sizeF2.Height);
-					Rectangle r3 = new Rectangle(x5 + child3.chldbrdrwd, y4, Convert.ToInt32(sizeF.Width - (float)child3.chldbrdrwd), Convert.ToInt32(sizeF.Height) + 15);
-					e.Graphics.DrawString(child3.watermarktext, child3.watermarkfont, brush, r3);
+					Rectangle r3 = new Rectangle(x5 + Child3.child3.chldbrdrwd, y4, Convert.ToInt32(sizeF.Width - (float)Child3.child3.chldbrdrwd), Convert.ToInt32(sizeF.Height) + 15);
+					e.Graphics.DrawString(Child3.child3.watermarktext, Child3.child3.watermarkfont, brush, r3);
 				}
-				if (child3.watermarkposition == "Diagonal X")
+				if (Child3.child3.watermarkposition == "Diagonal X")
 				{
 					// Translate to the centre, rotate, then translate back, so the text turns
 					// about the panel centre. 310 degrees is the mirror of 50. The rotation stays
@@ -224,20 +222,20 @@ namespace JalsaDex
 					e.Graphics.RotateTransform(50f);
 					e.Graphics.TranslateTransform(-(panel26.Width / 2), -(panel26.Height / 2));
 					Rectangle r4 = new Rectangle(0, 0, panel26.Width, panel26.Height);
-					e.Graphics.DrawString(child3.watermarktext, child3.watermarkfont, brush, r4, stringFormat);
+					e.Graphics.DrawString(Child3.child3.watermarktext, Child3.child3.watermarkfont, brush, r4, stringFormat);
 				}
-				if (child3.watermarkposition == "Diagonal Y")
+				if (Child3.child3.watermarkposition == "Diagonal Y")
 				{
 					e.Graphics.TranslateTransform(panel26.Width / 2, panel26.Height / 2);
 					e.Graphics.RotateTransform(310f);
 					e.Graphics.TranslateTransform(-(panel26.Width / 2), -(panel26.Height / 2));
 					Rectangle r5 = new Rectangle(0, 0, panel26.Width, panel26.Height);
-					e.Graphics.DrawString(child3.watermarktext, child3.watermarkfont, brush, r5, stringFormat);
+					e.Graphics.DrawString(Child3.child3.watermarktext, Child3.child3.watermarkfont, brush, r5, stringFormat);
 				}
 			}
 			else
 			{
-				child3.watermarkcheck = false;
+				Child3.child3.watermarkcheck = false;
 			}
 			// This clears any watermark rotation, so elements start from the identity transform.
 			e.Graphics.ResetTransform();
@@ -802,7 +800,7 @@ namespace JalsaDex
 			}
 			// The border is drawn last so it sits above every element. It uses the width and dash
 			// style set on pen at the top.
-			if (child3.borderflag)
+			if (Child3.child3.borderflag)
 			{
 				e.Graphics.DrawPath(pen, graphicsPath);
 			}

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.OleDb;
 using System.Windows.Forms;
 

@@ -28,7 +28,7 @@ namespace JalsaDex
         {
             try
             {
-                Help.ShowHelp(Parent, Application.StartupPath + "\\Help.chm");
+                System.Windows.Forms.Help.ShowHelp(Parent, Application.StartupPath + "\\Help.chm");
             }
             catch (Exception)
             {

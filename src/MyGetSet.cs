@@ -114,7 +114,7 @@ namespace JalsaDex
 			}
 			// The back side only exists for the folded orientations. A Front card has nothing to
 			// check there.
-			if (MyCard_Orentation == Card_Orientation.HalfSide || MyCard_Orentation == Card_Orientation.HalfTop || MyCard_Orentation == Card_Orientation.FullCard || MyCard_Orentation == Card_Orientation.QuaterTop)
+			if (MyCard_Orentation == Card_Orientation.HalfSide || MyCard_Orentation == Card_Orientation.HalfTop || MyCard_Orentation == Card_Orientation.QuaterSide || MyCard_Orentation == Card_Orientation.QuaterTop)
 			{
 				foreach (UserControl2 userControl2 in Child4.child4.Controls)
 				{
@@ -131,8 +131,8 @@ namespace JalsaDex
 					}
 				}
 			}
-			// The inner sides exist only on FullCard and QuaterTop cards.
-			if (MyCard_Orentation == Card_Orientation.FullCard || MyCard_Orentation == Card_Orientation.QuaterTop)
+			// The inner sides exist only on QuaterSide and QuaterTop cards.
+			if (MyCard_Orentation == Card_Orientation.QuaterSide || MyCard_Orentation == Card_Orientation.QuaterTop)
 			{
 				foreach (UserControl2 userControl3 in Child2.child2.Controls)
 				{
@@ -192,15 +192,15 @@ namespace JalsaDex
 				{
 					// Canvas size for two- and four-panel exports comes from S1 alone, so every
 					// side is expected to share S1's width and height.
-					if (Mycard_orentation == Card_Orientation.HalfSide && MyExportSide == Export_Side.Both)
+					if (Mycard_orentation == Card_Orientation.HalfSide && MyExportSide == Export_Side.All)
 					{
 						bitmap = new Bitmap(S1.Width * 2, S1.Height);
 					}
-					else if (Mycard_orentation == Card_Orientation.HalfTop && MyExportSide == Export_Side.Both)
+					else if (Mycard_orentation == Card_Orientation.HalfTop && MyExportSide == Export_Side.All)
 					{
 						bitmap = new Bitmap(S1.Width, S1.Height * 2);
 					}
-					else if ((Mycard_orentation == Card_Orientation.FullCard || Mycard_orentation == Card_Orientation.QuaterTop) && MyExportSide == Export_Side.Both)
+					else if ((Mycard_orentation == Card_Orientation.QuaterSide || Mycard_orentation == Card_Orientation.QuaterTop) && MyExportSide == Export_Side.All)
 					{
 						bitmap = new Bitmap(S1.Width * 2, S1.Height * 2);
 					}
@@ -227,7 +227,7 @@ namespace JalsaDex
 					// A Front-orientation card has only the front side. Back or Inner_* exports
 					// for it draw nothing and return a blank canvas of S1's size. The same holds
 					// for Inner_* under HalfSide and HalfTop.
-					if (Mycard_orentation == Card_Orientation.Front && (MyExportSide == Export_Side.Both || MyExportSide == Export_Side.Front))
+					if (Mycard_orentation == Card_Orientation.Front && (MyExportSide == Export_Side.All || MyExportSide == Export_Side.Front))
 					{
 						// Offsets are given in unscaled side units, with the scale factors passed
 						// alongside. The same holds for every draw call below.
@@ -237,7 +237,7 @@ namespace JalsaDex
 					// right at an x offset of one side width.
 					if (Mycard_orentation == Card_Orientation.HalfSide)
 					{
-						if (MyExportSide == Export_Side.Both)
+						if (MyExportSide == Export_Side.All)
 						{
 							Export_Image.MyPrint_Card_Funtion_Child_4(graphics, S4, new PointF(0f, 0f), false, widthxp, heightxp);
 							Export_Image.MyPrint_Card_Funtion_Child_1(graphics, S1, new PointF((float)S1.Width, 0f), false, widthxp, heightxp);
@@ -255,7 +255,7 @@ namespace JalsaDex
 					// offset of one side height.
 					if (Mycard_orentation == Card_Orientation.HalfTop)
 					{
-						if (MyExportSide == Export_Side.Both)
+						if (MyExportSide == Export_Side.All)
 						{
 							// In the two-panel export, the back is drawn with the flag set to
 							// true. In the single-side Back export below, it is drawn with the
@@ -275,9 +275,9 @@ namespace JalsaDex
 					// A 2×2 grid. The top row holds S3 at the left and S2 at the right, both
 					// flagged true. The bottom row holds the back at the left and the front at the
 					// right.
-					if (Mycard_orentation == Card_Orientation.FullCard)
+					if (Mycard_orentation == Card_Orientation.QuaterSide)
 					{
-						if (MyExportSide == Export_Side.Both)
+						if (MyExportSide == Export_Side.All)
 						{
 							Export_Image.MyPrint_Card_Funtion_Child_3(graphics, S3, new PointF(0f, 0f), true, widthxp, heightxp);
 							Export_Image.MyPrint_Card_Funtion_Child_2(graphics, S2, new PointF((float)S1.Width, 0f), true, widthxp, heightxp);
@@ -307,7 +307,7 @@ namespace JalsaDex
 					// true. The front sits at the bottom right with the flag false.
 					if (Mycard_orentation == Card_Orientation.QuaterTop)
 					{
-						if (MyExportSide == Export_Side.Both)
+						if (MyExportSide == Export_Side.All)
 						{
 							Export_Image.MyPrint_Card_Funtion_Child_3(graphics, S3, new PointF(0f, 0f), true, widthxp, heightxp);
 							Export_Image.MyPrint_Card_Funtion_Child_4(graphics, S4, new PointF((float)S1.Width, 0f), true, widthxp, heightxp);
@@ -631,7 +631,7 @@ namespace JalsaDex
 			}
 			// The back side is processed for all folded orientations, with the same rules as the
 			// front loop above.
-			if (MyCard_Orientation == Card_Orientation.HalfSide || MyCard_Orientation == Card_Orientation.HalfTop || MyCard_Orientation == Card_Orientation.FullCard || MyCard_Orientation == Card_Orientation.QuaterTop)
+			if (MyCard_Orientation == Card_Orientation.HalfSide || MyCard_Orientation == Card_Orientation.HalfTop || MyCard_Orientation == Card_Orientation.QuaterSide || MyCard_Orientation == Card_Orientation.QuaterTop)
 			{
 				foreach (UserControl2 userControl2 in Side4.Controls)
 				{
@@ -861,9 +861,9 @@ namespace JalsaDex
 					}
 				}
 			}
-			// The inner sides are processed only for FullCard and QuaterTop. The side order
+			// The inner sides are processed only for QuaterSide and QuaterTop. The side order
 			// matches CHECK_DATASET_ISIN_USE.
-			if (MyCard_Orientation == Card_Orientation.FullCard || MyCard_Orientation == Card_Orientation.QuaterTop)
+			if (MyCard_Orientation == Card_Orientation.QuaterSide || MyCard_Orientation == Card_Orientation.QuaterTop)
 			{
 				foreach (UserControl2 userControl3 in Side2.Controls)
 				{
@@ -1578,7 +1578,7 @@ namespace JalsaDex
 			}
 			// The back side is processed for all folded orientations, with the same label rules as
 			// the front loop.
-			if (MyCard_Orientation == Card_Orientation.HalfSide || MyCard_Orientation == Card_Orientation.HalfTop || MyCard_Orientation == Card_Orientation.FullCard || MyCard_Orientation == Card_Orientation.QuaterTop)
+			if (MyCard_Orientation == Card_Orientation.HalfSide || MyCard_Orientation == Card_Orientation.HalfTop || MyCard_Orientation == Card_Orientation.QuaterSide || MyCard_Orientation == Card_Orientation.QuaterTop)
 			{
 				foreach (UserControl2 userControl2 in Side4.Controls)
 				{
@@ -1822,9 +1822,9 @@ namespace JalsaDex
 					}
 				}
 			}
-			// The inner sides are processed only for FullCard and QuaterTop, in the same order as
+			// The inner sides are processed only for QuaterSide and QuaterTop, in the same order as
 			// Value_Changer.
-			if (MyCard_Orientation == Card_Orientation.FullCard || MyCard_Orientation == Card_Orientation.QuaterTop)
+			if (MyCard_Orientation == Card_Orientation.QuaterSide || MyCard_Orientation == Card_Orientation.QuaterTop)
 			{
 				foreach (UserControl2 userControl3 in Side2.Controls)
 				{

@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.IO;
 using System.Drawing.Imaging;
-using BizDraw;
 using BarcodeLib;
 namespace JalsaDex
 {

@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
-using ELTETIX_Software_Updation;
 using JalsaDex.Controls;
 
 namespace JalsaDex

@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Data;
 using System.Windows.Forms;
 using JalsaDex;
-using BizDraw;
 using Microsoft.Win32;
 
 namespace JalsaDex
@@ -109,7 +108,7 @@ namespace JalsaDex
          {
             Orignal_Card_Size = new SizeF(HOLD_ORIGNAL_CARD_WIDTH, HOLD_ORIGNAL_CARD_HEIGHT * 2);
          }
-         if (Mycard_orentation == Card_Orientation.Quater ||
+         if (Mycard_orentation == Card_Orientation.QuaterSide ||
             Mycard_orentation == Card_Orientation.QuaterTop)
          {
             Orignal_Card_Size = new SizeF(HOLD_ORIGNAL_CARD_WIDTH * 2, HOLD_ORIGNAL_CARD_HEIGHT * 2);
@@ -269,7 +268,7 @@ namespace JalsaDex
                                        new PointF(DUMMY_X, DUMMY_Y + HOLD_ORIGNAL_CARD_HEIGHT), false,
                                        Renderd_X_Scale, Renderd_Y_Scale);
                                 }
-                                if (Mycard_orentation == Card_Orientation.Quater)
+                                if (Mycard_orentation == Card_Orientation.QuaterSide)
                                 {
                                     MyPrint_Card_Funtion_Child_3(e.Graphics, MySide3, new PointF(DUMMY_X, DUMMY_Y), true, 
                                        Renderd_X_Scale, Renderd_Y_Scale);
@@ -362,7 +361,7 @@ namespace JalsaDex
                                     MyPrint_Card_Funtion_Child_1(e.Graphics, MySide1, new PointF(DUMMY_X, DUMMY_Y),
                                        false, Renderd_X_Scale, Renderd_Y_Scale);
                                 }
-                                if (Mycard_orentation == Card_Orientation.Quater)
+                                if (Mycard_orentation == Card_Orientation.QuaterSide)
                                 {
                                     Renderd_X_Scale = ((Orignal_Card_Size.Width / 2 / HOLD_ORIGNAL_CARD_WIDTH)) * 1.0416666f;
                                     Renderd_Y_Scale = ((Orignal_Card_Size.Height / 2 / HOLD_ORIGNAL_CARD_HEIGHT)) * 1.0416666f;
@@ -493,7 +492,7 @@ namespace JalsaDex
                                 MyPrint_Card_Funtion_Child_1(e.Graphics, MySide1, new PointF(DUMMY_X, DUMMY_Y),
                                    false, Renderd_X_Scale, Renderd_Y_Scale);
                             }
-                            if (Mycard_orentation == Card_Orientation.Quater)
+                            if (Mycard_orentation == Card_Orientation.QuaterSide)
                             {
                                 Renderd_X_Scale = ((Orignal_Card_Size.Width / 2 / HOLD_ORIGNAL_CARD_WIDTH)) * 1.0416666f;
                                 Renderd_Y_Scale = ((Orignal_Card_Size.Height / 2 / HOLD_ORIGNAL_CARD_HEIGHT)) * 1.0416666f;

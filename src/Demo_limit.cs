@@ -1,0 +1,16 @@
+// SKELETON: generated placeholder, to be replaced by the real class.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using JalsaDex.Controls;
+
+namespace JalsaDex
+{
+    public class Demo_limit : Form
+    {
+        public Demo_limit() { }
+        public Demo_limit(params object[] a) { }
+
+    }
+}
