@@ -57,5 +57,30 @@ namespace JalsaDex
         public dynamic wd;
         public dynamic wd1;
         public dynamic width;
+        // Members MainForm uses that this placeholder lacked (mainform branch only; the real class replaces them).
+        public dynamic CenterDrawingArea;
+        public dynamic ZoomInOutfittowindow;
+        public dynamic _My_Last_Used_Control;
+        public dynamic barcodecontrol;
+        public dynamic blankfrmtsize;
+        public dynamic click;
+        public dynamic controlflag;
+        public dynamic current;
+        public dynamic currentzoom;
+        public dynamic getcolor;
+        public dynamic getdesktopimg;
+        public dynamic getshape;
+        public dynamic graphicstatus;
+        public dynamic img_click;
+        public dynamic resizetemprorycontrol;
+        public dynamic retchildrecord1;
+        public dynamic retgraphicstatus;
+        public dynamic retsizestatus;
+        public dynamic signatuecontrol;
+        public dynamic signature_click;
+        public dynamic temp1;
+        public dynamic watermarkimage;
+        public dynamic watermarkpath;
+        public dynamic zoomper;
     }
 }

@@ -114,7 +114,7 @@ namespace JalsaDex
 			else if (Child3.child3.ctype == "Style")
 			{
 				// stylefiller runs before the HatchBrush reads Child3.child3.style.
-				child.stylefiller(Child3.child3.imgfiller);
+				Child1.child.stylefiller(Child3.child3.imgfiller);
 				HatchBrush hatchBrush = new HatchBrush(Child3.child3.style, Child3.child3.clr, Child3.child3.clrg);
 				e.Graphics.FillPath(hatchBrush, graphicsPath);
 				hatchBrush.Dispose();

@@ -1,17 +1,25 @@
-// SKELETON: generated placeholder, to be replaced by the real class.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
-using JalsaDex.Controls;
 
 namespace JalsaDex
 {
     public static class Program
     {
-        public static bool YES_ITS_DEMO;
+        // The demo edition: there is no licence code.
+        public const bool YES_ITS_DEMO = true;
+        // The design file named on the command line, opened by MainForm_Shown; "" for none.
+        public static string argumnt = "";
+
         [STAThread]
-        static void Main(string[] args) { }
-        public static string argumnt;
+        static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            argumnt = args.Length > 0 ? args[0] : "";
+            Banner banner = new Banner();
+            banner.Show();
+            Application.DoEvents();
+            Application.Run(new MainForm(banner));
+        }
     }
 }
