@@ -806,30 +806,30 @@ namespace JalsaDex
             this.topalgn = new System.Windows.Forms.ToolStripButton();
             this.valign = new System.Windows.Forms.ToolStripButton();
             this.bottomalign = new System.Windows.Forms.ToolStripButton();
+            this.toolStrip18 = new System.Windows.Forms.ToolStrip();
+            this.toolStripButton64 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton65 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton66 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton67 = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripButton15 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton16 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton17 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton18 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton25 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
             this.zoomoutcon = new System.Windows.Forms.ToolStripButton();
             this.Zoomincon = new System.Windows.Forms.ToolStripButton();
             this.ActualSize = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton41 = new System.Windows.Forms.ToolStripButton();
             this.tZoom = new System.Windows.Forms.ToolStripComboBox();
-            this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
             this.checkedgridtoolStripButton11 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton11 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton14 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton12 = new System.Windows.Forms.ToolStripButton();
             this.Managedataset = new System.Windows.Forms.ToolStripButton();
             this.BUY_NOW_TOOL = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip18 = new System.Windows.Forms.ToolStrip();
-            this.toolStripButton64 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton65 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton66 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton67 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripButton15 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton16 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton17 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton18 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton25 = new System.Windows.Forms.ToolStripButton();
             this.toolStrip7 = new System.Windows.Forms.ToolStrip();
             this.textTool = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton19 = new System.Windows.Forms.ToolStripButton();
@@ -1901,20 +1901,7 @@ namespace JalsaDex
             this.rytalign,
             this.topalgn,
             this.valign,
-            this.bottomalign,
-            this.toolStripSeparator5,
-            this.zoomoutcon,
-            this.Zoomincon,
-            this.ActualSize,
-            this.toolStripButton41,
-            this.tZoom,
-            this.toolStripSeparator6,
-            this.checkedgridtoolStripButton11,
-            this.toolStripButton11,
-            this.toolStripButton14,
-            this.toolStripButton12,
-            this.Managedataset,
-            this.BUY_NOW_TOOL});
+            this.bottomalign});
             this.toolStrip1.Location = new System.Drawing.Point(0, 24);
             this.toolStrip1.Size = new System.Drawing.Size(1400, 27);
             this.toolStrip1.Name = "toolStrip1";
@@ -2103,9 +2090,108 @@ namespace JalsaDex
             this.bottomalign.Name = "bottomalign";
             this.bottomalign.Click += new System.EventHandler(this.bottomalign_Click);
             // 
+            // toolStrip18
+            // 
+            this.toolStrip18.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripButton64,
+            this.toolStripButton65,
+            this.toolStripButton66,
+            this.toolStripButton67,
+            this.toolStripSeparator5,
+            this.toolStripButton15,
+            this.toolStripButton16,
+            this.toolStripButton17,
+            this.toolStripButton18,
+            this.toolStripButton25,
+            this.toolStripSeparator6,
+            this.zoomoutcon,
+            this.Zoomincon,
+            this.ActualSize,
+            this.toolStripButton41,
+            this.tZoom,
+            this.toolStripSeparator7,
+            this.checkedgridtoolStripButton11,
+            this.toolStripButton11,
+            this.toolStripButton14,
+            this.toolStripButton12,
+            this.Managedataset,
+            this.BUY_NOW_TOOL});
+            this.toolStrip18.Location = new System.Drawing.Point(0, 51);
+            this.toolStrip18.Size = new System.Drawing.Size(1400, 25);
+            this.toolStrip18.Name = "toolStrip18";
+            // 
+            // toolStripButton64
+            // 
+            this.toolStripButton64.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton64.Text = "Front";
+            this.toolStripButton64.Name = "toolStripButton64";
+            this.toolStripButton64.Click += new System.EventHandler(this.toolStripButton64_Click);
+            // 
+            // toolStripButton65
+            // 
+            this.toolStripButton65.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton65.Text = "Inside Left";
+            this.toolStripButton65.Name = "toolStripButton65";
+            this.toolStripButton65.Click += new System.EventHandler(this.toolStripButton65_Click);
+            // 
+            // toolStripButton66
+            // 
+            this.toolStripButton66.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton66.Text = "Inside Right";
+            this.toolStripButton66.Name = "toolStripButton66";
+            this.toolStripButton66.Click += new System.EventHandler(this.toolStripButton66_Click);
+            // 
+            // toolStripButton67
+            // 
+            this.toolStripButton67.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton67.Text = "Back";
+            this.toolStripButton67.Name = "toolStripButton67";
+            this.toolStripButton67.Click += new System.EventHandler(this.toolStripButton67_Click);
+            // 
             // toolStripSeparator5
             // 
             this.toolStripSeparator5.Name = "toolStripSeparator5";
+            // 
+            // toolStripButton15
+            // 
+            this.toolStripButton15.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton15.Text = "Templates";
+            this.toolStripButton15.Name = "toolStripButton15";
+            this.toolStripButton15.Click += new System.EventHandler(this.toolStripButton15_Click);
+            // 
+            // toolStripButton16
+            // 
+            this.toolStripButton16.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton16.Text = "Invitation Details";
+            this.toolStripButton16.Name = "toolStripButton16";
+            this.toolStripButton16.Click += new System.EventHandler(this.toolStripButton16_Click);
+            // 
+            // toolStripButton17
+            // 
+            this.toolStripButton17.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton17.Text = "Fill Details";
+            this.toolStripButton17.Name = "toolStripButton17";
+            this.toolStripButton17.Click += new System.EventHandler(this.toolStripButton17_Click);
+            // 
+            // toolStripButton18
+            // 
+            this.toolStripButton18.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton18.Text = "Refresh";
+            this.toolStripButton18.Visible = false;
+            this.toolStripButton18.Name = "toolStripButton18";
+            this.toolStripButton18.Click += new System.EventHandler(this.toolStripButton18_Click);
+            // 
+            // toolStripButton25
+            // 
+            this.toolStripButton25.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton25.Text = "Preview";
+            this.toolStripButton25.Visible = false;
+            this.toolStripButton25.Name = "toolStripButton25";
+            this.toolStripButton25.Click += new System.EventHandler(this.toolStripButton25_Click);
+            // 
+            // toolStripSeparator6
+            // 
+            this.toolStripSeparator6.Name = "toolStripSeparator6";
             // 
             // zoomoutcon
             // 
@@ -2156,9 +2242,9 @@ namespace JalsaDex
             this.tZoom.SelectedIndexChanged += new System.EventHandler(this.tZoom_SelectedIndexChanged);
             this.tZoom.TextChanged += new System.EventHandler(this.tZoom_TextChanged);
             // 
-            // toolStripSeparator6
+            // toolStripSeparator7
             // 
-            this.toolStripSeparator6.Name = "toolStripSeparator6";
+            this.toolStripSeparator7.Name = "toolStripSeparator7";
             // 
             // checkedgridtoolStripButton11
             // 
@@ -2202,92 +2288,6 @@ namespace JalsaDex
             this.BUY_NOW_TOOL.Visible = false;
             this.BUY_NOW_TOOL.Name = "BUY_NOW_TOOL";
             this.BUY_NOW_TOOL.Click += new System.EventHandler(this.BUY_NOW_TOOL_Click);
-            // 
-            // toolStrip18
-            // 
-            this.toolStrip18.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripButton64,
-            this.toolStripButton65,
-            this.toolStripButton66,
-            this.toolStripButton67,
-            this.toolStripSeparator7,
-            this.toolStripButton15,
-            this.toolStripButton16,
-            this.toolStripButton17,
-            this.toolStripButton18,
-            this.toolStripButton25});
-            this.toolStrip18.Location = new System.Drawing.Point(0, 51);
-            this.toolStrip18.Size = new System.Drawing.Size(1400, 25);
-            this.toolStrip18.Name = "toolStrip18";
-            // 
-            // toolStripButton64
-            // 
-            this.toolStripButton64.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton64.Text = "Front";
-            this.toolStripButton64.Name = "toolStripButton64";
-            this.toolStripButton64.Click += new System.EventHandler(this.toolStripButton64_Click);
-            // 
-            // toolStripButton65
-            // 
-            this.toolStripButton65.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton65.Text = "Inside Left";
-            this.toolStripButton65.Name = "toolStripButton65";
-            this.toolStripButton65.Click += new System.EventHandler(this.toolStripButton65_Click);
-            // 
-            // toolStripButton66
-            // 
-            this.toolStripButton66.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton66.Text = "Inside Right";
-            this.toolStripButton66.Name = "toolStripButton66";
-            this.toolStripButton66.Click += new System.EventHandler(this.toolStripButton66_Click);
-            // 
-            // toolStripButton67
-            // 
-            this.toolStripButton67.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton67.Text = "Back";
-            this.toolStripButton67.Name = "toolStripButton67";
-            this.toolStripButton67.Click += new System.EventHandler(this.toolStripButton67_Click);
-            // 
-            // toolStripSeparator7
-            // 
-            this.toolStripSeparator7.Name = "toolStripSeparator7";
-            // 
-            // toolStripButton15
-            // 
-            this.toolStripButton15.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton15.Text = "Templates";
-            this.toolStripButton15.Name = "toolStripButton15";
-            this.toolStripButton15.Click += new System.EventHandler(this.toolStripButton15_Click);
-            // 
-            // toolStripButton16
-            // 
-            this.toolStripButton16.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton16.Text = "Invitation Details";
-            this.toolStripButton16.Name = "toolStripButton16";
-            this.toolStripButton16.Click += new System.EventHandler(this.toolStripButton16_Click);
-            // 
-            // toolStripButton17
-            // 
-            this.toolStripButton17.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton17.Text = "Fill Details";
-            this.toolStripButton17.Name = "toolStripButton17";
-            this.toolStripButton17.Click += new System.EventHandler(this.toolStripButton17_Click);
-            // 
-            // toolStripButton18
-            // 
-            this.toolStripButton18.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton18.Text = "Refresh";
-            this.toolStripButton18.Visible = false;
-            this.toolStripButton18.Name = "toolStripButton18";
-            this.toolStripButton18.Click += new System.EventHandler(this.toolStripButton18_Click);
-            // 
-            // toolStripButton25
-            // 
-            this.toolStripButton25.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton25.Text = "Preview";
-            this.toolStripButton25.Visible = false;
-            this.toolStripButton25.Name = "toolStripButton25";
-            this.toolStripButton25.Click += new System.EventHandler(this.toolStripButton25_Click);
             // 
             // toolStrip7
             // 
@@ -2532,7 +2532,7 @@ namespace JalsaDex
             // labelShape0
             // 
             this.labelShape0.Location = new System.Drawing.Point(4, 72);
-            this.labelShape0.Size = new System.Drawing.Size(72, 24);
+            this.labelShape0.Size = new System.Drawing.Size(72, 28);
             this.labelShape0.Text = "Rectangle";
             this.labelShape0.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.labelShape0.Name = "labelShape0";
@@ -2550,7 +2550,7 @@ namespace JalsaDex
             // labelShape1
             // 
             this.labelShape1.Location = new System.Drawing.Point(76, 72);
-            this.labelShape1.Size = new System.Drawing.Size(72, 24);
+            this.labelShape1.Size = new System.Drawing.Size(72, 28);
             this.labelShape1.Text = "Rounded Rectangle";
             this.labelShape1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.labelShape1.Name = "labelShape1";
@@ -2568,7 +2568,7 @@ namespace JalsaDex
             // labelShape2
             // 
             this.labelShape2.Location = new System.Drawing.Point(148, 72);
-            this.labelShape2.Size = new System.Drawing.Size(72, 24);
+            this.labelShape2.Size = new System.Drawing.Size(72, 28);
             this.labelShape2.Text = "Ellipse";
             this.labelShape2.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.labelShape2.Name = "labelShape2";
@@ -2578,15 +2578,15 @@ namespace JalsaDex
             this.pictureBox26.BackColor = System.Drawing.Color.White;
             this.pictureBox26.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox26.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox26.Location = new System.Drawing.Point(10, 100);
+            this.pictureBox26.Location = new System.Drawing.Point(10, 106);
             this.pictureBox26.Size = new System.Drawing.Size(60, 60);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Click += new System.EventHandler(this.pictureBox26_Click);
             // 
             // labelShape3
             // 
-            this.labelShape3.Location = new System.Drawing.Point(4, 162);
-            this.labelShape3.Size = new System.Drawing.Size(72, 24);
+            this.labelShape3.Location = new System.Drawing.Point(4, 168);
+            this.labelShape3.Size = new System.Drawing.Size(72, 28);
             this.labelShape3.Text = "Triangle";
             this.labelShape3.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.labelShape3.Name = "labelShape3";
@@ -2596,15 +2596,15 @@ namespace JalsaDex
             this.pictureBox27.BackColor = System.Drawing.Color.White;
             this.pictureBox27.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox27.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox27.Location = new System.Drawing.Point(82, 100);
+            this.pictureBox27.Location = new System.Drawing.Point(82, 106);
             this.pictureBox27.Size = new System.Drawing.Size(60, 60);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Click += new System.EventHandler(this.pictureBox27_Click);
             // 
             // labelShape4
             // 
-            this.labelShape4.Location = new System.Drawing.Point(76, 162);
-            this.labelShape4.Size = new System.Drawing.Size(72, 24);
+            this.labelShape4.Location = new System.Drawing.Point(76, 168);
+            this.labelShape4.Size = new System.Drawing.Size(72, 28);
             this.labelShape4.Text = "Star";
             this.labelShape4.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.labelShape4.Name = "labelShape4";
@@ -2614,15 +2614,15 @@ namespace JalsaDex
             this.pictureBox32.BackColor = System.Drawing.Color.White;
             this.pictureBox32.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox32.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox32.Location = new System.Drawing.Point(154, 100);
+            this.pictureBox32.Location = new System.Drawing.Point(154, 106);
             this.pictureBox32.Size = new System.Drawing.Size(60, 60);
             this.pictureBox32.Name = "pictureBox32";
             this.pictureBox32.Click += new System.EventHandler(this.pictureBox32_Click);
             // 
             // labelShape5
             // 
-            this.labelShape5.Location = new System.Drawing.Point(148, 162);
-            this.labelShape5.Size = new System.Drawing.Size(72, 24);
+            this.labelShape5.Location = new System.Drawing.Point(148, 168);
+            this.labelShape5.Size = new System.Drawing.Size(72, 28);
             this.labelShape5.Text = "Diamond";
             this.labelShape5.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.labelShape5.Name = "labelShape5";
@@ -2632,15 +2632,15 @@ namespace JalsaDex
             this.pictureBox29.BackColor = System.Drawing.Color.White;
             this.pictureBox29.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox29.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox29.Location = new System.Drawing.Point(10, 190);
+            this.pictureBox29.Location = new System.Drawing.Point(10, 202);
             this.pictureBox29.Size = new System.Drawing.Size(60, 60);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Click += new System.EventHandler(this.pictureBox29_Click);
             // 
             // labelShape6
             // 
-            this.labelShape6.Location = new System.Drawing.Point(4, 252);
-            this.labelShape6.Size = new System.Drawing.Size(72, 24);
+            this.labelShape6.Location = new System.Drawing.Point(4, 264);
+            this.labelShape6.Size = new System.Drawing.Size(72, 28);
             this.labelShape6.Text = "Pie";
             this.labelShape6.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.labelShape6.Name = "labelShape6";
@@ -2650,15 +2650,15 @@ namespace JalsaDex
             this.pictureBox31.BackColor = System.Drawing.Color.White;
             this.pictureBox31.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox31.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox31.Location = new System.Drawing.Point(82, 190);
+            this.pictureBox31.Location = new System.Drawing.Point(82, 202);
             this.pictureBox31.Size = new System.Drawing.Size(60, 60);
             this.pictureBox31.Name = "pictureBox31";
             this.pictureBox31.Click += new System.EventHandler(this.pictureBox31_Click);
             // 
             // labelShape7
             // 
-            this.labelShape7.Location = new System.Drawing.Point(76, 252);
-            this.labelShape7.Size = new System.Drawing.Size(72, 24);
+            this.labelShape7.Location = new System.Drawing.Point(76, 264);
+            this.labelShape7.Size = new System.Drawing.Size(72, 28);
             this.labelShape7.Text = "Arc";
             this.labelShape7.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.labelShape7.Name = "labelShape7";
@@ -2668,15 +2668,15 @@ namespace JalsaDex
             this.pictureBox28.BackColor = System.Drawing.Color.White;
             this.pictureBox28.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox28.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox28.Location = new System.Drawing.Point(154, 190);
+            this.pictureBox28.Location = new System.Drawing.Point(154, 202);
             this.pictureBox28.Size = new System.Drawing.Size(60, 60);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Click += new System.EventHandler(this.pictureBox28_Click);
             // 
             // labelShape8
             // 
-            this.labelShape8.Location = new System.Drawing.Point(148, 252);
-            this.labelShape8.Size = new System.Drawing.Size(72, 24);
+            this.labelShape8.Location = new System.Drawing.Point(148, 264);
+            this.labelShape8.Size = new System.Drawing.Size(72, 28);
             this.labelShape8.Text = "Custom Polygon";
             this.labelShape8.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.labelShape8.Name = "labelShape8";
@@ -5220,25 +5220,25 @@ namespace JalsaDex
         public System.Windows.Forms.ToolStripButton topalgn;
         public System.Windows.Forms.ToolStripButton valign;
         public System.Windows.Forms.ToolStripButton bottomalign;
+        public System.Windows.Forms.ToolStrip toolStrip18;
         public System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
+        public System.Windows.Forms.ToolStripButton toolStripButton15;
+        public System.Windows.Forms.ToolStripButton toolStripButton16;
+        public System.Windows.Forms.ToolStripButton toolStripButton17;
+        public System.Windows.Forms.ToolStripButton toolStripButton18;
+        public System.Windows.Forms.ToolStripButton toolStripButton25;
+        public System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
         public System.Windows.Forms.ToolStripButton zoomoutcon;
         public System.Windows.Forms.ToolStripButton Zoomincon;
         public System.Windows.Forms.ToolStripButton ActualSize;
         public System.Windows.Forms.ToolStripButton toolStripButton41;
-        public System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
+        public System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
         public System.Windows.Forms.ToolStripButton checkedgridtoolStripButton11;
         public System.Windows.Forms.ToolStripButton toolStripButton11;
         public System.Windows.Forms.ToolStripButton toolStripButton14;
         public System.Windows.Forms.ToolStripButton toolStripButton12;
         public System.Windows.Forms.ToolStripButton Managedataset;
         public System.Windows.Forms.ToolStripButton BUY_NOW_TOOL;
-        public System.Windows.Forms.ToolStrip toolStrip18;
-        public System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
-        public System.Windows.Forms.ToolStripButton toolStripButton15;
-        public System.Windows.Forms.ToolStripButton toolStripButton16;
-        public System.Windows.Forms.ToolStripButton toolStripButton17;
-        public System.Windows.Forms.ToolStripButton toolStripButton18;
-        public System.Windows.Forms.ToolStripButton toolStripButton25;
         public System.Windows.Forms.ToolStrip toolStrip7;
         public System.Windows.Forms.ToolStripButton textTool;
         public System.Windows.Forms.ToolStripButton toolStripButton19;
