@@ -52,8 +52,9 @@ namespace JalsaDex
         public int removevalue = 100;
         public int controlvalue = 100;
         public int zoomlimit = 25;
-        public int orignlwd;
-        public int orignlht;
+        // Card size in mm at 100 percent.
+        public float orignlwd;
+        public float orignlht;
         public bool wdflag;
         public bool htflag;
         public double width;
@@ -242,8 +243,6 @@ namespace JalsaDex
                 if (kind == "")
                     return;
                 UserControl2 c = ControlFactory.CreateControltemp(kind, "", "", "Word Art");
-                if (s == "Pencil")
-                    c.pencilshape = true;
                 if (s == "Text")
                     c.Text1 = "Text";
                 addelement(c, size);
@@ -260,8 +259,15 @@ namespace JalsaDex
         /// </summary>
         public void buttonAdd_Click(object sender, MouseEventArgs e)
         {
-            Button b = (Button)sender;
-            addelement(new Wingdingsfont(b.Text, b.Font.Name), new Size(80, 80));
+            try
+            {
+                Button b = (Button)sender;
+                addelement(new Wingdingsfont(b.Text, b.Font.Name), new Size(80, 80));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message + ".", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
         }
 
         private void addelement(UserControl2 c, Size size)
@@ -358,10 +364,18 @@ namespace JalsaDex
                 return;
             panel9.Enabled = true;
             puteffects(img);
-            string tmp = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "jalsadex_back.png");
-            using (Bitmap b = new Bitmap(img))
-                b.Save(tmp, System.Drawing.Imaging.ImageFormat.Png);
-            chngcolor(tmp);
+            // The four presets of chngcolor: scale, translation, hue turn, gamma.
+            float[][] presets = { new[] { 1.1f, -0.05f, -108f, 1.55f }, new[] { 1.1f, 0f, 144f, 1.15f }, new[] { 1.25f, -0.2f, -52f, 2.45f }, new[] { 1f, 0f, -160f, 1f } };
+            PictureBox[] boxes = { pictureBox33, pictureBox34, pictureBox35, pictureBox36 };
+            Bitmap bm = new Bitmap(img);
+            for (int i = 0; i < 4; i++)
+            {
+                QColorMatrix11 qm = new QColorMatrix11();
+                qm.ScaleColors(presets[i][0], QColorMatrix11.MatrixOrder.MatrixOrderPrepend);
+                qm.TranslateColors(presets[i][1], QColorMatrix11.MatrixOrder.MatrixOrderAppend);
+                qm.RotateHue(presets[i][2]);
+                boxes[i].BackgroundImage = qm.Adjust(bm, presets[i][3]);
+            }
         }
 
         /// <summary>
