@@ -509,8 +509,7 @@ namespace JalsaDex
                 {
                     // && binds tighter than ||, so this reads (_imgpath set and file exists) ||
                     // imgpath == "" || hatchstyle != "Image :". For example, a shape with a hatch
-                    // fill other than "Image :" opens even when its image file is gone. Note that
-                    // _imgpath and imgpath are separate members.
+                    // fill other than "Image :" opens even when its image file is gone.
                     if (selectcontrol._imgpath != null && System.IO.File.Exists(selectcontrol._imgpath) || selectcontrol.imgpath == "" || selectcontrol.hatchstyle != "Image :")
                     {
                         if (selectcontrol.Name == "UserControlrec")

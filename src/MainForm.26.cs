@@ -195,7 +195,7 @@ namespace JalsaDex
 
 				Textlabel.Size = new Size(con.Width, con.Height);
 				string wingfontname = Textlabel._wingfonttext;
-				int _wingfontname = Textlabel._wingfontname;
+				string _wingfontname = Textlabel._wingfontname;
 				Textlabel.Control = false;
 				Textlabel.Location = new Point(con.Location.X, con.Location.Y);
 				PickBox.picbox.WireControl(Textlabel);

@@ -1,37 +1,40 @@
-// SKELETON: generated placeholder, to be replaced by the real class.
-using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using JalsaDex.Controls;
 
 namespace JalsaDex.Controls
 {
+    /// <summary>
+    /// Barcode element; img holds the bars MyGetSet encodes from its bar* settings. The side's paint code and Export_Image draw it from the UserControl2 settings.
+    /// </summary>
     public class barcode : UserControl2
     {
-        public barcode() { }
-        public barcode(params object[] a) { }
-        public dynamic Control;
-        public dynamic ID;
-        public dynamic _baralign;
-        public dynamic _barcount;
-        public dynamic _bardata;
-        public dynamic _barencode;
-        public dynamic _barlblloc;
-        public dynamic _barrotate;
-        public dynamic _barsource;
-        public dynamic _color1;
-        public dynamic _color2;
-        public dynamic _controlname;
+        /// <summary>
+        /// The barcode created last: the load code compares a new element with it to know that
+        /// it is a barcode.
+        /// </summary>
         public static barcode bar;
-        public dynamic barchk;
-        public dynamic bardataset;
-        public dynamic barsize;
-        public dynamic duptxtfont;
-        public dynamic img;
-        public dynamic shdwangle1;
-        public dynamic shdwangle2;
-        public dynamic text;
-        public dynamic tfont;
+
+        public barcode()
+        {
+            bar = this;
+            // Transparent BackColor is only accepted once SupportsTransparentBackColor is enabled;
+            // Opaque skips the background erase so the side beneath shows through.
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            SetStyle(ControlStyles.Opaque, true);
+            BackColor = Color.Transparent;
+            Name = "barcode";
+            _controlname = "Barcode";
+        }
+
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                CreateParams cp = base.CreateParams;
+                cp.Style &= ~0x2000000;  // Turn off WS_CLIPCHILDREN
+                cp.ExStyle |= 0x20;      // WS_EX_TRANSPARENT: siblings beneath paint first
+                return cp;
+            }
+        }
     }
 }

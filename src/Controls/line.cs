@@ -1,45 +1,33 @@
-// SKELETON: generated placeholder, to be replaced by the real class.
-using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using JalsaDex.Controls;
 
 namespace JalsaDex.Controls
 {
+    /// <summary>
+    /// Line element, drawn between linepoint1 and linepoint2 along linedirection. The side's paint code and Export_Image draw it from the UserControl2 settings.
+    /// </summary>
     public class line : UserControl2
     {
-        public line() { }
-        public line(params object[] a) { }
-        public dynamic Control;
-        public dynamic Dashstyle;
-        public dynamic ID;
-        public dynamic _borderwidth;
-        public dynamic _color;
-        public dynamic _controlname;
-        public dynamic _hatch;
-        public dynamic _linedir;
-        public dynamic _rotateangle;
-        public dynamic _wingfontname;
-        public dynamic _wingfonttext;
-        public dynamic _wordtext;
-        public dynamic color1;
-        public dynamic color2;
-        public dynamic endcap;
-        public dynamic gradientrotate;
-        public dynamic hatchstyle;
-        public dynamic img;
-        public dynamic imgpath;
-        public dynamic linecolor;
-        public dynamic shadowcheck;
-        public dynamic shdwangle1;
-        public dynamic shdwangle2;
-        public dynamic shdwcolr;
-        public dynamic startcap;
-        public dynamic stringalign;
-        public dynamic tfont;
-        public dynamic toolbordercheck;
-        public dynamic transparency;
-        public dynamic txtautochk;
+        public line()
+        {
+            // Transparent BackColor is only accepted once SupportsTransparentBackColor is enabled;
+            // Opaque skips the background erase so the side beneath shows through.
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            SetStyle(ControlStyles.Opaque, true);
+            BackColor = Color.Transparent;
+            Name = "line";
+            _controlname = "Line";
+        }
+
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                CreateParams cp = base.CreateParams;
+                cp.Style &= ~0x2000000;  // Turn off WS_CLIPCHILDREN
+                cp.ExStyle |= 0x20;      // WS_EX_TRANSPARENT: siblings beneath paint first
+                return cp;
+            }
+        }
     }
 }
