@@ -36,13 +36,23 @@ namespace BarcodeLib
             {
                 case TYPE.UPCA: format = BarcodeFormat.UPC_A; break;
                 case TYPE.UPCE: format = BarcodeFormat.UPC_E; break;
-                // JAN-13 and Bookland are EAN-13 symbols with their own number ranges.
+                // JAN-13 and Bookland are EAN-13 symbols; Bookland takes a 9 or 10 digit ISBN.
+                case TYPE.BOOKLAND:
+                    if (value.Length == 9 || value.Length == 10) value = "978" + value.Substring(0, 9);
+                    format = BarcodeFormat.EAN_13; break;
                 case TYPE.EAN13:
-                case TYPE.JAN13:
-                case TYPE.BOOKLAND: format = BarcodeFormat.EAN_13; break;
+                case TYPE.JAN13: format = BarcodeFormat.EAN_13; break;
                 case TYPE.EAN8: format = BarcodeFormat.EAN_8; break;
-                case TYPE.Interleaved2of5:
-                case TYPE.ITF14: format = BarcodeFormat.ITF; break;
+                case TYPE.ITF14:
+                    // 13 digits get the GS1 check digit (weights 3,1,3,... from the right).
+                    if (value.Length == 13)
+                    {
+                        int sum = 0;
+                        for (int i = 0; i < 13; i++) sum += (value[12 - i] - '0') * (i % 2 == 0 ? 3 : 1);
+                        value += (char)('0' + (10 - sum % 10) % 10);
+                    }
+                    format = BarcodeFormat.ITF; break;
+                case TYPE.Interleaved2of5: format = BarcodeFormat.ITF; break;
                 case TYPE.Codabar: format = BarcodeFormat.CODABAR; break;
                 // ZXing writes Full ASCII Code 39 by itself when the value needs it; LOGMARS is Code 39.
                 case TYPE.CODE39:
@@ -53,7 +63,12 @@ namespace BarcodeLib
                 case TYPE.CODE128A: format = BarcodeFormat.CODE_128; hints[EncodeHintType.FORCE_CODE_SET] = "A"; break;
                 case TYPE.CODE128B: format = BarcodeFormat.CODE_128; hints[EncodeHintType.FORCE_CODE_SET] = "B"; break;
                 case TYPE.CODE128C: format = BarcodeFormat.CODE_128; hints[EncodeHintType.FORCE_CODE_SET] = "C"; break;
-                case TYPE.MSI_Mod10: format = BarcodeFormat.MSI; break;
+                case TYPE.MSI_Mod10:
+                    // The Mod 10 (Luhn) check digit is appended; ZXing writes the digits as given.
+                    int luhn = 0;
+                    for (int i = 0; i < value.Length; i++) { int d = (value[value.Length - 1 - i] - '0') * (i % 2 == 0 ? 2 : 1); luhn += d / 10 + d % 10; }
+                    value += (char)('0' + (10 - luhn % 10) % 10);
+                    format = BarcodeFormat.MSI; break;
                 default: throw new NotSupportedException("Barcode type " + type + " is not supported.");
             }
             // Width 0 gives one pixel per module: the bare symbol.

@@ -35,7 +35,7 @@ namespace JalsaDex.Tests
             label.Borderstyle1 = DashStyle.Dot;
             label.Location = new Point(12, 34);
 
-            TextLabel copy = Assert.IsType<TextLabel>(ControlFactory.CloneCtrl(label));
+            TextLabel copy = Assert.IsType<TextLabel>(ControlFactory.CloneCtrl_Orignal(label));
 
             Assert.Equal("Happy Birthday", copy.Text1);
             Assert.Equal(Color.Red, copy.forcolor1);
