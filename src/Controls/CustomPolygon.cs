@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace JalsaDex.Controls
 {
     /// <summary>
-    /// Eight-point polygon shape element. The side's paint code and Export_Image draw it from the UserControl2 settings.
+    /// Eight-point polygon shape element. The side's paint code and Export_Image draw it from the
+    /// UserControl2 settings.
     /// </summary>
     public class CustomPolygon : UserControl2
     {

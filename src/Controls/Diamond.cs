@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace JalsaDex.Controls
 {
     /// <summary>
-    /// Diamond shape element (vertices at the middles of the edges). The side's paint code and Export_Image draw it from the UserControl2 settings.
+    /// Diamond shape element (vertices at the middles of the edges). The side's paint code and
+    /// Export_Image draw it from the UserControl2 settings.
     /// </summary>
     public class Diamond : UserControl2
     {

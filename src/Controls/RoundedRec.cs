@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace JalsaDex.Controls
 {
     /// <summary>
-    /// Rounded rectangle shape element. The side's paint code and Export_Image draw it from the UserControl2 settings.
+    /// Rounded rectangle shape element. The side's paint code and Export_Image draw it from the
+    /// UserControl2 settings.
     /// </summary>
     public class RoundedRec : UserControl2
     {

@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace JalsaDex.Controls
 {
     /// <summary>
-    /// Text element (Text1 in tfont, fore/back colours, border, rotation). The side's paint code and Export_Image draw it from the UserControl2 settings.
+    /// Text element (Text1 in tfont, fore/back colours, border, rotation). The side's paint code
+    /// and Export_Image draw it from the UserControl2 settings.
     /// </summary>
     public class TextLabel : UserControl2
     {

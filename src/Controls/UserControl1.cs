@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace JalsaDex.Controls
 {
     /// <summary>
-    /// Ellipse shape element. The side's paint code and Export_Image draw it from the UserControl2 settings.
+    /// Ellipse shape element. The side's paint code and Export_Image draw it from the UserControl2
+    /// settings.
     /// </summary>
     public class UserControl1 : UserControl2
     {

@@ -55,7 +55,6 @@ namespace JalsaDex.Controls
         public string _bardata = "";
         public string _barencode = "Code 128";
         public string _baralign = "Center";
-        public string _barlblloc = "BOTTOMCENTER";
         public string _barrotate = "RotateNoneFlipNone";
         public int _barcount;
 
@@ -165,7 +164,8 @@ namespace JalsaDex.Controls
         /// <summary>Symbology name as MyGetSet lists it, e.g. "Code 128" or "EAN-13".</summary>
         public string barencode { get => _barencode; set => _barencode = value; }
         public string baralign { get => _baralign; set => _baralign = value; }
-        public string barlblloc { get => _barlblloc; set => _barlblloc = value; }
+        /// <summary>A LabelPositions name, e.g. "BOTTOMCENTER".</summary>
+        public virtual string barlblloc { get; set; } = "BOTTOMCENTER";
         /// <summary>A RotateFlipType name.</summary>
         public string barrotate { get => _barrotate; set => _barrotate = value; }
         public int barcount { get => _barcount; set => _barcount = value; }

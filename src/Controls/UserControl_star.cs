@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace JalsaDex.Controls
 {
     /// <summary>
-    /// Five-pointed star shape element. The side's paint code and Export_Image draw it from the UserControl2 settings.
+    /// Five-pointed star shape element. The side's paint code and Export_Image draw it from the
+    /// UserControl2 settings.
     /// </summary>
     public class UserControl_star : UserControl2
     {

@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace JalsaDex.Controls
 {
     /// <summary>
-    /// Triangle shape element (apex at the top centre). The side's paint code and Export_Image draw it from the UserControl2 settings.
+    /// Triangle shape element (apex at the top centre). The side's paint code and Export_Image draw
+    /// it from the UserControl2 settings.
     /// </summary>
     public class UserControl_traingle : UserControl2
     {

@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace JalsaDex.Controls
 {
     /// <summary>
-    /// Barcode element; img holds the bars MyGetSet encodes from its bar* settings. The side's paint code and Export_Image draw it from the UserControl2 settings.
+    /// Barcode element; img holds the bars MyGetSet encodes from its bar* settings. The side's
+    /// paint code and Export_Image draw it from the UserControl2 settings.
     /// </summary>
     public class barcode : UserControl2
     {
@@ -13,6 +14,8 @@ namespace JalsaDex.Controls
         /// it is a barcode.
         /// </summary>
         public static barcode bar;
+
+        public string _barlblloc = "BOTTOMCENTER";
 
         public barcode()
         {
@@ -25,6 +28,8 @@ namespace JalsaDex.Controls
             Name = "barcode";
             _controlname = "Barcode";
         }
+
+        public override string barlblloc { get => _barlblloc; set => _barlblloc = value; }
 
         protected override CreateParams CreateParams
         {

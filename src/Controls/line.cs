@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace JalsaDex.Controls
 {
     /// <summary>
-    /// Line element, drawn between linepoint1 and linepoint2 along linedirection. The side's paint code and Export_Image draw it from the UserControl2 settings.
+    /// Line element, drawn between linepoint1 and linepoint2 along linedirection. The side's paint
+    /// code and Export_Image draw it from the UserControl2 settings.
     /// </summary>
     public class line : UserControl2
     {

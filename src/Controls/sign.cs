@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace JalsaDex.Controls
 {
     /// <summary>
-    /// Signature or pencil drawing element; its strokes are the picture in img. The side's paint code and Export_Image draw it from the UserControl2 settings.
+    /// Signature or pencil drawing element; its strokes are the picture in img. The side's paint
+    /// code and Export_Image draw it from the UserControl2 settings.
     /// </summary>
     public class sign : UserControl2
     {
