@@ -504,7 +504,7 @@ namespace JalsaDex
 
                 // Name is matched exactly and case-sensitively, spellings included. A shape whose
                 // Name is not in this list gets no property panel at all.
-                if (selectcontrol.Name == "Arc" || selectcontrol.Name == "CustomPolygon" || selectcontrol.Name == "Diamond" || selectcontrol.Name == "PieShape" || selectcontrol.Name == "RoundedRec" || selectcontrol.Name == "UserControl_star" || selectcontrol.Name == "UserControl_traingle" || selectcontrol.Name == "UserControl1" ||
+                if (selectcontrol.Name == "Arc" || selectcontrol.Name == "CustomPolygon" || selectcontrol.Name == "Diamond" || selectcontrol.Name == "Pieshape" || selectcontrol.Name == "RoundedRec" || selectcontrol.Name == "UserControl_star" || selectcontrol.Name == "UserControl_traingle" || selectcontrol.Name == "UserControl1" ||
                     selectcontrol.Name == "UserControlrec" || selectcontrol.Name == "Wingdingsfont" || selectcontrol.Name == "wordart")
                 {
                     // && binds tighter than ||, so this reads (_imgpath set and file exists) ||
@@ -544,7 +544,7 @@ namespace JalsaDex
                         {
                             MainForm.mainfrm.label6.Text = "WordArt Property";
                         }
-                        else if (selectcontrol.Name == "PieShape")
+                        else if (selectcontrol.Name == "Pieshape")
                         {
                             MainForm.mainfrm.label6.Text = "Pie Property";
                         }
