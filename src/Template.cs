@@ -1,17 +1,17 @@
-// SKELETON: generated placeholder, to be replaced by the real class.
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using JalsaDex.Controls;
 
 namespace JalsaDex
 {
+    /// <summary>
+    /// The saved elements of one card side, one Classinputstore per element.
+    /// </summary>
     [Serializable]
     public class Template : List<Classinputstore>
     {
-        public Template() { }
-        public Template(params object[] a) { }
-        public dynamic Add1;
+        public void Add1(Classinputstore item)
+        {
+            Add(item);
+        }
     }
 }

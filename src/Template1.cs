@@ -1,17 +1,17 @@
-// SKELETON: generated placeholder, to be replaced by the real class.
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using JalsaDex.Controls;
 
 namespace JalsaDex
 {
+    /// <summary>
+    /// The saved background record of one card side (one input per side).
+    /// </summary>
     [Serializable]
     public class Template1 : List<input>
     {
-        public Template1() { }
-        public Template1(params object[] a) { }
-        public dynamic Add2;
+        public void Add2(input item)
+        {
+            Add(item);
+        }
     }
 }
