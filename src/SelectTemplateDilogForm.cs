@@ -1,16 +1,29 @@
-// SKELETON: generated placeholder, to be replaced by the real class.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
-using JalsaDex.Controls;
 
 namespace JalsaDex
 {
-    public class SelectTemplateDilogForm : Form
+    /// <summary>
+    /// The kind of template to choose from: invitation or birthday.
+    /// </summary>
+    public partial class SelectTemplateDilogForm : Form
     {
-        public SelectTemplateDilogForm() { }
-        public SelectTemplateDilogForm(params object[] a) { }
-        public dynamic MyTemplateType;
+        public Template_Type MyTemplateType = Template_Type.Invitation;
+
+        public SelectTemplateDilogForm()
+        {
+            InitializeComponent();
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            MyTemplateType = radioButton2.Checked ? Template_Type.Birthday : Template_Type.Invitation;
+            this.DialogResult = DialogResult.OK;
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.Cancel;
+        }
     }
 }
