@@ -23,6 +23,7 @@ namespace JalsaDex
         public bool ExportBatch = false;
         public bool SaveBatch = false;
         public bool MailBatch = false;
+        private SizeF My_Printer_Size = SizeF.Empty;
 
         public MyTemplate()
         {
@@ -82,6 +83,7 @@ namespace JalsaDex
             try
             {
                 this.Text = My_Template_Type.ToString() + " Templates";
+                button3.Visible = label2.Visible = Run_From_MainWindow;
                 string folder = Get_Template_Folder(My_Template_Type);
                 Directory.CreateDirectory(folder);
                 if (Directory.GetFiles(folder, "*.bdd").Length == 0)
@@ -134,6 +136,11 @@ namespace JalsaDex
                     if (!Enum.TryParse(Convert.ToString(MyTemplate_Load.Side1.cardside), out orientation))
                     {
                         orientation = Card_Orientation.Front;
+                    }
+                    if (!My_Printer_Size.IsEmpty)
+                    {
+                        // The template is taken at the size of the printer's paper.
+                        CardSize.SET_Existing_Control_Location_And_Size_IF_Card_Size_Change(MyTemplate_Load.Side1.Size, new SizeF(My_Printer_Size.Width * 3.77f, My_Printer_Size.Height * 3.77f), MyTemplate_Load.Side1, MyTemplate_Load.Side2, MyTemplate_Load.Side3, MyTemplate_Load.Side4);
                     }
                     MySelectedTemplate.My_Template_Orienatation = orientation;
                     MySelectedTemplate.My_Side1 = MyTemplate_Load.Side1;
@@ -213,6 +220,22 @@ namespace JalsaDex
             {
                 m.sendmail();
             }
+        }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+            SizeF size = GetSize.Get_Printer_Size(this);
+            if (size.Width <= 0 || size.Height <= 0)
+            {
+                return;
+            }
+            if (size.Width > MainForm.mainfrm.MyCard_Width_Limit || size.Height > MainForm.mainfrm.MyCard_Height_Limit)
+            {
+                MainForm.mainfrm.Show_CardLimit_Message();
+                return;
+            }
+            My_Printer_Size = size;
+            label2.Text = "Card size: " + Math.Round(size.Width).ToString() + " x " + Math.Round(size.Height).ToString() + " mm";
         }
 
         private void button2_Click(object sender, EventArgs e)
