@@ -128,6 +128,8 @@ namespace JalsaDex
 
         private void InvitationDetails_Load(object sender, EventArgs e)
         {
+            // Excel_Change tells the caller whether the spreadsheet changed while the dialog was open.
+            MyExcel_BatchProcessing.Excel_Change = false;
             textBox1.Text = MyExcel_BatchProcessing.Excel_Path;
             bool half = MySelectedTemplate.My_Template_Orienatation != Card_Orientation.Front;
             bool quater = MySelectedTemplate.My_Template_Orienatation == Card_Orientation.QuaterSide || MySelectedTemplate.My_Template_Orienatation == Card_Orientation.QuaterTop;
