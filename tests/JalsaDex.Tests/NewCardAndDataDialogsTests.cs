@@ -107,6 +107,42 @@ namespace JalsaDex.Tests
         }
 
         [Fact]
+        public void DetailsBindOneIdentifiedTextToAColumnAndRemoveAnother()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("Name");
+            table.Rows.Add("Asha");
+            MyExcel_BatchProcessing.MyBatchTable = table;
+            Child1 side = new Child1();
+            TextLabel guest = new TextLabel { identification = "Guest", Text1 = "Dear Guest", barsource = "Manual" };
+            TextLabel venue = new TextLabel { identification = "Venue", Text1 = "Hall", barsource = "Manual" };
+            side.Controls.Add(guest);
+            side.Controls.Add(venue);
+            MySelectedTemplate.My_Side1 = side;
+            InvitationDetails details = new InvitationDetails();
+            details.ActiveSide = Export_Side.Front;
+            try
+            {
+                details.Show();
+                ((ComboBox)details.Controls.Find("panel1", false)[0].Controls[2]).SelectedIndex = 1;
+                ((CheckBox)details.Controls.Find("panel1", false)[0].Controls[7]).Checked = true;
+
+                details.button3.PerformClick();
+
+                Assert.Equal("Excel", (string)guest.barsource);
+                Assert.Equal("0", (string)guest.bardataset);
+                Assert.Equal("Asha", (string)guest.Text1);
+                Assert.Equal(new[] { "Venue" }, details.RemoveControlList.ToArray());
+            }
+            finally
+            {
+                details.Close();
+                MyExcel_BatchProcessing.MyBatchTable = null;
+                MySelectedTemplate.My_Side1 = null;
+            }
+        }
+
+        [Fact]
         public void CreatedDataSetIsListedAndItsFirstValueRead()
         {
             MainForm m = new MainForm(null);
