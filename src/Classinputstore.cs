@@ -92,9 +92,9 @@ namespace JalsaDex
         public int dupshdwangle1;
         public int dupshdwangle2;
         public bool barcodechk;
-        public Image pencilshapes;
+        public Bitmap pencilshapes;
         public Font duptxtfont;
-        public SizeF barsize;
+        public Size barsize;
         public string identification;
         public int tabindx;
 
@@ -118,7 +118,7 @@ namespace JalsaDex
             int shdwangle1, int shdwangle2, Color shdwclr, string textrotatetype, bool toolbordrchk,
             string stringalign, bool wrap, int arcstartangle, int arcsweepangle, bool ctrlbordrchk,
             string textalign, bool textautochk, bool shrink, int dupshdwangle1, int dupshdwangle2,
-            bool barcodechk, Image pencilshapes, Font duptxtfont, SizeF barsize, string identification,
+            bool barcodechk, Bitmap pencilshapes, Font duptxtfont, Size barsize, string identification,
             int tabindx)
         {
             this.ControlImage = ControlImage;
