@@ -1,60 +1,26 @@
-// SKELETON: generated placeholder, to be replaced by the real class.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using JalsaDex.Controls;
-
 namespace JalsaDex
 {
-    public class Child4 : UserControl
+    /// <summary>
+    /// The back of the card.
+    /// </summary>
+    public class Child4 : CardSide
     {
-        public Child4() { }
-        public Child4(params object[] a) { }
-        public dynamic CurrentColour;
-        public dynamic RunForPrivew;
-        public dynamic RunFromTemplate;
-        public dynamic RunPrivewZoomValue;
-        public dynamic ShapeNum;
-        public dynamic anstyle;
-        public dynamic borderflag;
-        public dynamic brightness;
-        public static Child4 child4;
-        public dynamic chldbrdrclr;
-        public dynamic chldbrdrwd;
-        public dynamic chlddash;
-        public dynamic clr;
-        public dynamic clrg;
-        public dynamic contrast;
-        public dynamic ctype;
-        public dynamic dskimg;
-        public dynamic dummyimage;
-        public dynamic eraserwidth;
-        public dynamic ft;
-        public dynamic gamma;
-        public dynamic grid;
-        public dynamic gridcolor;
-        public dynamic gridsize;
-        public dynamic gtshpe;
-        public dynamic height;
-        public dynamic ht;
-        public dynamic ht1;
-        public dynamic hue;
-        public dynamic imgfiller;
-        public dynamic imgtext;
-        public dynamic pencilshapecount;
-        public dynamic selectcontrol;
-        public dynamic style;
-        public dynamic sze;
-        public dynamic waterfont1;
-        public dynamic watermarkcheck;
-        public dynamic watermarkfont;
-        public dynamic watermarkopacity;
-        public dynamic watermarkposition;
-        public dynamic watermarktext;
-        public dynamic watermrkclr;
-        public dynamic wd;
-        public dynamic wd1;
-        public dynamic width;
+        public static Child4 child4 = new Child4();
+        // Undo store of this side.
+        public Template temp3 = new Template();
+
+        public Child4()
+        {
+            Name = "Child4";
+        }
+
+        protected override string GridType()
+        {
+            MainForm f = MainForm.mainfrm;
+            if (f == null)
+                return base.GridType();
+            grid = f.gridview4;
+            return grid ? f.gridtype4 : "";
+        }
     }
 }

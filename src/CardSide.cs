@@ -1,0 +1,623 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+using JalsaDex.Controls;
+
+namespace JalsaDex
+{
+    /// <summary>
+    /// What the four card sides (Child1..Child4) share: the background, border, grid and watermark
+    /// state the save code writes into an input record, the element selection, zoom, and the
+    /// pencil and signature drawing.
+    /// </summary>
+    public class CardSide : UserControl
+    {
+        // Background: ctype is "Solid Color", "Gradient", "Image" or "Style"; gtshpe is the outline.
+        public Color clr = Color.White;
+        public Color clrg = Color.White;
+        public HatchStyle style = HatchStyle.Horizontal;
+        public Image dskimg;
+        public Image dummyimage;
+        public string gtshpe = "Rectangle";
+        public string ctype = "Solid Color";
+        public int anstyle;
+        public string imgfiller = "Tile";
+        public string imgtext = "";
+        public int brightness = 0;
+        public int contrast = 20;
+        public int gamma = 20;
+        public int hue = 0;
+        // Border of the side.
+        public bool borderflag;
+        public Color chldbrdrclr = Color.Black;
+        public int chldbrdrwd = 1;
+        public DashStyle chlddash = DashStyle.Solid;
+        // Grid.
+        public bool grid;
+        public Color gridcolor = Color.Black;
+        public int gridsize = 20;
+        // Watermark.
+        public bool watermarkcheck;
+        public string watermarktext = "";
+        public Font watermarkfont = new Font("Arial", 12, FontStyle.Regular);
+        public Font waterfont1 = new Font("Arial", 12, FontStyle.Regular);
+        public string watermarkposition = "Center";
+        public int watermarkopacity = 255;
+        public Color watermrkclr = Color.Black;
+        public Image watermarkimage;
+        public string watermarkpath = "";
+        // Size: wd/ht in mm, wd1/ht1 (and sze) the unzoomed mm size, width/height the pixels at 100 %.
+        public float wd, ht, wd1, ht1;
+        public float width, height;
+        public SizeF sze;
+        public int ft = 100;
+        public string cardside = "Front";
+        public string filename = "";
+        // Zoom.
+        public string currentzoom = "100%";
+        public float zoomper = 1;
+        public int current = 100;
+        // Pencil and signature tools.
+        public Color CurrentColour = Color.Black;
+        public int ShapeNum = 2;
+        public int pencilshapecount;
+        public int eraserwidth = 10;
+        public bool graphicstatus;
+        // Flags the main window and the template loaders set.
+        public bool controlflag;
+        public bool tempflag;
+        public bool clipbackflag;
+        public bool RunFromTemplate;
+        public bool RunForPrivew;
+        public string RunPrivewZoomValue = "100";
+        public bool sizestatus;
+        // Selection.
+        public UserControl2 selectcontrol;
+        public Control _My_Last_Used_Control = new Label();
+
+        private UserControl2 signtarget;
+        private List<Point> stroke;
+        private MouseButtons strokebutton;
+
+        public CardSide()
+        {
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+            BackColor = Color.Transparent;
+        }
+
+        #region selection
+        /// <summary>
+        /// MouseClick of every element: the element becomes the selection, gets the pick handles,
+        /// and the main window shows its properties; the right button opens the element menu.
+        /// </summary>
+        public void click(object sender, MouseEventArgs e)
+        {
+            UserControl2 con = sender as UserControl2;
+            if (con == null)
+                return;
+            selectcontrol = con;
+            _My_Last_Used_Control = con;
+            controlflag = true;
+            PickBox.picbox.SelectControl(con, EventArgs.Empty);
+            if (MainForm.mainfrm == null)
+                return;
+            MainForm.mainfrm.enablecon();
+            if (e.Button == MouseButtons.Right)
+            {
+                Child1.child.contextMenuStrip1.Show(con, e.Location);
+                return;
+            }
+            if (con.Name == "barcode")
+                barcodecontrol(con);
+            else if (con.Name == "sign")
+                signatuecontrol(con);
+            else
+                MainForm.mainfrm.clickproperty(con);
+        }
+
+        /// <summary>Double click on a barcode: opens its properties.</summary>
+        public void img_click(object sender, EventArgs e)
+        {
+            if (sender is UserControl2 con)
+            {
+                selectcontrol = con;
+                barcodecontrol(con);
+            }
+        }
+
+        /// <summary>Double click on a signature: the next drags on the side draw into it.</summary>
+        public void signature_click(object sender, MouseEventArgs e)
+        {
+            if (sender is UserControl2 con)
+            {
+                selectcontrol = con;
+                signatuecontrol(con);
+                signtarget = con;
+                graphicstatus = true;
+                Cursor = Cursors.Cross;
+            }
+        }
+
+        /// <summary>Shows the fill and border panel for a barcode.</summary>
+        public void barcodecontrol(UserControl2 con)
+        {
+            ToolPanel(con, "Barcode Property");
+        }
+
+        /// <summary>Shows the fill and border panel for a signature or pencil drawing.</summary>
+        public void signatuecontrol(UserControl2 con)
+        {
+            ToolPanel(con, "Signature Property");
+        }
+
+        private void ToolPanel(UserControl2 con, string title)
+        {
+            MainForm f = MainForm.mainfrm;
+            if (f == null || con.enable == false)
+                return;
+            f.label6.Text = title;
+            f.tabControl2.Visible = false;
+            f.tabControl3.Visible = false;
+            f.tabControl4.Visible = false;
+            f.tabControl5.Size = new Size(258, 466);
+            f.tabControl5.Location = new Point(3, 45);
+            f.tabControl5.Visible = true;
+            f.toolfunction(con);
+            f.panel12.Controls.Add(f.panel7);
+            f.resize();
+        }
+
+        /// <summary>A click on the side itself drops the selection.</summary>
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            if (graphicstatus)
+                return;
+            selectcontrol = null;
+            controlflag = false;
+            PickBox.picbox.Remove();
+            if (MainForm.mainfrm != null)
+            {
+                MainForm.mainfrm.disablecon();
+                if (e.Button == MouseButtons.Right)
+                    Child1.child.contextMenuStrip2.Show(this, e.Location);
+            }
+        }
+        #endregion
+
+        #region pencil and signature
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            if (!graphicstatus)
+                return;
+            stroke = new List<Point> { e.Location };
+            strokebutton = e.Button;
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            if (stroke == null)
+                return;
+            stroke.Add(e.Location);
+            using (Graphics g = CreateGraphics())
+            using (Pen p = StrokePen())
+            {
+                if (strokebutton != MouseButtons.Right)
+                    g.DrawLine(p, stroke[stroke.Count - 2], e.Location);
+            }
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (stroke == null)
+                return;
+            List<Point> pts = stroke;
+            stroke = null;
+            if (pts.Count > 1)
+                EndStroke(pts.ToArray());
+            Invalidate();
+        }
+
+        private Pen StrokePen()
+        {
+            Pen p = strokebutton == MouseButtons.Right ? new Pen(Color.Transparent, eraserwidth) : new Pen(CurrentColour, ShapeNum);
+            p.StartCap = p.EndCap = LineCap.Round;
+            p.LineJoin = LineJoin.Round;
+            return p;
+        }
+
+        /// <summary>
+        /// A finished stroke goes into the signature being edited, or else becomes a new pencil
+        /// drawing element (a sign holding the stroke in pencilshape). The right button erases.
+        /// </summary>
+        internal void EndStroke(Point[] pts)
+        {
+            UserControl2 target = signtarget != null && Controls.Contains(signtarget) ? signtarget : null;
+            if (target == null && strokebutton == MouseButtons.Right)
+                return;
+            if (target == null)
+            {
+                Rectangle r = Rectangle.Inflate(Bounding(pts), ShapeNum + 2, ShapeNum + 2);
+                sign s = new sign();
+                s.Name = "sign";
+                s.Bounds = r;
+                s.enable = true;
+                PickBox.picbox.WireControl(s);
+                s.MouseClick += click;
+                s.MouseDoubleClick += signature_click;
+                Controls.Add(s);
+                s.BringToFront();
+                pencilshapecount++;
+                target = s;
+            }
+            Bitmap bmp = target.pencilshape as Bitmap;
+            if (bmp == null || bmp.Width != target.Width || bmp.Height != target.Height)
+            {
+                Bitmap nb = new Bitmap(Math.Max(1, target.Width), Math.Max(1, target.Height));
+                if (bmp != null)
+                    using (Graphics g = Graphics.FromImage(nb))
+                        g.DrawImage(bmp, new Rectangle(0, 0, nb.Width, nb.Height));
+                bmp = nb;
+            }
+            for (int i = 0; i < pts.Length; i++)
+                pts[i].Offset(-target.Left, -target.Top);
+            using (Graphics g = Graphics.FromImage(bmp))
+            using (Pen p = StrokePen())
+            {
+                g.SmoothingMode = SmoothingMode.AntiAlias;
+                if (strokebutton == MouseButtons.Right)
+                    g.CompositingMode = CompositingMode.SourceCopy;
+                g.DrawLines(p, pts);
+            }
+            target.pencilshape = bmp;
+            target.Invalidate();
+            if (MainForm.mainfrm != null)
+                MainForm.mainfrm.insertintolist(target);
+        }
+
+        private static Rectangle Bounding(Point[] pts)
+        {
+            int l = int.MaxValue, t = int.MaxValue, r = int.MinValue, b = int.MinValue;
+            foreach (Point p in pts)
+            {
+                l = Math.Min(l, p.X); t = Math.Min(t, p.Y);
+                r = Math.Max(r, p.X); b = Math.Max(b, p.Y);
+            }
+            return Rectangle.FromLTRB(l, t, r + 1, b + 1);
+        }
+
+        /// <summary>With reset true the drawing tool ends and a stroke in progress is dropped.</summary>
+        public void retgraphicstatus(bool reset)
+        {
+            if (reset)
+            {
+                graphicstatus = false;
+                signtarget = null;
+                stroke = null;
+                Cursor = Cursors.Default;
+            }
+        }
+        #endregion
+
+        #region background
+        /// <summary>Sets the whole background at once, as the library picture choice does.</summary>
+        public void getcolor(Color c1, Color c2, string type, int angle, Image img, string filler, Color bordercolor, int borderwidth, DashStyle dash, object shape)
+        {
+            clr = c1;
+            clrg = c2;
+            ctype = type;
+            anstyle = angle;
+            dskimg = img;
+            dummyimage = img;
+            imgfiller = filler;
+            chldbrdrclr = bordercolor;
+            chldbrdrwd = borderwidth;
+            chlddash = dash;
+            if (shape is string s)
+                gtshpe = s;
+            Invalidate();
+        }
+
+        /// <summary>A picture chosen from disk becomes the background.</summary>
+        public void getdesktopimg(Image img, string path)
+        {
+            ctype = "Image";
+            dskimg = img;
+            dummyimage = img;
+            imgtext = path;
+            gamma = 20;
+            contrast = 20;
+            brightness = 0;
+            hue = 0;
+            Invalidate();
+        }
+
+        /// <summary>Sets the outline of the card (Rectangle, Ellipse, the discs ...).</summary>
+        public void getshape(string s)
+        {
+            gtshpe = s;
+            Invalidate();
+        }
+
+        /// <summary>Hatch style of a pattern name; also becomes this side's style.</summary>
+        public HatchStyle stylefiller(string name)
+        {
+            HatchStyle h;
+            if (name != null && Enum.TryParse(name.Replace(" ", ""), true, out h))
+                style = h;
+            return style;
+        }
+
+        /// <summary>The outline path of a side of this size (the disc shapes have a hole).</summary>
+        public GraphicsPath ShapePath(Rectangle r)
+        {
+            GraphicsPath path = new GraphicsPath();
+            int hole = 0;
+            if (gtshpe == "Rectangle")
+                path.AddRectangle(r);
+            else if (gtshpe == "Rounded Rectangle")
+                path = RoundedRectangle.Create(r.X, r.Y, r.Width, r.Height, 15);
+            else if (gtshpe == "Ellipse")
+                path.AddEllipse(r);
+            else if (gtshpe == "Standard Size (120 * 120)")
+                hole = Convert.ToInt32(4000.0 / ft);
+            else if (gtshpe == "Mini Size (80 * 80)")
+                hole = Convert.ToInt32(6000.0 / ft);
+            else
+                path.AddRectangle(r);
+            if (hole > 0)
+            {
+                path.AddEllipse(r.X + r.Width / 2 - hole, r.Y + r.Height / 2 - hole, hole * 2, hole * 2);
+                path.AddEllipse(r);
+            }
+            return path;
+        }
+
+        /// <summary>Reads the side's grid switch from the main window.</summary>
+        protected virtual string GridType()
+        {
+            return grid ? "Checked Grid" : "";
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Graphics g = e.Graphics;
+            Rectangle r = new Rectangle(0, 0, Width - 1, Height - 1);
+            using (GraphicsPath path = ShapePath(r))
+            {
+                Brush b = null;
+                if (ctype == "Gradient")
+                    b = new LinearGradientBrush(new Rectangle(0, 0, Math.Max(1, Width), Math.Max(1, Height)), clr, clrg, anstyle);
+                else if (ctype == "Style")
+                    b = new HatchBrush(stylefiller(imgfiller), clr, clrg);
+                else if (ctype == "Image" && dskimg != null)
+                {
+                    if (imgfiller == "Stretch" || imgfiller == "" || imgfiller == null)
+                    {
+                        g.SetClip(path);
+                        g.DrawImage(dskimg, r);
+                        g.ResetClip();
+                    }
+                    else
+                    {
+                        WrapMode w;
+                        if (!Enum.TryParse(imgfiller, out w))
+                            w = WrapMode.Tile;
+                        b = new TextureBrush(dskimg, w);
+                    }
+                }
+                else
+                    b = new SolidBrush(clr);
+                if (b != null)
+                {
+                    g.FillPath(b, path);
+                    b.Dispose();
+                }
+                g.SmoothingMode = SmoothingMode.HighQuality;
+                if (GridType() == "Checked Grid" && gridsize > 0)
+                {
+                    using (Pen gp = new Pen(gridcolor))
+                    {
+                        for (int x = gridsize; x < Width; x += gridsize)
+                            g.DrawLine(gp, x, 0, x, Height);
+                        for (int y = gridsize; y < Height; y += gridsize)
+                            g.DrawLine(gp, 0, y, Width, y);
+                    }
+                }
+                if (watermarkcheck && !string.IsNullOrEmpty(watermarktext))
+                    DrawWatermark(g);
+                if (borderflag)
+                {
+                    using (Pen p = new Pen(chldbrdrclr, chldbrdrwd))
+                    {
+                        p.DashStyle = chlddash;
+                        g.DrawPath(p, path);
+                    }
+                }
+            }
+        }
+
+        private void DrawWatermark(Graphics g)
+        {
+            using (Brush b = new SolidBrush(Color.FromArgb(watermarkopacity, watermrkclr)))
+            using (StringFormat sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+            {
+                RectangleF r = new RectangleF(chldbrdrwd, chldbrdrwd, Width - 2 * chldbrdrwd, Height - 2 * chldbrdrwd);
+                if (watermarkposition == "Top")
+                    sf.LineAlignment = StringAlignment.Near;
+                if (watermarkposition == "Bottom")
+                    sf.LineAlignment = StringAlignment.Far;
+                if (watermarkposition != null && watermarkposition.StartsWith("Diagonal"))
+                {
+                    GraphicsState s = g.Save();
+                    g.TranslateTransform(Width / 2f, Height / 2f);
+                    g.RotateTransform(watermarkposition == "Diagonal X" ? 310 : 45);
+                    g.DrawString(watermarktext, watermarkfont, b, new PointF(0, 0), sf);
+                    g.Restore(s);
+                }
+                else
+                    g.DrawString(watermarktext, watermarkfont, b, r, sf);
+            }
+        }
+        #endregion
+
+        #region size and zoom
+        /// <summary>New card size in mm (height first): sizes the side at the current zoom.</summary>
+        public void blankfrmtsize(float h, float w)
+        {
+            ht = ht1 = h;
+            wd = wd1 = w;
+            width = w * 3.77f;
+            height = h * 3.77f;
+            Size = new Size((int)(width * zoomper), (int)(height * zoomper));
+            sze = new SizeF(wd1, ht1);
+            if (MainForm.mainfrm != null)
+                MainForm.mainfrm.childhtwd(Width, Height);
+            CenterDrawingArea(1.0);
+        }
+
+        /// <summary>Stores the dynamic sizing state the main window passes to every side.</summary>
+        public void retsizestatus(bool a)
+        {
+            sizestatus = a;
+        }
+
+        /// <summary>
+        /// Card size change: every element grows (flag true) or shrinks (flag false) by the given
+        /// fraction in place and size.
+        /// </summary>
+        public void resizetemprorycontrol(double widthper, double heightper, bool wdflag, bool htflag)
+        {
+            double fx = wdflag ? 1 + widthper : 1 - widthper;
+            double fy = htflag ? 1 + heightper : 1 - heightper;
+            foreach (Control c in Controls)
+            {
+                if (c is UserControl2)
+                    c.Bounds = new Rectangle((int)(c.Left * fx), (int)(c.Top * fy), Math.Max(1, (int)(c.Width * fx)), Math.Max(1, (int)(c.Height * fy)));
+            }
+            PickBox.picbox.ShowHandles();
+        }
+
+        /// <summary>
+        /// Zooms the side from the zoom oldzoom (percent) to newzoom: the side takes its unzoomed
+        /// size (wd1, ht1) times newzoom, and the elements scale by newzoom / oldzoom.
+        /// </summary>
+        public void ZoomInOutfittowindow(double oldzoom, double newzoom)
+        {
+            if (oldzoom <= 0)
+                oldzoom = 100;
+            if (newzoom <= 0)
+                newzoom = 100;
+            double f = newzoom / oldzoom;
+            float w = wd1 > 0 ? wd1 : wd;
+            float h = ht1 > 0 ? ht1 : ht;
+            if (w > 0 && h > 0)
+                Size = new Size((int)(w * 3.77 * newzoom / 100), (int)(h * 3.77 * newzoom / 100));
+            if (f != 1)
+            {
+                foreach (Control c in Controls)
+                {
+                    if (c is UserControl2)
+                        c.Bounds = new Rectangle((int)Math.Round(c.Left * f), (int)Math.Round(c.Top * f), Math.Max(1, (int)Math.Round(c.Width * f)), Math.Max(1, (int)Math.Round(c.Height * f)));
+                }
+            }
+            zoomper = (float)(newzoom / 100);
+            current = (int)newzoom;
+            currentzoom = (int)newzoom + "%";
+            if (MainForm.mainfrm != null)
+                MainForm.mainfrm.childhtwd(Width, Height);
+            CenterDrawingArea(1.0);
+            PickBox.picbox.ShowHandles();
+            Invalidate();
+        }
+
+        /// <summary>
+        /// Centres the side in its parent panel (10 px in from the centre, as the main window's
+        /// centring does); a side larger than the panel stays at the top left corner.
+        /// </summary>
+        public void CenterDrawingArea(double scale)
+        {
+            if (Parent == null)
+                return;
+            Size s = Parent.ClientSize;
+            int x = s.Width > Width ? (s.Width - Width) / 2 + 10 : 10;
+            int y = s.Height > Height ? (s.Height - Height) / 2 + 10 : 10;
+            if (Parent is ScrollableControl sc)
+            {
+                x += sc.AutoScrollPosition.X;
+                y += sc.AutoScrollPosition.Y;
+            }
+            Location = new Point((int)(x * scale), (int)(y * scale));
+        }
+        #endregion
+
+        #region saved record
+        /// <summary>
+        /// Applies the side's saved record (the input written when the design was saved): when
+        /// load is true the background and its picture too. abc is the main window's fold choice;
+        /// while empty the card side is taken from the record.
+        /// </summary>
+        public void retchildrecord1(Template1 record, bool load, string abc)
+        {
+            foreach (input p in record)
+            {
+                if (string.IsNullOrEmpty(abc))
+                {
+                    if (p.frmval == 1) cardside = "Front";
+                    if (p.frmval == 2) cardside = "HalfTop";
+                    if (p.frmval == 4) cardside = "QuaterTop";
+                }
+                if (load)
+                {
+                    ctype = p.type;
+                    dskimg = p.Image;
+                    dummyimage = p.orignalimage;
+                    imgtext = p.imgpath;
+                    imgfiller = p.imgfiller;
+                    clr = p.color1;
+                    clrg = p.color2;
+                    style = p.hatch;
+                    anstyle = p.colorangle;
+                    brightness = p.bright;
+                    contrast = p.contrast;
+                    gamma = p.gamma;
+                    hue = p.hue;
+                }
+                gtshpe = p.shape;
+                borderflag = p.borflag;
+                chldbrdrclr = p.Borcolor;
+                chldbrdrwd = p.Borwidth;
+                chlddash = p.Bordash;
+                ft = p.fitwindwsize;
+                watermarkcheck = !string.IsNullOrEmpty(p.watertext);
+                watermarktext = p.watertext ?? "";
+                watermrkclr = p.watercolor;
+                if (p.waterfont != null)
+                    watermarkfont = p.waterfont;
+                if (p.waterfont1 != null)
+                    waterfont1 = p.waterfont1;
+                watermarkposition = p.waterposition;
+                watermarkopacity = p.wateropacity;
+                gridcolor = p.gridcolor;
+                gridsize = p.GridSize;
+                CurrentColour = p.pencilcolor;
+                ShapeNum = p.pencilwidth;
+                pencilshapecount = p.pencilshpecount;
+                wd = wd1 = p.formwidth;
+                ht = ht1 = p.formheight;
+                width = wd * 3.77f;
+                height = ht * 3.77f;
+                sze = p.size;
+                Size = new Size((int)(width * zoomper), (int)(height * zoomper));
+            }
+            Invalidate();
+        }
+        #endregion
+    }
+}
