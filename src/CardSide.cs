@@ -109,9 +109,10 @@ namespace JalsaDex
                 Child1.child.contextMenuStrip1.Show(con, e.Location);
                 return;
             }
-            if (con.Name == "barcode")
+            // A locked element goes to clickproperty, which asks for it to be unlocked.
+            if (con.Name == "barcode" && con.enable == true)
                 barcodecontrol(con);
-            else if (con.Name == "sign")
+            else if (con.Name == "sign" && con.enable == true)
                 signatuecontrol(con);
             else
                 MainForm.mainfrm.clickproperty(con);
@@ -155,7 +156,7 @@ namespace JalsaDex
         private void ToolPanel(UserControl2 con, string title)
         {
             MainForm f = MainForm.mainfrm;
-            if (f == null || con.enable == false)
+            if (f == null)
                 return;
             f.label6.Text = title;
             f.tabControl2.Visible = false;
@@ -169,7 +170,10 @@ namespace JalsaDex
             f.resize();
         }
 
-        /// <summary>A click on the side itself drops the selection.</summary>
+        /// <summary>
+        /// A click on the side itself drops the selection and shows the side's background
+        /// properties; the right button opens the side menu.
+        /// </summary>
         protected override void OnMouseClick(MouseEventArgs e)
         {
             base.OnMouseClick(e);
@@ -181,6 +185,7 @@ namespace JalsaDex
             if (MainForm.mainfrm != null)
             {
                 MainForm.mainfrm.disablecon();
+                MainForm.mainfrm.changeback();
                 if (e.Button == MouseButtons.Right)
                     Child1.child.contextMenuStrip2.Show(this, e.Location);
             }
@@ -501,7 +506,7 @@ namespace JalsaDex
                 if (c is UserControl2)
                     c.Bounds = new Rectangle((int)(c.Left * fx), (int)(c.Top * fy), Math.Max(1, (int)(c.Width * fx)), Math.Max(1, (int)(c.Height * fy)));
             }
-            PickBox.picbox.ShowHandles();
+            PickBox.picbox.Remove();
         }
 
         /// <summary>
@@ -533,7 +538,7 @@ namespace JalsaDex
             if (MainForm.mainfrm != null)
                 MainForm.mainfrm.childhtwd(Width, Height);
             CenterDrawingArea(1.0);
-            PickBox.picbox.ShowHandles();
+            PickBox.picbox.Remove();
             Invalidate();
         }
 

@@ -132,6 +132,10 @@ namespace JalsaDex
                 return;
             SelectControl(sender, e);
             dragging = !Locked(m_control);
+            startl = m_control.Left;
+            startt = m_control.Top;
+            startw = m_control.Width;
+            starth = m_control.Height;
             startx = e.X;
             starty = e.Y;
         }
@@ -154,6 +158,15 @@ namespace JalsaDex
             ShowHandles();
             if (m_control.Parent != null)
                 m_control.Parent.Invalidate();
+            Moved();
+        }
+
+        /// <summary>A moved or resized element is recorded in its side's undo store.</summary>
+        private void Moved()
+        {
+            UserControl2 u = m_control as UserControl2;
+            if (u != null && u.Bounds != new Rectangle(startl, startt, startw, starth) && MainForm.mainfrm != null)
+                MainForm.mainfrm.insertintolist(u);
         }
         #endregion
 
@@ -209,6 +222,7 @@ namespace JalsaDex
             dragging = false;
             ShowHandles();
             m_control.Refresh();
+            Moved();
         }
         #endregion
     }
