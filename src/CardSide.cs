@@ -370,9 +370,9 @@ namespace JalsaDex
             else if (gtshpe == "Ellipse")
                 path.AddEllipse(r);
             else if (gtshpe == "Standard Size (120 * 120)")
-                hole = Convert.ToInt32(4000.0 / ft);
+                hole = Convert.ToInt32(4000.0 / ft * Scale());
             else if (gtshpe == "Mini Size (80 * 80)")
-                hole = Convert.ToInt32(6000.0 / ft);
+                hole = Convert.ToInt32(6000.0 / ft * Scale());
             else
                 path.AddRectangle(r);
             if (hole > 0)
@@ -381,6 +381,15 @@ namespace JalsaDex
                 path.AddEllipse(r);
             }
             return path;
+        }
+
+        // Zoom of the side on screen, or of the template preview it is shown in.
+        private double Scale()
+        {
+            double pv;
+            if (RunForPrivew && double.TryParse(RunPrivewZoomValue, out pv))
+                return zoomper * pv / 100;
+            return zoomper;
         }
 
         /// <summary>Reads the side's grid switch from the main window.</summary>
@@ -510,8 +519,9 @@ namespace JalsaDex
         }
 
         /// <summary>
-        /// Zooms the side from the zoom oldzoom (percent) to newzoom: the side takes its unzoomed
-        /// size (wd1, ht1) times newzoom, and the elements scale by newzoom / oldzoom.
+        /// Zooms the side from oldzoom to newzoom (percent): the side takes its unzoomed size
+        /// (wd1, ht1) times newzoom, and the watermark and the elements scale by newzoom / oldzoom
+        /// the way the main window's ZoomInOut1 scales them back to 100 %.
         /// </summary>
         public void ZoomInOutfittowindow(double oldzoom, double newzoom)
         {
@@ -526,10 +536,25 @@ namespace JalsaDex
                 Size = new Size((int)(w * 3.77 * newzoom / 100), (int)(h * 3.77 * newzoom / 100));
             if (f != 1)
             {
+                if (watermarktext != "" && Convert.ToInt32(watermarkfont.Size * f) > 0)
+                    watermarkfont = new Font(watermarkfont.FontFamily, Convert.ToInt32(watermarkfont.Size * f), watermarkfont.Style);
                 foreach (Control c in Controls)
                 {
-                    if (c is UserControl2)
-                        c.Bounds = new Rectangle((int)Math.Round(c.Left * f), (int)Math.Round(c.Top * f), Math.Max(1, (int)Math.Round(c.Width * f)), Math.Max(1, (int)Math.Round(c.Height * f)));
+                    UserControl2 u = c as UserControl2;
+                    if (u == null)
+                        continue;
+                    if (u.Name != "UserControl2")
+                    {
+                        u.Size = new Size(Convert.ToInt32(u.Width * f), Convert.ToInt32(u.Height * f));
+                        int tfsize = Convert.ToInt32(u.tfont.Size * f);
+                        u.tfont = new Font(u.tfont.FontFamily, tfsize <= 0 ? 3 : tfsize, u.tfont.Style);
+                    }
+                    u.Location = new Point(Convert.ToInt32(u.Left * f), Convert.ToInt32(u.Top * f));
+                    if (u.Name == "Wingdingsfont" && u.shadowcheck == true)
+                    {
+                        u.dupshdw1 = Convert.ToInt32(u.dupshdw1 * f);
+                        u.dupshdw2 = Convert.ToInt32(u.dupshdw2 * f);
+                    }
                 }
             }
             zoomper = (float)(newzoom / 100);

@@ -85,12 +85,13 @@ namespace JalsaDex.Tests
             Child4 side = new Child4();
             side.blankfrmtsize(80, 100);
             UserControlrec el = Element(side);
+            ((UserControl2)el).tfont = new Font("Arial", 10);
 
             side.ZoomInOutfittowindow(100, 200);
 
             Assert.Equal(new Size(754, 603), side.Size);
             Assert.Equal(new Rectangle(80, 60, 200, 120), el.Bounds);
-            Assert.Equal("200%", side.currentzoom);
+            Assert.Equal(20f, ((Font)((UserControl2)el).tfont).Size);
         }
     }
 }
