@@ -89,14 +89,16 @@ namespace JalsaDex
 
         #region selection
         /// <summary>
-        /// MouseClick of every element: the element becomes the selection, gets the pick handles,
-        /// and the main window shows its properties; the right button opens the element menu.
+        /// MouseClick of every element: the drawing tool ends, the element becomes the selection,
+        /// gets the pick handles, and the main window shows its properties; the right button opens
+        /// the element menu.
         /// </summary>
         public void click(object sender, MouseEventArgs e)
         {
             UserControl2 con = sender as UserControl2;
             if (con == null)
                 return;
+            retgraphicstatus(true);
             selectcontrol = con;
             _My_Last_Used_Control = con;
             controlflag = true;
