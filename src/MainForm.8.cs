@@ -35,17 +35,17 @@ namespace JalsaDex
                 {
                     abc = "";
                 }
-                this.Child1.child.Controls.Clear();
-                this.Child2.child2.Controls.Clear();
-                this.Child3.child3.Controls.Clear();
-                this.Child4.child4.Controls.Clear();
+                Child1.child.Controls.Clear();
+                Child2.child2.Controls.Clear();
+                Child3.child3.Controls.Clear();
+                Child4.child4.Controls.Clear();
                 removegraphics();
                 this.panel1.Controls.Remove(Child1.child);
                 this.panel1.Controls.Remove(Child2.child2);
                 this.panel1.Controls.Remove(Child3.child3);
                 this.panel1.Controls.Remove(Child4.child4);
                 this.panel1.Visible = true;
-                panel1.Controls.Add(this.Child1.child);
+                panel1.Controls.Add(Child1.child);
                 Template store1 = new Template();
                 Template store2 = new Template();
                 Template store3 = new Template();

@@ -11,10 +11,6 @@ namespace JalsaDex
     {
         public dynamic ActualSize;
         public dynamic BUY_NOW_TOOL;
-        public dynamic Child1;
-        public dynamic Child2;
-        public dynamic Child3;
-        public dynamic Child4;
         public dynamic CloseDocument;
         public dynamic CopyControl;
         public dynamic CutControl;

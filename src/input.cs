@@ -12,7 +12,7 @@ namespace JalsaDex
     [Serializable]
     public class input
     {
-        public Size size;
+        public SizeF size;
         public Point location;
         public Color color1;
         public Color color2;
@@ -65,7 +65,7 @@ namespace JalsaDex
         // Arguments in the order the save code passes the side's members; the save code always
         // passes 0 for spare1..spare3 and false for spareflag1/2.
         public input(
-            Size size, Point location, Color color1, Color color2, HatchStyle hatch, Image Image,
+            SizeF size, Point location, Color color1, Color color2, HatchStyle hatch, Image Image,
             string shape, string type, int colorangle, string imgfiller, int frmval, Color Borcolor,
             int Borwidth, DashStyle Bordash, int ft, int currentsize, int fitwindwsize, int spare1,
             int spare2, int spare3, bool gridview, string gridtype, int bright, int contrast,

@@ -3,11 +3,13 @@
 set -eo pipefail
 cd "$(dirname "$0")/.."
 dotnet build JalsaDex.slnx -nologo -v q -clp:NoSummary
+log=$(mktemp)
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-MONO_IOMAP=all xvfb-run -a mono "$runner" tests/JalsaDex.Tests/bin/Debug/net48/JalsaDex.Tests.dll -parallel none -noshadow "$@" | tee /tmp/jalsadex-tests.log || true
-summary=$(grep -Eo 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+' /tmp/jalsadex-tests.log | tail -1)
+MONO_IOMAP=all xvfb-run -a mono "$runner" tests/JalsaDex.Tests/bin/Debug/net48/JalsaDex.Tests.dll -parallel none -noshadow "$@" | tee "$log" || true
+summary=$(grep -Eo "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" "$log" | tail -1)
 total=$(echo "$summary" | sed -E 's/Total: ([0-9]+).*/\1/')
 errors=$(echo "$summary" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
-failed=$(echo "$summary" | sed -E 's/.*Failed: ([0-9]+)/\1/')
-echo "$((total - failed - errors)) passed, $((failed + errors)) failed"
+failed=$(echo "$summary" | sed -E "s/.*Failed: ([0-9]+).*/\1/")
+skipped=$(echo "$summary" | sed -E "s/.*Skipped: ([0-9]+)/\1/")
+echo "$((total - failed - errors - skipped)) passed, $((failed + errors)) failed, $skipped skipped"
 [ -n "$summary" ] && [ "$failed" = 0 ] && [ "$errors" = 0 ]
