@@ -195,6 +195,9 @@ namespace JalsaDex
             side.Show();
             side.BringToFront();
             MyActiveSide = which;
+            // The zoom in effect, which the commands put back into tZoom, starts as the box shows it.
+            if (tempcurrentzoom == null)
+                tempcurrentzoom = tZoom.Text;
             foreach (ToolStripButton b in new[] { toolStripButton64, toolStripButton65, toolStripButton66, toolStripButton67 })
                 b.BackColor = b == button ? SystemColors.ActiveCaption : Color.Transparent;
             label6.Text = "";
