@@ -1,4 +1,6 @@
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Windows.Forms;
 using JalsaDex;
 using Xunit;
@@ -21,6 +23,7 @@ namespace JalsaDex.Tests
             Child1.child.clr = Color.White;
             Child1.child.grid = false;
             Child1.child.borderflag = false;
+            Child1.child.watermarkcheck = false;
             main.panel1.Controls.Clear();
             main.panel1.Controls.Add(Child1.child);
             return main;
@@ -70,6 +73,46 @@ namespace JalsaDex.Tests
 
             Assert.Equal(35, (int)Child1.child.gridsize);
             Assert.Equal(Color.Green, (Color)Child1.child.gridcolor);
+        }
+    
+        [Fact]
+        public void ExportWritesAPngAndAPdfOfTheFrontWithTheDemoMark()
+        {
+            FrontShown();
+            MainForm.Demo = true;
+            string png = Path.Combine(Path.GetTempPath(), "jalsadex-export.png");
+            string pdf = Path.ChangeExtension(png, ".pdf");
+            ExportCard ec = new ExportCard();
+            ec.Mycard_orentation = Card_Orientation.Front;
+            ec.MySide1 = Child1.child;
+            ec.MySide2 = new Child2();
+            ec.MySide3 = new Child3();
+            ec.MySide4 = new Child4();
+            ec.Show();
+            ec.numericUpDown1.Value = 96;
+            ec.textBox1.Text = png;
+            ec.button2.PerformClick();
+            ec.comboBox2.SelectedItem = Export_File_Formate.Pdf;
+            ec.textBox1.Text = pdf;
+            ec.button2.PerformClick();
+            ec.Close();
+
+            using (Bitmap picture = new Bitmap(png))
+            {
+                Assert.Equal(ImageFormat.Png, picture.RawFormat);
+                Assert.Equal(new Size(300, 200), picture.Size);
+                int red = 0;
+                for (int x = 0; x < 300; x++)
+                    for (int y = 0; y < 200; y++)
+                    {
+                        Color c = picture.GetPixel(x, y);
+                        if (c.R > 150 && c.G < 80 && c.B < 80) red++;
+                    }
+                Assert.True(red > 20, "red demo-mark pixels: " + red);
+            }
+            PdfSharp.Pdf.PdfDocument document = PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import);
+            Assert.Equal(1, document.PageCount);
+            Assert.Equal(245.0, document.Pages[0].Width.Point, 0);
         }
     }
 }
