@@ -1,16 +1,23 @@
-// SKELETON: generated placeholder, to be replaced by the real class.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
-using JalsaDex.Controls;
 
 namespace JalsaDex
 {
-    public class AboutUs : Form
+    /// <summary>
+    /// About box (Help menu): program name, version and edition.
+    /// </summary>
+    public partial class AboutUs : Form
     {
-        public AboutUs() { }
-        public AboutUs(params object[] a) { }
+        public AboutUs()
+        {
+            InitializeComponent();
+        }
 
+        private void AboutUs_Load(object sender, EventArgs e)
+        {
+            label1.Text = Application.ProductName;
+            label2.Text = "Version " + Application.ProductVersion;
+            label3.Text = MainForm.Demo ? "Demo Edition" : "";
+        }
     }
 }

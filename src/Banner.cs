@@ -1,16 +1,17 @@
-// SKELETON: generated placeholder, to be replaced by the real class.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
-using JalsaDex.Controls;
 
 namespace JalsaDex
 {
-    public class Banner : Form
+    /// <summary>
+    /// Splash window shown while the main window starts (Program.Main); MainForm_Shown closes it.
+    /// </summary>
+    public partial class Banner : Form
     {
-        public Banner() { }
-        public Banner(params object[] a) { }
-
+        public Banner()
+        {
+            InitializeComponent();
+            label1.Text = Application.ProductName;
+        }
     }
 }

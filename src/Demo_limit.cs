@@ -1,16 +1,17 @@
-// SKELETON: generated placeholder, to be replaced by the real class.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
-using JalsaDex.Controls;
 
 namespace JalsaDex
 {
-    public class Demo_limit : Form
+    /// <summary>
+    /// What the demo edition limits (MainForm.DEMO_MODE keeps one as Demo_Limit_Obj). It only
+    /// tells; the limits themselves stay where the code applies them (MainForm.Demo).
+    /// </summary>
+    public partial class Demo_limit : Form
     {
-        public Demo_limit() { }
-        public Demo_limit(params object[] a) { }
-
+        public Demo_limit()
+        {
+            InitializeComponent();
+        }
     }
 }

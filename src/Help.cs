@@ -1,16 +1,22 @@
-// SKELETON: generated placeholder, to be replaced by the real class.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
-using JalsaDex.Controls;
 
 namespace JalsaDex
 {
-    public class Help : Form
+    /// <summary>
+    /// Help window (Help menu): how the main tasks are done; button1 opens the help file beside
+    /// the program through MyFunctions.Show_HelpFile.
+    /// </summary>
+    public partial class Help : Form
     {
-        public Help() { }
-        public Help(params object[] a) { }
+        public Help()
+        {
+            InitializeComponent();
+        }
 
+        private void button1_Click(object sender, EventArgs e)
+        {
+            MyFunctions.Show_HelpFile(this);
+        }
     }
 }
