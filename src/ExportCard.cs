@@ -111,14 +111,11 @@ namespace JalsaDex
                 }
                 else if (format == Export_File_Formate.ico)
                 {
-                    // An icon is at most 256 pixels a side.
-                    float scale = Math.Min(1f, 256f / Math.Max(bmp.Width, bmp.Height));
-                    using (Bitmap small = new Bitmap(bmp, new Size(Math.Max(1, (int)(bmp.Width * scale)), Math.Max(1, (int)(bmp.Height * scale)))))
-                    using (Icon icon = Icon.FromHandle(small.GetHicon()))
-                    using (FileStream fs = new FileStream(file, FileMode.Create))
-                    {
-                        icon.Save(fs);
-                    }
+                    Save_Icon(bmp, file);
+                }
+                else if (format == Export_File_Formate.emf || format == Export_File_Formate.wmf)
+                {
+                    Save_Metafile(bmp, file, format == Export_File_Formate.wmf);
                 }
                 else
                 {
@@ -133,6 +130,95 @@ namespace JalsaDex
             finally
             {
                 bmp.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// An icon file with one PNG image of at most 256 pixels a side (GDI+ has no icon
+        /// encoder: Image.Save would write a plain PNG).
+        /// </summary>
+        private static void Save_Icon(Bitmap bmp, string file)
+        {
+            float scale = Math.Min(1f, 256f / Math.Max(bmp.Width, bmp.Height));
+            using (Bitmap small = new Bitmap(bmp, new Size(Math.Max(1, (int)(bmp.Width * scale)), Math.Max(1, (int)(bmp.Height * scale)))))
+            using (MemoryStream png = new MemoryStream())
+            using (BinaryWriter w = new BinaryWriter(new FileStream(file, FileMode.Create)))
+            {
+                small.Save(png, ImageFormat.Png);
+                w.Write((short)0);
+                w.Write((short)1);
+                w.Write((short)1);
+                w.Write((byte)(small.Width % 256));
+                w.Write((byte)(small.Height % 256));
+                w.Write((short)0);
+                w.Write((short)1);
+                w.Write((short)32);
+                w.Write((int)png.Length);
+                w.Write(22);
+                w.Write(png.ToArray());
+            }
+        }
+
+        /// <summary>
+        /// A metafile holding the picture as one device-independent bitmap record (EMF:
+        /// EMR_STRETCHDIBITS, WMF: placeable header and META_STRETCHDIB). GDI+ has no metafile
+        /// encoder (Image.Save would write a plain PNG) and Mono's libgdiplus records none.
+        /// </summary>
+        private static void Save_Metafile(Bitmap bmp, string file, bool wmf)
+        {
+            int w = bmp.Width, h = bmp.Height, dpi = (int)bmp.HorizontalResolution;
+            int row = (w * 3 + 3) / 4 * 4;
+            byte[] bits = new byte[row * h];
+            BitmapData data = bmp.LockBits(new Rectangle(0, 0, w, h), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
+            for (int y = 0; y < h; y++)
+            {
+                // DIB rows go bottom-up.
+                System.Runtime.InteropServices.Marshal.Copy(data.Scan0 + data.Stride * (h - 1 - y), bits, row * y, w * 3);
+            }
+            bmp.UnlockBits(data);
+            using (BinaryWriter o = new BinaryWriter(new FileStream(file, FileMode.Create)))
+            {
+                if (wmf)
+                {
+                    short[] placeable = { unchecked((short)0xCDD7), unchecked((short)0x9AC6), 0, 0, 0, (short)w, (short)h, (short)dpi, 0, 0 };
+                    short sum = 0;
+                    foreach (short v in placeable)
+                    {
+                        o.Write(v);
+                        sum ^= v;
+                    }
+                    o.Write(sum);
+                    int dib = (28 + 40 + bits.Length) / 2;
+                    o.Write((short)1); o.Write((short)9); o.Write((short)0x300);
+                    o.Write(9 + 5 + 5 + dib + 3); o.Write((short)0); o.Write(dib); o.Write((short)0);
+                    o.Write(5); o.Write((short)0x020B); o.Write((short)0); o.Write((short)0);
+                    o.Write(5); o.Write((short)0x020C); o.Write((short)h); o.Write((short)w);
+                    o.Write(dib); o.Write((short)0x0F43); o.Write(0x00CC0020); o.Write((short)0);
+                    o.Write((short)h); o.Write((short)w); o.Write((short)0); o.Write((short)0);
+                    o.Write((short)h); o.Write((short)w); o.Write((short)0); o.Write((short)0);
+                }
+                else
+                {
+                    int size = 88 + 120 + bits.Length + 20;
+                    o.Write(1); o.Write(88); o.Write(0); o.Write(0); o.Write(w - 1); o.Write(h - 1);
+                    o.Write(0); o.Write(0); o.Write(w * 2540 / dpi); o.Write(h * 2540 / dpi);
+                    o.Write(0x464D4520); o.Write(0x10000); o.Write(size); o.Write(3); o.Write((short)1); o.Write((short)0);
+                    o.Write(0); o.Write(0); o.Write(0); o.Write(w); o.Write(h); o.Write(w * 254 / dpi / 10); o.Write(h * 254 / dpi / 10);
+                    o.Write(81); o.Write(120 + bits.Length); o.Write(0); o.Write(0); o.Write(w - 1); o.Write(h - 1);
+                    o.Write(0); o.Write(0); o.Write(0); o.Write(0); o.Write(w); o.Write(h);
+                    o.Write(80); o.Write(40); o.Write(120); o.Write(bits.Length); o.Write(0); o.Write(0x00CC0020); o.Write(w); o.Write(h);
+                }
+                o.Write(40); o.Write(w); o.Write(h); o.Write((short)1); o.Write((short)24);
+                o.Write(0); o.Write(bits.Length); o.Write(dpi * 10000 / 254); o.Write(dpi * 10000 / 254); o.Write(0); o.Write(0);
+                o.Write(bits);
+                if (wmf)
+                {
+                    o.Write(3); o.Write((short)0);
+                }
+                else
+                {
+                    o.Write(14); o.Write(20); o.Write(0); o.Write(16); o.Write(20);
+                }
             }
         }
 

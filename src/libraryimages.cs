@@ -36,7 +36,7 @@ namespace JalsaDex
 
         private void libraryimages_Load(object sender, EventArgs e)
         {
-            string folder = Application.StartupPath + "\\Library";
+            string folder = Path.Combine(Application.StartupPath, "Library");
             int x = 8, y = 8, count = 0;
             if (Directory.Exists(folder))
             {
