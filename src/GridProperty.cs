@@ -28,30 +28,15 @@ namespace JalsaDex
 
         private void button1_Click(object sender, EventArgs e)
         {
-            Panel panel1 = MainForm.mainfrm.panel1;
-            if (panel1.Controls.Contains(Child1.child))
+            foreach (Control c in MainForm.mainfrm.panel1.Controls)
             {
-                Child1.child.gridcolor = textBox1.BackColor;
-                Child1.child.gridsize = Convert.ToInt32(numericUpDown1.Value);
-                Child1.child.Invalidate();
-            }
-            if (panel1.Controls.Contains(Child2.child2))
-            {
-                Child2.child2.gridcolor = textBox1.BackColor;
-                Child2.child2.gridsize = Convert.ToInt32(numericUpDown1.Value);
-                Child2.child2.Invalidate();
-            }
-            if (panel1.Controls.Contains(Child3.child3))
-            {
-                Child3.child3.gridcolor = textBox1.BackColor;
-                Child3.child3.gridsize = Convert.ToInt32(numericUpDown1.Value);
-                Child3.child3.Invalidate();
-            }
-            if (panel1.Controls.Contains(Child4.child4))
-            {
-                Child4.child4.gridcolor = textBox1.BackColor;
-                Child4.child4.gridsize = Convert.ToInt32(numericUpDown1.Value);
-                Child4.child4.Invalidate();
+                CardSide side = c as CardSide;
+                if (side != null)
+                {
+                    side.gridcolor = textBox1.BackColor;
+                    side.gridsize = Convert.ToInt32(numericUpDown1.Value);
+                    side.Invalidate();
+                }
             }
         }
     }

@@ -110,8 +110,31 @@ namespace JalsaDex
             DialogResult = DialogResult.OK;
         }
 
+        /// <summary>
+        /// A new picture element in the middle of the side shown, selected and wired like the
+        /// other elements; MainForm.retlibimg then gives it the picture.
+        /// </summary>
         private void Add_To_Side(Image img)
         {
+            foreach (Control c in MainForm.mainfrm.panel1.Controls)
+            {
+                CardSide side = c as CardSide;
+                if (side == null)
+                {
+                    continue;
+                }
+                PickBox.picbox.Remove();
+                UserControl_picbox pic = new UserControl_picbox();
+                pic.ID = pic.GetHashCode();
+                pic.Size = new Size(120, 120);
+                pic.Location = new Point(Math.Max(0, (side.Width - 120) / 2), Math.Max(0, (side.Height - 120) / 2));
+                pic.MouseClick += side.click;
+                side.Controls.Add(pic);
+                pic.BringToFront();
+                PickBox.picbox.WireControl(pic);
+                side.selectcontrol = pic;
+                MainForm.mainfrm.retlibimg(selectedpath, img);
+            }
         }
 
         private void libraryimages_FormClosed(object sender, FormClosedEventArgs e)

@@ -64,51 +64,26 @@ namespace JalsaDex
             Font font = fontDialog1.Font;
             float zoom = Convert.ToSingle(MainForm.mainfrm.tZoom.Text.Replace("%", "").Trim()) / 100f;
             Font zoomfont = new Font(font.FontFamily, font.Size * zoom, font.Style);
-            int opacity = Convert.ToInt32(numericUpDown1.Value);
-            Panel panel1 = MainForm.mainfrm.panel1;
-            if (panel1.Controls.Contains(Child1.child))
+            foreach (Control c in MainForm.mainfrm.panel1.Controls)
             {
-                Child1.child.watermarkcheck = checkBox1.Checked;
-                Child1.child.watermarktext = textBox1.Text;
-                Child1.child.watermrkclr = textBox2.BackColor;
-                Child1.child.waterfont1 = font;
-                Child1.child.watermarkfont = zoomfont;
-                Child1.child.watermarkposition = comboBox2.Text;
-                Child1.child.watermarkopacity = opacity;
-                Child1.child.Invalidate();
-            }
-            if (panel1.Controls.Contains(Child2.child2))
-            {
-                Child2.child2.watermarkcheck = checkBox1.Checked;
-                Child2.child2.watermarktext = textBox1.Text;
-                Child2.child2.watermrkclr = textBox2.BackColor;
-                Child2.child2.waterfont1 = font;
-                Child2.child2.watermarkfont = zoomfont;
-                Child2.child2.watermarkposition = comboBox2.Text;
-                Child2.child2.watermarkopacity = opacity;
-                Child2.child2.Invalidate();
-            }
-            if (panel1.Controls.Contains(Child3.child3))
-            {
-                Child3.child3.watermarkcheck = checkBox1.Checked;
-                Child3.child3.watermarktext = textBox1.Text;
-                Child3.child3.watermrkclr = textBox2.BackColor;
-                Child3.child3.waterfont1 = font;
-                Child3.child3.watermarkfont = zoomfont;
-                Child3.child3.watermarkposition = comboBox2.Text;
-                Child3.child3.watermarkopacity = opacity;
-                Child3.child3.Invalidate();
-            }
-            if (panel1.Controls.Contains(Child4.child4))
-            {
-                Child4.child4.watermarkcheck = checkBox1.Checked;
-                Child4.child4.watermarktext = textBox1.Text;
-                Child4.child4.watermrkclr = textBox2.BackColor;
-                Child4.child4.waterfont1 = font;
-                Child4.child4.watermarkfont = zoomfont;
-                Child4.child4.watermarkposition = comboBox2.Text;
-                Child4.child4.watermarkopacity = opacity;
-                Child4.child4.Invalidate();
+                CardSide side = c as CardSide;
+                if (side == null)
+                {
+                    continue;
+                }
+                side.watermarkcheck = checkBox1.Checked;
+                side.watermarktext = textBox1.Text;
+                side.watermrkclr = textBox2.BackColor;
+                side.waterfont1 = font;
+                side.watermarkfont = zoomfont;
+                side.watermarkposition = comboBox2.Text;
+                side.watermarkopacity = Convert.ToInt32(numericUpDown1.Value);
+                if (textBox4.Text != "")
+                {
+                    side.watermarkpath = textBox4.Text;
+                    side.watermarkimage = Image.FromFile(textBox4.Text);
+                }
+                side.Invalidate();
             }
         }
     }
