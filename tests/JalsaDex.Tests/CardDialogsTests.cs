@@ -16,7 +16,7 @@ namespace JalsaDex.Tests
             main.panel1 ??= new Panel();
             main.tZoom ??= new ToolStripComboBox();
             main.tZoom.Text = "100%";
-            Child1.child = new Child1();
+            Child1.child.Controls.Clear();
             Child1.child.Size = new Size(300, 200);
             Child1.child.gtshpe = "Rectangle";
             Child1.child.ctype = "Solid Color";
@@ -80,7 +80,7 @@ namespace JalsaDex.Tests
         {
             FrontShown();
             MainForm.Demo = true;
-            string png = Path.Combine(Path.GetTempPath(), "jalsadex-export.png");
+            string png = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".png");
             string pdf = Path.ChangeExtension(png, ".pdf");
             ExportCard ec = new ExportCard();
             ec.Mycard_orentation = Card_Orientation.Front;
@@ -113,6 +113,8 @@ namespace JalsaDex.Tests
             PdfSharp.Pdf.PdfDocument document = PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import);
             Assert.Equal(1, document.PageCount);
             Assert.Equal(245.0, document.Pages[0].Width.Point, 0);
+            File.Delete(png);
+            File.Delete(pdf);
         }
     }
 }
