@@ -75,6 +75,9 @@ namespace JalsaDex
                 else if (!(c is ToolStrip))
                     DisableControls(c, enable);
             }
+            // The property panel is out of the form until something is selected.
+            if (con == this && panel7.Parent == null)
+                DisableControls(panel7, enable);
             if (con == this && !enable)
                 disablecontrol();
         }

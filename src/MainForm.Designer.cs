@@ -2683,13 +2683,13 @@ namespace JalsaDex
             // 
             // panel7
             // 
-            this.panel7.Controls.Add(this.tabControl6);
             this.panel7.Controls.Add(this.tabControl5);
             this.panel7.Controls.Add(this.tabControl4);
             this.panel7.Controls.Add(this.tabControl3);
             this.panel7.Controls.Add(this.tabControl2);
             this.panel7.Controls.Add(this.panel25);
             this.panel7.Controls.Add(this.label6);
+            this.panel7.Controls.Add(this.tabControl6);
             this.panel7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel7.AutoScroll = true;
             this.panel7.Name = "panel7";
