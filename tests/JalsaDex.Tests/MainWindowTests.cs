@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using JalsaDex.Controls;
 using Xunit;
 
 namespace JalsaDex.Tests
@@ -13,13 +16,62 @@ namespace JalsaDex.Tests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
-        // The form as Program.Main builds it, shown so that Load and Shown run.
+        // The form as Program.Main builds it, shown so that Load and Shown run; the new-card
+        // dialog Shown opens is cancelled.
         static MainForm Start()
         {
             MainForm form = new MainForm(new Banner());
-            form.Show();
-            Application.DoEvents();
+            Answer(() => { form.Show(); Application.DoEvents(); });
             return form;
+        }
+
+        // Runs act and closes each modal window it opens (after fill, if given, has worked on
+        // it); returns the texts those windows showed.
+        static List<string> Answer(Action act, Action<Form> fill = null)
+        {
+            List<string> seen = new List<string>();
+            Timer t = new Timer { Interval = 300 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    // Mono's message box draws its text itself and keeps it in msgbox_text.
+                    FieldInfo text = open.GetType().GetField("msgbox_text", Any);
+                    seen.Add(open.Text + ": " + (text != null ? text.GetValue(open) : string.Join(" ", open.Controls.Cast<Control>().Select(c => c.Text))));
+                    if (fill != null)
+                        fill(open);
+                    else
+                        open.Close();
+                }
+            };
+            t.Start();
+            try { act(); }
+            finally { t.Stop(); t.Dispose(); }
+            return seen;
+        }
+
+        // A new blank card of 100 x 80 mm folded at the side, through the new-card dialogs'
+        // own steps, shown by the front side button.
+        static MainForm NewCard()
+        {
+            MainForm m = new MainForm(null);
+            foreach (CardSide side in new CardSide[] { Child1.child, Child2.child2, Child3.child3, Child4.child4 })
+                side.Controls.Clear();
+            Child1.child.temp.Clear();
+            m.undotemp.Clear();
+            blankformat.blankfrm.numericUpDown1.Value = 100;
+            blankformat.blankfrm.numericUpDown2.Value = 80;
+            Assert.True(blankformat.blankfrm.Apply_Size());
+            foldtype.foldtypefrm.radioButton2.Checked = true;
+            foldtype.foldtypefrm.radioButton7.Checked = true;
+            foldtype.foldtypefrm.Apply_Fold();
+            m.toolStripButton64.PerformClick();
+            return m;
+        }
+
+        static T Element<T>() where T : UserControl2
+        {
+            return Child1.child.Controls.OfType<T>().FirstOrDefault();
         }
 
         // The methods of every delegate a component's events hold.
@@ -110,6 +162,117 @@ namespace JalsaDex.Tests
             finally
             {
                 form.Dispose();
+            }
+        }
+    
+        [Fact]
+        public void ANewCardShowsItsFrontAndTheTextAndRectangleToolsAddElementsToIt()
+        {
+            MainForm m = NewCard();
+
+            m.textToolStripMenuItem.PerformClick();
+            m.rectangleToolStripMenuItem3.PerformClick();
+
+            Assert.True(m.panel1.Controls.Contains(Child1.child));
+            Assert.Equal(Export_Side.Front, m.MyActiveSide);
+            Assert.True(m.Save.Enabled);
+            Assert.True(m.toolStripButton67.Enabled);
+            Assert.NotNull(Element<TextLabel>());
+            UserControlrec rect = Element<UserControlrec>();
+            Assert.Same(rect, Child1.child.selectcontrol);
+            Assert.Equal("Rectangle Property", m.label6.Text);
+        }
+
+        [Fact]
+        public void UndoTakesBackAFillColourAndRedoPutsItAgain()
+        {
+            MainForm m = NewCard();
+            m.rectangleToolStripMenuItem3.PerformClick();
+            UserControlrec rect = Element<UserControlrec>();
+            Color before = rect.color1;
+            // What the colour button does once the colour is picked.
+            m.radioButton9.Checked = true;
+            m.textBox19.BackColor = Color.Red;
+            m.tooleffects();
+            Assert.Equal(Color.Red.ToArgb(), rect.color1.ToArgb());
+
+            m.un.PerformClick();
+            Assert.Equal(before.ToArgb(), rect.color1.ToArgb());
+
+            m.re.PerformClick();
+            Assert.Equal(Color.Red.ToArgb(), rect.color1.ToArgb());
+
+            // Taking back every step takes back the insertion too.
+            for (int i = 0; i < 10 && Child1.child.temp.Count > 0; i++)
+                m.un.PerformClick();
+            Assert.Null(Element<UserControlrec>());
+        }
+
+        [Fact]
+        public void ASavedDesignOpensAgainInAFreshWindow()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "jalsadex-mainwindow.bdd");
+            MainForm m = NewCard();
+            m.textToolStripMenuItem.PerformClick();
+            m.rectangleToolStripMenuItem3.PerformClick();
+            Rectangle where = Element<UserControlrec>().Bounds;
+            try
+            {
+                Answer(() => m.SerializeDatacontrols(file));
+
+                MainForm fresh = new MainForm(null);
+                fresh.DeserializeData2(file);
+
+                Assert.NotNull(Element<TextLabel>());
+                Assert.Equal(where, Element<UserControlrec>().Bounds);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void TheExportButtonWritesTheFrontAsPng()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "jalsadex-mainwindow.png");
+            MainForm m = NewCard();
+            m.rectangleToolStripMenuItem3.PerformClick();
+            try
+            {
+                Answer(() => m.Export.PerformClick(), dialog =>
+                {
+                    ExportCard ec = dialog as ExportCard;
+                    if (ec == null) { dialog.Close(); return; }
+                    ec.comboBox1.SelectedItem = Export_Side.Front;
+                    ec.comboBox2.SelectedItem = Export_File_Formate.png;
+                    ec.textBox1.Text = file;
+                    ((Button)typeof(ExportCard).GetField("button2", Any).GetValue(ec)).PerformClick();
+                });
+
+                // 100 x 80 mm.
+                using (Image png = Image.FromFile(file))
+                    Assert.InRange(png.Height * 100 / png.Width, 78, 82);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void SendMailAnswersThatTheDemoLacksIt()
+        {
+            MainForm m = Start();
+            try
+            {
+                List<string> shown = Answer(() => m.sendMailToolStripMenuItem.PerformClick());
+
+                Assert.Contains(shown, t => t.Contains("not available in Demo"));
+            }
+            finally
+            {
+                m.Dispose();
             }
         }
     }
