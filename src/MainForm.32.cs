@@ -219,13 +219,24 @@ namespace JalsaDex
 
         /// <summary>
         /// Adds a new element of the tool named s (the Text of the clicked menu item or button)
-        /// to the side shown and selects it.
+        /// to the side shown and selects it. Pencil lets the next drags on the side draw; a new
+        /// signature takes the drags that follow.
         /// </summary>
         public void toolshape(string s)
         {
             try
             {
                 tZoom.Text = tempcurrentzoom;
+                CardSide side = shownside();
+                if (side == null)
+                    return;
+                if (s == "Pencil")
+                {
+                    PickBox.picbox.Remove();
+                    side.graphicstatus = true;
+                    side.Cursor = Cursors.Cross;
+                    return;
+                }
                 string kind = "";
                 Size size = new Size(120, 120);
                 switch (s)
@@ -241,7 +252,6 @@ namespace JalsaDex
                     case "Arc": kind = "Arc"; break;
                     case "Custom Polygon": kind = "CustomPolygon"; break;
                     case "Line": kind = "line"; size = new Size(160, 20); break;
-                    case "Pencil": kind = "sign"; size = new Size(200, 150); break;
                     case "Signature": kind = "sign"; size = new Size(200, 80); break;
                     case "Word Art": kind = "wordart"; size = new Size(200, 80); break;
                     case "Barcode": kind = "barcode"; size = new Size(180, 80); break;
@@ -251,7 +261,12 @@ namespace JalsaDex
                 UserControl2 c = ControlFactory.CreateControltemp(kind, "", "", "Word Art");
                 if (s == "Text")
                     c.Text1 = "Text";
-                addelement(c, size);
+                addelement(side, c, size);
+                if (s == "Signature")
+                {
+                    c.MouseDoubleClick += side.signature_click;
+                    side.signature_click(c, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                }
             }
             catch (Exception ex)
             {
@@ -268,7 +283,9 @@ namespace JalsaDex
             try
             {
                 Button b = (Button)sender;
-                addelement(new Wingdingsfont(b.Text, b.Font.Name), new Size(80, 80));
+                CardSide side = shownside();
+                if (side != null)
+                    addelement(side, new Wingdingsfont(b.Text, b.Font.Name), new Size(80, 80));
             }
             catch (Exception ex)
             {
@@ -276,34 +293,33 @@ namespace JalsaDex
             }
         }
 
-        private void addelement(UserControl2 c, Size size)
+        private CardSide shownside()
         {
-            Control side = null;
-            MouseEventHandler click = null;
-            if (panel1.Controls.Contains(Child1.child)) { side = Child1.child; click = Child1.child.click; }
-            if (panel1.Controls.Contains(Child2.child2)) { side = Child2.child2; click = Child2.child2.click; }
-            if (panel1.Controls.Contains(Child3.child3)) { side = Child3.child3; click = Child3.child3.click; }
-            if (panel1.Controls.Contains(Child4.child4)) { side = Child4.child4; click = Child4.child4.click; }
-            if (side == null)
-                return;
+            foreach (CardSide side in new CardSide[] { Child1.child, Child2.child2, Child3.child3, Child4.child4 })
+                if (panel1.Controls.Contains(side))
+                    return side;
+            return null;
+        }
+
+        // The element goes into the middle of the side, is wired as a pasted one is, recorded
+        // for undo and selected.
+        private void addelement(CardSide side, UserControl2 c, Size size)
+        {
             PickBox.picbox.Remove();
+            side.retgraphicstatus(true);
             c.ID = c.GetHashCode();
             c.enable = true;
             c.Size = size;
             c.Location = new Point(Math.Max(0, (side.Width - size.Width) / 2), Math.Max(0, (side.Height - size.Height) / 2));
-            c.MouseClick += click;
+            c.MouseClick += side.click;
             side.Controls.Add(c);
             c.TabIndex = tabindx(side);
             c.BringToFront();
             PickBox.picbox.WireControl(c);
             insertintolist(c);
             un.Enabled = undo.Enabled = true;
-            if (side == Child1.child) Child1.child.selectcontrol = c;
-            if (side == Child2.child2) Child2.child2.selectcontrol = c;
-            if (side == Child3.child3) Child3.child3.selectcontrol = c;
-            if (side == Child4.child4) Child4.child4.selectcontrol = c;
+            side.click(c, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             side.Invalidate();
-            clickproperty(c);
         }
 
         public void mouse_hover(object sender, EventArgs e)
@@ -497,10 +513,9 @@ namespace JalsaDex
                 c.ID = r.Id;
                 PickBox.picbox.WireControl(c);
                 side.Controls.Add(c);
-                if (side == Child1.child) c.MouseClick += Child1.child.click;
-                if (side == Child2.child2) c.MouseClick += Child2.child2.click;
-                if (side == Child3.child3) c.MouseClick += Child3.child3.click;
-                if (side == Child4.child4) c.MouseClick += Child4.child4.click;
+                c.MouseClick += ((CardSide)side).click;
+                if (c.Name == "sign")
+                    c.MouseDoubleClick += ((CardSide)side).signature_click;
             }
             c.Width = r.Width;
             c.Height = r.Height;
