@@ -215,6 +215,12 @@ namespace JalsaDex
 
         #endregion
 
+        // Tools > Card Size: the size dialog resizes the card of the design open.
+        private void cardSizeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            labelnamesize.lblsizefrm.ShowDialog(this);
+        }
+
         #region elements
 
         /// <summary>

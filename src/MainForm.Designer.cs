@@ -769,6 +769,7 @@ namespace JalsaDex
             this.ellipseToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.standardSizeDiskToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.minSizeDiskToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.cardSizeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.propertiestoolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
@@ -1742,6 +1743,7 @@ namespace JalsaDex
             this.SelectBackground,
             this.watermarkToolStripMenuItem,
             this.toolStripMenuItem1,
+            this.cardSizeToolStripMenuItem,
             this.propertiestoolStripMenuItem2,
             this.toolStripMenuItem4,
             this.toolStripMenuItem5});
@@ -1809,6 +1811,13 @@ namespace JalsaDex
             this.minSizeDiskToolStripMenuItem1.Text = "Mini Size (80 * 80)";
             this.minSizeDiskToolStripMenuItem1.Name = "minSizeDiskToolStripMenuItem1";
             this.minSizeDiskToolStripMenuItem1.Click += new System.EventHandler(this.minSizeDiskToolStripMenuItem1_Click);
+            // 
+            // cardSizeToolStripMenuItem
+            // 
+            this.cardSizeToolStripMenuItem.Size = new System.Drawing.Size(220, 22);
+            this.cardSizeToolStripMenuItem.Text = "Card Size";
+            this.cardSizeToolStripMenuItem.Name = "cardSizeToolStripMenuItem";
+            this.cardSizeToolStripMenuItem.Click += new System.EventHandler(this.cardSizeToolStripMenuItem_Click);
             // 
             // propertiestoolStripMenuItem2
             // 
@@ -5184,6 +5193,7 @@ namespace JalsaDex
         public System.Windows.Forms.ToolStripMenuItem ellipseToolStripMenuItem2;
         public System.Windows.Forms.ToolStripMenuItem standardSizeDiskToolStripMenuItem1;
         public System.Windows.Forms.ToolStripMenuItem minSizeDiskToolStripMenuItem1;
+        public System.Windows.Forms.ToolStripMenuItem cardSizeToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem propertiestoolStripMenuItem2;
         public System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
         public System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;

@@ -275,5 +275,45 @@ namespace JalsaDex.Tests
                 m.Dispose();
             }
         }
+    
+        [Fact]
+        public void TheBackSideButtonShowsTheBackAlone()
+        {
+            MainForm m = NewCard();
+
+            m.toolStripButton67.PerformClick();
+
+            Assert.True(m.panel1.Controls.Contains(Child4.child4));
+            Assert.False(m.panel1.Controls.Contains(Child1.child));
+            Assert.Equal(Export_Side.Back, m.MyActiveSide);
+        }
+
+        [Fact]
+        public void ZoomInDoublesTheZoomOfTheSides()
+        {
+            MainForm m = NewCard();
+
+            m.Zoomincon.PerformClick();
+
+            Assert.Equal("200%", m.tZoom.Text);
+            Assert.Equal(2f, Child1.child.zoomper);
+            m.ActualSize.PerformClick();
+            Assert.Equal("100%", m.tZoom.Text);
+        }
+
+        [Fact]
+        public void APictureOfTheBackgroundLibraryBecomesTheBackgroundOfTheSide()
+        {
+            MainForm m = NewCard();
+            // A thumbnail as createbackgrounds makes one for each picture of the Backgrounds folder.
+            string file = Path.Combine(Path.GetDirectoryName(typeof(MainWindowTests).Assembly.Location), "Backgrounds", "Background2.png");
+            PictureBox thumb = new PictureBox { Image = Image.FromFile(file), ImageLocation = file };
+
+            m.addbackground(thumb, EventArgs.Empty);
+
+            Assert.Equal("Image", Child1.child.ctype);
+            Assert.Equal(file, Child1.child.imgtext);
+            Assert.NotNull(m.pictureBox33.BackgroundImage);
+        }
     }
 }
