@@ -19,7 +19,8 @@ namespace JalsaDex
         public int bwidth = 60;
         public int bheight = 70;
 
-        // status: library dialog opened for a new picture (true) or for the selected one;
+        // status: false at the start, when MainForm_Load greys the commands out; the library
+        // menu sets it and hands it to the library dialog (retflag).
         // status2: true after a cut, false after a copy (read through cutstatus).
         public bool status;
         public bool status2;

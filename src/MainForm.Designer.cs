@@ -1869,6 +1869,7 @@ namespace JalsaDex
             // 
             this.purchaseOnlineToolStripMenuItem.Size = new System.Drawing.Size(220, 22);
             this.purchaseOnlineToolStripMenuItem.Text = "Purchase Online";
+            this.purchaseOnlineToolStripMenuItem.Visible = false;
             this.purchaseOnlineToolStripMenuItem.Name = "purchaseOnlineToolStripMenuItem";
             this.purchaseOnlineToolStripMenuItem.Click += new System.EventHandler(this.purchaseOnlineToolStripMenuItem_Click);
             // 
