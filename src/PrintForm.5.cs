@@ -874,8 +874,8 @@ namespace JalsaDex
             string[] filePaths = Directory.GetFiles(Application.StartupPath + "\\Formats\\", "*.wdd", SearchOption.TopDirectoryOnly);
             foreach (string mys in filePaths)
             {
-                // Splitting on the backslash keeps only the file name, including its extension.
-                string[] parts = mys.Split(new char[] { '\\' });
+                // Splitting on either separator keeps only the file name, including its extension.
+                string[] parts = mys.Split(new char[] { '\\', '/' });
                 string fileName = parts[parts.Length - 1];
                 listBox1.Items.Add(fileName);
             }

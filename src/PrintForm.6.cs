@@ -400,6 +400,7 @@ namespace JalsaDex
                         MessageBoxIcon.Asterisk);
                         }
                         PrintPreviewDialog print_view = new PrintPreviewDialog();
+                        if (print_view.Controls[0] is ToolBar) ((ToolBar)print_view.Controls[0]).Buttons[0].Enabled = false; else
                         ((System.Windows.Forms.ToolStripButton)((System.Windows.Forms.ToolStrip)print_view.Controls[1]).Items[0]).Enabled = false;
                         print_view.Document = this.ThePrintDocument;
                         print_view.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
