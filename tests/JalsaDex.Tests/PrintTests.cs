@@ -1,9 +1,10 @@
 using System;
-using System.Linq;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,34 +12,131 @@ namespace JalsaDex.Tests
 {
     public class PrintTests
     {
-        [Fact]
-        public void Probe()
+        // A front card of 200 x 120 pixels in one colour, opened in PrintForm as MainForm.printfile does.
+        private static PrintForm OpenPrintForm()
         {
+            Assert.True(PrinterSettings.InstalledPrinters.Count > 0, "no printer: run tests/printer.sh");
+            // PrintForm reads the Formats folder beside the running program (here the test runner).
             string formats = Path.Combine(Application.StartupPath, "Formats");
             Directory.CreateDirectory(formats);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Formats", "Default.wdd"), Path.Combine(formats, "Default.wdd"), true);
-            Child1 c1 = new Child1(); c1.Size = new Size(200, 120);
-            c1.gtshpe = "Rectangle"; c1.ctype = "Solid Color"; c1.clr = Color.Red; c1.watermarkcheck = false; c1.grid = false; c1.borderflag = false;
+            if (!File.Exists(Path.Combine(formats, "Default.wdd")))
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Formats", "Default.wdd"), Path.Combine(formats, "Default.wdd"));
+            Child1 side = new Child1();
+            side.Size = new Size(200, 120);
+            side.gtshpe = "Rectangle";
+            side.ctype = "Solid Color";
+            side.clr = Color.Red;
+            side.watermarkcheck = false;
+            side.grid = false;
+            side.borderflag = false;
             PrintForm pf = new PrintForm();
-            pf.MySide1 = c1; pf.MySide2 = new Child2(); pf.MySide3 = new Child3(); pf.MySide4 = new Child4();
+            pf.MySide1 = side;
+            pf.MySide2 = new Child2();
+            pf.MySide3 = new Child3();
+            pf.MySide4 = new Child4();
             pf.Mycard_orentation = Card_Orientation.Front;
             pf.Orignal_Card_Size = new SizeF(200, 120);
             pf.Show();
-            ListBox lb = (ListBox)pf.Controls.Find("listBox1", true)[0];
-            ComboBox cb = (ComboBox)pf.Controls.Find("comboBox1", true)[0];
-            NumericUpDown cells = (NumericUpDown)pf.Controls.Find("numericUpDown4", true)[0];
-            NumericUpDown total = (NumericUpDown)pf.Controls.Find("numericUpDown6", true)[0];
-            string s = "dr=" + pf.DialogResult + " lb=" + string.Join(",", lb.Items.Cast<object>()) + " sel=" + lb.SelectedItem + " cb=" + cb.SelectedItem + " cells=" + cells.Value + " total=" + total.Value + " paper=" + pf.Controls.Find("textBox1", true)[0].Text;
-            total.Value = 2;
-            PrintDocument doc = (PrintDocument)typeof(PrintForm).GetField("ThePrintDocument", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pf);
-            PreviewPrintController pc = new PreviewPrintController();
-            doc.PrintController = pc;
-            ((Button)pf.Controls.Find("button2", true)[0]).PerformClick();
-            PreviewPageInfo[] pages = pc.GetPreviewPageInfo();
-            s += " pages=" + pages.Length;
-            if (pages.Length > 0) { s += " img=" + pages[0].Image.GetType() + " " + pages[0].Image.Size + " phys=" + pages[0].PhysicalSize; new Bitmap(pages[0].Image).Save("/tmp/m8/probe/page.png"); }
-            File.WriteAllText("/tmp/m8/probe/sp.txt", s);
+            return pf;
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void PrintPutsTheCardsInTheCellsTheLayoutComputes()
+        {
+            PrintForm pf = OpenPrintForm();
+            Find<NumericUpDown>(pf, "numericUpDown6").Value = 2;
+            PreviewPrintController pages = new PreviewPrintController();
+            ((PrintDocument)typeof(PrintForm).GetField("ThePrintDocument", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pf)).PrintController = pages;
+
+            Find<Button>(pf, "button2").PerformClick();
+
+            PointF second = (PointF)typeof(PrintForm).GetMethod("Change_Position", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(pf, new object[] { new PointF(0, 0), Card_Orientation.Front });
+            PointF third = new PointF(second.X * 2, 0);
             pf.Close();
+            Bitmap page = (Bitmap)pages.GetPreviewPageInfo()[0].Image;
+            // Page units are 1/100 inch, the card is in 1/96 inch pixels: PrintForm scales by 100/96.
+            Func<PointF, Color> cellCentre = p => page.GetPixel((int)((p.X + 100) * 100 / 96f), (int)(60 * 100 / 96f));
+            Assert.Equal(new PointF(200 + 3.77f, 0), second);
+            Assert.Equal(Color.Red.ToArgb(), cellCentre(new PointF(0, 0)).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), cellCentre(second).ToArgb());
+            Assert.Equal(Color.White.ToArgb(), cellCentre(third).ToArgb());
+        }
+
+        [Fact]
+        public void CellsPerPageFollowThePageMarginsAndTheSpaceBetweenCells()
+        {
+            PageSettings a4 = new PageSettings();
+            a4.PaperSize = new PaperSize("A4", 827, 1169);
+            a4.Landscape = false;
+            a4.Margins = new Margins(100, 100, 100, 100);
+            string file = Path.Combine(Application.StartupPath, "Formats", "Inch margins.wdd");
+            PrintForm pf = OpenPrintForm();
+            try
+            {
+                using (FileStream fs = new FileStream(file, FileMode.Create))
+                    new BinaryFormatter().Serialize(fs, new List<save_print_profile> { new save_print_profile(a4) });
+                pf.Refresh_listbox_f();
+                Find<ListBox>(pf, "listBox1").SelectedItem = "Inch margins.wdd";
+                NumericUpDown cells = Find<NumericUpDown>(pf, "numericUpDown4");
+                // 793.92 x 1122.24 px less 96 px margins; cards 200 x 120 px, 1 mm apart: 2 x 7.
+                Assert.Equal("25.4", Find<TextBox>(pf, "textBox6").Text);
+                Assert.Equal(14, cells.Value);
+
+                Find<NumericUpDown>(pf, "numericUpDown3").Value = 10;
+
+                Assert.Equal(12, cells.Value);
+            }
+            finally
+            {
+                pf.Close();
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ANewProfileIsSavedListedAndSelected()
+        {
+            PrintForm pf = OpenPrintForm();
+            string file = Path.Combine(Application.StartupPath, "Formats", "Cards.wdd");
+            Timer answer = new Timer();
+            answer.Interval = 200;
+            answer.Tick += (sender, e) =>
+            {
+                Form top = Application.OpenForms[Application.OpenForms.Count - 1];
+                if (top is PrintProfileName)
+                {
+                    Find<TextBox>(top, "textBox1").Text = "Cards";
+                    Find<Button>(top, "button1").PerformClick();
+                }
+                else if (top != pf)
+                {
+                    answer.Stop();
+                    ((Button)top.AcceptButton).PerformClick();
+                }
+            };
+            try
+            {
+                answer.Start();
+                Find<Button>(pf, "button4").PerformClick();
+
+                ListBox profiles = Find<ListBox>(pf, "listBox1");
+                Assert.True(profiles.Items.Contains("Default.wdd"));
+                Assert.Equal(2, profiles.Items.Count);
+                Assert.Equal("Cards.wdd", profiles.SelectedItem);
+                Assert.Equal("PDF", Find<ComboBox>(pf, "comboBox1").SelectedItem);
+            }
+            finally
+            {
+                answer.Stop();
+                pf.Close();
+                File.Delete(file);
+            }
         }
     }
 }
