@@ -4,8 +4,11 @@ set -eo pipefail
 cd "$(dirname "$0")/.."
 dotnet build JalsaDex.slnx -nologo -v q -clp:NoSummary
 log=$(mktemp)
-runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-MONO_IOMAP=all xvfb-run -a mono "$runner" tests/JalsaDex.Tests/bin/Debug/net48/JalsaDex.Tests.dll -parallel none -noshadow "$@" | tee "$log" || true
+# The runner goes beside the tests, so that Application.StartupPath is the folder that holds the
+# program's Backgrounds, Formats, Library and dataset folders.
+bin=tests/JalsaDex.Tests/bin/Debug/net48
+cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.* "$bin"/
+MONO_IOMAP=all xvfb-run -a mono "$bin"/xunit.console.exe "$bin"/JalsaDex.Tests.dll -parallel none -noshadow "$@" | tee "$log" || true
 summary=$(grep -Eo "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" "$log" | tail -1)
 total=$(echo "$summary" | sed -E 's/Total: ([0-9]+).*/\1/')
 errors=$(echo "$summary" | sed -E 's/.*Errors: ([0-9]+).*/\1/')

@@ -13,8 +13,6 @@ namespace JalsaDex.Tests
         private static MainForm FrontShown()
         {
             MainForm main = MainForm.mainfrm ?? new MainForm(new Banner());
-            main.panel1 ??= new Panel();
-            main.tZoom ??= new ToolStripComboBox();
             main.tZoom.Text = "100%";
             Child1.child.Controls.Clear();
             Child1.child.Size = new Size(300, 200);

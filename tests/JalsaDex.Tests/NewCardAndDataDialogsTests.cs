@@ -13,7 +13,6 @@ namespace JalsaDex.Tests
 {
     public class NewCardAndDataDialogsTests
     {
-        private const string AfterIntegration = "needs MainForm.InitializeComponent and the Child sides";
 
         [Fact]
         public void BlankFormatOf100By80SizesTheSidesAsSize1Says()
@@ -60,7 +59,7 @@ namespace JalsaDex.Tests
             Assert.Equal(0, m.childwd);
         }
 
-        [Fact(Skip = AfterIntegration)]
+        [Fact]
         public void FoldHalfSideGivesEverySideTheBlankSizeAndShowsFrontAndBack()
         {
             MainForm m = new MainForm(null);
@@ -146,10 +145,6 @@ namespace JalsaDex.Tests
         public void CreatedDataSetIsListedAndItsFirstValueRead()
         {
             MainForm m = new MainForm(null);
-            if (m.comboBox8 == null)
-            {
-                m.comboBox8 = new ComboBox();
-            }
             string name = "JalsaDexTestGuests";
             CreatDataSet cds = new CreatDataSet();
             cds.textBox1.Text = name;
@@ -167,7 +162,7 @@ namespace JalsaDex.Tests
             }
         }
 
-        [Fact(Skip = AfterIntegration)]
+        [Fact]
         public void ChosenMessageLandsInTheSelectedTextElement()
         {
             MainForm m = new MainForm(null);
