@@ -360,127 +360,39 @@ namespace JalsaDex
             return style;
         }
 
-        /// <summary>The outline path of a side of this size (the disc shapes have a hole).</summary>
-        public GraphicsPath ShapePath(Rectangle r)
-        {
-            GraphicsPath path = new GraphicsPath();
-            int hole = 0;
-            if (gtshpe == "Rectangle")
-                path.AddRectangle(r);
-            else if (gtshpe == "Rounded Rectangle")
-                path = RoundedRectangle.Create(r.X, r.Y, r.Width, r.Height, 15);
-            else if (gtshpe == "Ellipse")
-                path.AddEllipse(r);
-            else if (gtshpe == "Standard Size (120 * 120)")
-                hole = Convert.ToInt32(4000.0 / ft * Scale());
-            else if (gtshpe == "Mini Size (80 * 80)")
-                hole = Convert.ToInt32(6000.0 / ft * Scale());
-            else
-                path.AddRectangle(r);
-            if (hole > 0)
-            {
-                path.AddEllipse(r.X + r.Width / 2 - hole, r.Y + r.Height / 2 - hole, hole * 2, hole * 2);
-                path.AddEllipse(r);
-            }
-            return path;
-        }
-
-        // Zoom of the side on screen, or of the template preview it is shown in.
-        private double Scale()
-        {
-            double pv;
-            if (RunForPrivew && double.TryParse(RunPrivewZoomValue, out pv))
-                return zoomper * pv / 100;
-            return zoomper;
-        }
-
         /// <summary>Reads the side's grid switch from the main window.</summary>
         protected virtual string GridType()
         {
             return grid ? "Checked Grid" : "";
         }
 
+        /// <summary>
+        /// Draws the side with its elements into g as Export_Image draws it, with the side's
+        /// top-left corner at origin: the side and each element show their part of it on screen.
+        /// </summary>
+        public virtual void DrawCard(Graphics g, PointF origin)
+        {
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
             Graphics g = e.Graphics;
-            Rectangle r = new Rectangle(0, 0, Width - 1, Height - 1);
-            using (GraphicsPath path = ShapePath(r))
+            DrawCard(g, PointF.Empty);
+            g.ResetTransform();
+            g.ResetClip();
+            if (GridType() == "Checked Grid" && gridsize > 0)
             {
-                Brush b = null;
-                if (ctype == "Gradient")
-                    b = new LinearGradientBrush(new Rectangle(0, 0, Math.Max(1, Width), Math.Max(1, Height)), clr, clrg, anstyle);
-                else if (ctype == "Style")
-                    b = new HatchBrush(stylefiller(imgfiller), clr, clrg);
-                else if (ctype == "Image" && dskimg != null)
+                using (Pen gp = new Pen(gridcolor))
                 {
-                    if (imgfiller == "Stretch" || imgfiller == "" || imgfiller == null)
-                    {
-                        g.SetClip(path);
-                        g.DrawImage(dskimg, r);
-                        g.ResetClip();
-                    }
-                    else
-                    {
-                        WrapMode w;
-                        if (!Enum.TryParse(imgfiller, out w))
-                            w = WrapMode.Tile;
-                        b = new TextureBrush(dskimg, w);
-                    }
-                }
-                else
-                    b = new SolidBrush(clr);
-                if (b != null)
-                {
-                    g.FillPath(b, path);
-                    b.Dispose();
-                }
-                g.SmoothingMode = SmoothingMode.HighQuality;
-                if (GridType() == "Checked Grid" && gridsize > 0)
-                {
-                    using (Pen gp = new Pen(gridcolor))
-                    {
-                        for (int x = gridsize; x < Width; x += gridsize)
-                            g.DrawLine(gp, x, 0, x, Height);
-                        for (int y = gridsize; y < Height; y += gridsize)
-                            g.DrawLine(gp, 0, y, Width, y);
-                    }
-                }
-                if (watermarkcheck && !string.IsNullOrEmpty(watermarktext))
-                    DrawWatermark(g);
-                if (borderflag)
-                {
-                    using (Pen p = new Pen(chldbrdrclr, chldbrdrwd))
-                    {
-                        p.DashStyle = chlddash;
-                        g.DrawPath(p, path);
-                    }
+                    for (int x = gridsize; x < Width; x += gridsize)
+                        g.DrawLine(gp, x, 0, x, Height);
+                    for (int y = gridsize; y < Height; y += gridsize)
+                        g.DrawLine(gp, 0, y, Width, y);
                 }
             }
         }
 
-        private void DrawWatermark(Graphics g)
-        {
-            using (Brush b = new SolidBrush(Color.FromArgb(watermarkopacity, watermrkclr)))
-            using (StringFormat sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
-            {
-                RectangleF r = new RectangleF(chldbrdrwd, chldbrdrwd, Width - 2 * chldbrdrwd, Height - 2 * chldbrdrwd);
-                if (watermarkposition == "Top")
-                    sf.LineAlignment = StringAlignment.Near;
-                if (watermarkposition == "Bottom")
-                    sf.LineAlignment = StringAlignment.Far;
-                if (watermarkposition != null && watermarkposition.StartsWith("Diagonal"))
-                {
-                    GraphicsState s = g.Save();
-                    g.TranslateTransform(Width / 2f, Height / 2f);
-                    g.RotateTransform(watermarkposition == "Diagonal X" ? 310 : 45);
-                    g.DrawString(watermarktext, watermarkfont, b, new PointF(0, 0), sf);
-                    g.Restore(s);
-                }
-                else
-                    g.DrawString(watermarktext, watermarkfont, b, r, sf);
-            }
-        }
         #endregion
 
         #region size and zoom

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -30,6 +31,11 @@ namespace JalsaDex
         public Child1()
         {
             InitializeComponent();
+        }
+
+        public override void DrawCard(Graphics g, PointF origin)
+        {
+            Export_Image.MyPrint_Card_Funtion_Child_1(g, this, origin, false, 1f, 1f);
         }
 
         protected override string GridType()

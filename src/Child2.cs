@@ -1,3 +1,5 @@
+using System.Drawing;
+
 namespace JalsaDex
 {
     /// <summary>
@@ -14,6 +16,11 @@ namespace JalsaDex
         public Child2()
         {
             Name = "Child2";
+        }
+
+        public override void DrawCard(Graphics g, PointF origin)
+        {
+            Export_Image.MyPrint_Card_Funtion_Child_2(g, this, origin, false, 1f, 1f);
         }
 
         protected override string GridType()

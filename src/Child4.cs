@@ -1,3 +1,5 @@
+using System.Drawing;
+
 namespace JalsaDex
 {
     /// <summary>
@@ -12,6 +14,11 @@ namespace JalsaDex
         public Child4()
         {
             Name = "Child4";
+        }
+
+        public override void DrawCard(Graphics g, PointF origin)
+        {
+            Export_Image.MyPrint_Card_Funtion_Child_4(g, this, origin, false, 1f, 1f);
         }
 
         protected override string GridType()

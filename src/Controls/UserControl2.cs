@@ -173,5 +173,14 @@ namespace JalsaDex.Controls
         public Size barsize { get; set; } = new Size(50, 15);
         /// <summary>Bars drawn on a transparent background.</summary>
         public bool barchk { get; set; }
+
+        /// <summary>The element shows its part of the side as the side draws it (Export_Image).</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            CardSide side = Parent as CardSide;
+            if (side != null)
+                side.DrawCard(e.Graphics, new PointF(-Left, -Top));
+        }
     }
 }
