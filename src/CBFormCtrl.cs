@@ -70,7 +70,8 @@ namespace JalsaDex
             {
                 try
                 {
-                    if (descriptor.PropertyType.IsSerializable)
+                    // Mono cannot serialize a standard Cursor, which the clipboard does on paste.
+                    if (descriptor.PropertyType.IsSerializable && descriptor.PropertyType != typeof(System.Windows.Forms.Cursor))
                     {
                         propertyList.Add(descriptor.Name, descriptor.GetValue(ctrl));
                     }

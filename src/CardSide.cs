@@ -378,6 +378,9 @@ namespace JalsaDex
         {
             base.OnPaint(e);
             Graphics g = e.Graphics;
+            // The hatch of a "Style" background is named by imgfiller, as the side panels' Paint reads it.
+            if (ctype == "Style")
+                stylefiller(imgfiller);
             DrawCard(g, PointF.Empty);
             g.ResetTransform();
             g.ResetClip();

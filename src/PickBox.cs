@@ -20,18 +20,27 @@ namespace JalsaDex
         private const int BOX_SIZE = 8;
         private const int MIN_SIZE = 10;
 
-        internal readonly Label[] lbl = new Label[8];
+        internal readonly UserControl2[] lbl = new UserControl2[8];
         internal Control m_control;
         private int startl, startt, startw, starth, startx, starty;
         private bool dragging;
+
+        // A handle is a control of the elements' type named "UserControl2": the sides' drawing,
+        // saving and ordering code read every child as an element and pass over that name.
+        private class Handle : UserControl2
+        {
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                e.Graphics.Clear(BackColor);
+            }
+        }
 
         public PickBox()
         {
             for (int i = 0; i < 8; i++)
             {
-                lbl[i] = new Label();
+                lbl[i] = new Handle();
                 lbl[i].TabIndex = i;
-                lbl[i].FlatStyle = FlatStyle.Flat;
                 lbl[i].BorderStyle = BorderStyle.FixedSingle;
                 lbl[i].BackColor = Color.Black;
                 lbl[i].Cursor = arrArrow[i];
@@ -191,7 +200,7 @@ namespace JalsaDex
             int dx = e.X - startx;
             int dy = e.Y - starty;
             int l = startl, t = startt, w = startw, h = starth;
-            switch (((Label)sender).TabIndex)
+            switch (((Control)sender).TabIndex)
             {
                 case 0: l += dx; w -= dx; t += dy; h -= dy; break;
                 case 1: t += dy; h -= dy; break;

@@ -1,0 +1,41 @@
+using System.Drawing;
+using System.Linq;
+using JalsaDex.Controls;
+using Xunit;
+
+namespace JalsaDex.Tests
+{
+    public class EditAndBackgroundJobsTests
+    {
+        // A new blank card of 100 x 80 mm, single, through the new-card dialogs' own steps.
+        static MainForm NewCard()
+        {
+            MainForm m = new MainForm(null);
+            foreach (CardSide side in new CardSide[] { Child1.child, Child2.child2, Child3.child3, Child4.child4 })
+                side.Controls.Clear();
+            Child1.child.temp.Clear();
+            m.undotemp.Clear();
+            blankformat.blankfrm.numericUpDown1.Value = 100;
+            blankformat.blankfrm.numericUpDown2.Value = 80;
+            Assert.True(blankformat.blankfrm.Apply_Size());
+            foldtype.foldtypefrm.radioButton1.Checked = true;
+            foldtype.foldtypefrm.Apply_Fold();
+            m.toolStripButton64.PerformClick();
+            return m;
+        }
+
+        [Fact]
+        public void CopyAndPasteAddASecondRectangleBesideTheFirst()
+        {
+            MainForm m = NewCard();
+            m.rectangleToolStripMenuItem3.PerformClick();
+            UserControlrec first = Child1.child.Controls.OfType<UserControlrec>().Single();
+
+            m.CopyControl.PerformClick();
+            m.CutCopyPasteDelete(false, false, true);
+
+            UserControlrec copy = Child1.child.Controls.OfType<UserControlrec>().Single(r => r != first);
+            Assert.Equal(first.Location + new Size(20, 20), copy.Location);
+        }
+    }
+}
