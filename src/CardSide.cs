@@ -417,6 +417,15 @@ namespace JalsaDex
         public void retsizestatus(bool a)
         {
             sizestatus = a;
+            // Fit (false): the side shown takes the largest zoom, 25 to 300 %, at which the card
+            // fits panel1, applied as a zoom typed into the zoom box.
+            MainForm f = MainForm.mainfrm;
+            if (!a && f != null && Parent == f.panel1 && wd > 0 && ht > 0)
+            {
+                Size room = f.panel1.ClientSize;
+                int z = (int)(Math.Min((room.Width - 20) / (wd * 3.77f), (room.Height - 20) / (ht * 3.77f)) * 100);
+                f.ApplyZoom(Math.Max(25, Math.Min(300, z)));
+            }
         }
 
         /// <summary>

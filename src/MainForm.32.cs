@@ -37,6 +37,14 @@ namespace JalsaDex
         public PictureBox[] pic;
         public UserControl2 copypastecontrol;
 
+        // A zoom as if typed into tZoom and confirmed with Enter (the side shown uses it for Fit).
+        public void ApplyZoom(int percent)
+        {
+            tZoom.Text = percent.ToString();
+            tZoom_KeyDown(tZoom, new KeyEventArgs(Keys.Return));
+            tZoom_KeyPress(tZoom, new KeyPressEventArgs('\r'));
+        }
+
         public string gridtype = "";
         public string gridtype2 = "";
         public string gridtype3 = "";

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Linq;
 using JalsaDex.Controls;
 using Xunit;
@@ -36,6 +37,34 @@ namespace JalsaDex.Tests
 
             UserControlrec copy = Child1.child.Controls.OfType<UserControlrec>().Single(r => r != first);
             Assert.Equal(first.Location + new Size(20, 20), copy.Location);
+        }
+
+        [Fact]
+        public void AStyleBackgroundIsDrawnWithTheHatchChosenInTheList()
+        {
+            MainForm m = NewCard();
+            m.radioButton12.Checked = true;
+            m.comboBox13.Text = "DiagonalCross";
+            m.backgroundeffects();
+
+            using (Bitmap b = new Bitmap(Child1.child.Width, Child1.child.Height))
+                Child1.child.DrawToBitmap(b, new Rectangle(Point.Empty, b.Size));
+
+            Assert.Equal("Style", Child1.child.ctype);
+            Assert.Equal(HatchStyle.DiagonalCross, Child1.child.style);
+        }
+
+        [Fact]
+        public void FitZoomsTheSideShownToTheLargestSizeThatFitsThePanel()
+        {
+            MainForm m = NewCard();
+
+            m.toolStripButton41.PerformClick();
+
+            Size room = m.panel1.ClientSize, side = Child1.child.Size;
+            Assert.NotEqual("100%", m.tZoom.Text);
+            Assert.True(side.Width <= room.Width && side.Height <= room.Height);
+            Assert.True(room.Width - side.Width <= 30 || room.Height - side.Height <= 30);
         }
     }
 }
