@@ -230,6 +230,8 @@ namespace JalsaDex
                 return;
             dragging = false;
             ShowHandles();
+            if (m_control.Parent != null)
+                m_control.Parent.Invalidate();
             m_control.Refresh();
             Moved();
         }
