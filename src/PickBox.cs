@@ -8,7 +8,8 @@ namespace JalsaDex
     /// <summary>
     /// Selection handles of the card elements: a wired element is selected by a click, gets eight
     /// grab handles around it, moves with a drag of the element and resizes with a drag of a
-    /// handle. Locked elements (enable false) are selected but not moved.
+    /// handle. Locked elements (enable false) are selected but not moved. The handles are plain
+    /// UserControl2s named "UserControl2", which the drawing, save and zoom code pass over.
     /// </summary>
     public class PickBox
     {
@@ -25,27 +26,15 @@ namespace JalsaDex
         private int startl, startt, startw, starth, startx, starty;
         private bool dragging;
 
-        // A handle is a control of the elements' type named "UserControl2": the sides' drawing,
-        // saving and ordering code read every child as an element and pass over that name.
-        private class Handle : UserControl2
-        {
-            protected override void OnPaint(PaintEventArgs e)
-            {
-                e.Graphics.Clear(BackColor);
-            }
-        }
-
         public PickBox()
         {
             for (int i = 0; i < 8; i++)
             {
-                lbl[i] = new Handle();
+                lbl[i] = new UserControl2();
                 lbl[i].TabIndex = i;
-                lbl[i].BorderStyle = BorderStyle.FixedSingle;
                 lbl[i].BackColor = Color.Black;
                 lbl[i].Cursor = arrArrow[i];
                 lbl[i].Size = new Size(BOX_SIZE, BOX_SIZE);
-                lbl[i].Text = "";
                 lbl[i].MouseDown += new MouseEventHandler(lbl_MouseDown);
                 lbl[i].MouseMove += new MouseEventHandler(lbl_MouseMove);
                 lbl[i].MouseUp += new MouseEventHandler(lbl_MouseUp);
