@@ -96,7 +96,7 @@ namespace JalsaDex
         public void click(object sender, MouseEventArgs e)
         {
             UserControl2 con = sender as UserControl2;
-            if (con == null)
+            if (con == null || (graphicstatus && con == signtarget))
                 return;
             retgraphicstatus(true);
             selectcontrol = con;
@@ -140,7 +140,38 @@ namespace JalsaDex
                 signtarget = con;
                 graphicstatus = true;
                 Cursor = Cursors.Cross;
+                con.MouseDown -= SignDown;
+                con.MouseMove -= SignMove;
+                con.MouseUp -= SignUp;
+                con.MouseDown += SignDown;
+                con.MouseMove += SignMove;
+                con.MouseUp += SignUp;
             }
+        }
+
+        // The mouse on the signature being edited draws as on the side beneath it.
+        private static MouseEventArgs OnSide(object sender, MouseEventArgs e)
+        {
+            Control c = (Control)sender;
+            return new MouseEventArgs(e.Button, e.Clicks, e.X + c.Left, e.Y + c.Top, e.Delta);
+        }
+
+        private void SignDown(object sender, MouseEventArgs e)
+        {
+            if (graphicstatus && sender == signtarget)
+                OnMouseDown(OnSide(sender, e));
+        }
+
+        private void SignMove(object sender, MouseEventArgs e)
+        {
+            if (stroke != null && sender == signtarget)
+                OnMouseMove(OnSide(sender, e));
+        }
+
+        private void SignUp(object sender, MouseEventArgs e)
+        {
+            if (stroke != null && sender == signtarget)
+                OnMouseUp(OnSide(sender, e));
         }
 
         /// <summary>Shows the fill and border panel for a barcode.</summary>
@@ -210,9 +241,12 @@ namespace JalsaDex
             if (stroke == null)
                 return;
             stroke.Add(e.Location);
-            using (Graphics g = CreateGraphics())
+            Control on = signtarget != null && Controls.Contains(signtarget) ? (Control)signtarget : this;
+            using (Graphics g = on.CreateGraphics())
             using (Pen p = StrokePen())
             {
+                if (on != this)
+                    g.TranslateTransform(-on.Left, -on.Top);
                 if (strokebutton != MouseButtons.Right)
                     g.DrawLine(p, stroke[stroke.Count - 2], e.Location);
             }
@@ -240,7 +274,7 @@ namespace JalsaDex
 
         /// <summary>
         /// A finished stroke goes into the signature being edited, or else becomes a new pencil
-        /// drawing element (a sign holding the stroke in pencilshape). The right button erases.
+        /// drawing element (a sign holding the stroke in pencilshape and img, which the side draws). The right button erases.
         /// </summary>
         internal void EndStroke(Point[] pts)
         {
@@ -282,6 +316,7 @@ namespace JalsaDex
                 g.DrawLines(p, pts);
             }
             target.pencilshape = bmp;
+            target.img = bmp;
             target.Invalidate();
             if (MainForm.mainfrm != null)
                 MainForm.mainfrm.insertintolist(target);
@@ -330,18 +365,17 @@ namespace JalsaDex
             Invalidate();
         }
 
-        /// <summary>A picture chosen from disk becomes the background.</summary>
+        /// <summary>
+        /// A picture chosen from disk (Insert > Picture from File, the Picture tool) becomes a new
+        /// picture element in the middle of the side, 150 px on its longer edge.
+        /// </summary>
         public void getdesktopimg(Image img, string path)
         {
-            ctype = "Image";
-            dskimg = img;
-            dummyimage = img;
-            imgtext = path;
-            gamma = 20;
-            contrast = 20;
-            brightness = 0;
-            hue = 0;
-            Invalidate();
+            UserControl_picbox pic = new UserControl_picbox();
+            pic.image = img;
+            pic.imgpath = path;
+            Size size = img.Width >= img.Height ? new Size(150, Math.Max(1, 150 * img.Height / img.Width)) : new Size(Math.Max(1, 150 * img.Width / img.Height), 150);
+            MainForm.mainfrm.addelement(this, pic, size);
         }
 
         /// <summary>Sets the outline of the card (Rectangle, Ellipse, the discs ...).</summary>

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using BarcodeLib;
 using JalsaDex.Controls;
 
 namespace JalsaDex
@@ -240,6 +241,7 @@ namespace JalsaDex
                 if (s == "Pencil")
                 {
                     PickBox.picbox.Remove();
+                    side.retgraphicstatus(true);
                     side.graphicstatus = true;
                     side.Cursor = Cursors.Cross;
                     return;
@@ -268,6 +270,15 @@ namespace JalsaDex
                 UserControl2 c = ControlFactory.CreateControltemp(kind, "", "", "Word Art");
                 if (s == "Text")
                     c.Text1 = "Text";
+                if (s == "Word Art")
+                    c.Wordtext = "Word Art";
+                if (s == "Barcode")
+                {
+                    // Black bars of a sample value on white, until data is bound to it.
+                    c.bardata = "123456789012";
+                    c.color1 = Color.Black;
+                    c.img = new Barcode().Encode(TYPE.CODE128, c.bardata, c.color1, c.color2, size.Width, size.Height);
+                }
                 addelement(side, c, size);
                 if (s == "Signature")
                 {
@@ -310,7 +321,7 @@ namespace JalsaDex
 
         // The element goes into the middle of the side, is wired as a pasted one is, recorded
         // for undo and selected.
-        private void addelement(CardSide side, UserControl2 c, Size size)
+        internal void addelement(CardSide side, UserControl2 c, Size size)
         {
             PickBox.picbox.Remove();
             side.retgraphicstatus(true);

@@ -8,7 +8,8 @@ namespace JalsaDex
     /// <summary>
     /// Selection handles of the card elements: a wired element is selected by a click, gets eight
     /// grab handles around it, moves with a drag of the element and resizes with a drag of a
-    /// handle. Locked elements (enable false) are selected but not moved.
+    /// handle. Locked elements (enable false) are selected but not moved. The handles are plain
+    /// UserControl2s named "UserControl2", which the drawing, save and zoom code pass over.
     /// </summary>
     public class PickBox
     {
@@ -20,7 +21,7 @@ namespace JalsaDex
         private const int BOX_SIZE = 8;
         private const int MIN_SIZE = 10;
 
-        internal readonly Label[] lbl = new Label[8];
+        internal readonly UserControl2[] lbl = new UserControl2[8];
         internal Control m_control;
         private int startl, startt, startw, starth, startx, starty;
         private bool dragging;
@@ -29,14 +30,11 @@ namespace JalsaDex
         {
             for (int i = 0; i < 8; i++)
             {
-                lbl[i] = new Label();
+                lbl[i] = new UserControl2();
                 lbl[i].TabIndex = i;
-                lbl[i].FlatStyle = FlatStyle.Flat;
-                lbl[i].BorderStyle = BorderStyle.FixedSingle;
                 lbl[i].BackColor = Color.Black;
                 lbl[i].Cursor = arrArrow[i];
                 lbl[i].Size = new Size(BOX_SIZE, BOX_SIZE);
-                lbl[i].Text = "";
                 lbl[i].MouseDown += new MouseEventHandler(lbl_MouseDown);
                 lbl[i].MouseMove += new MouseEventHandler(lbl_MouseMove);
                 lbl[i].MouseUp += new MouseEventHandler(lbl_MouseUp);
@@ -131,7 +129,9 @@ namespace JalsaDex
             if (e.Button != MouseButtons.Left)
                 return;
             SelectControl(sender, e);
-            dragging = !Locked(m_control);
+            // A signature being drawn into stays in place.
+            CardSide side = m_control.Parent as CardSide;
+            dragging = !Locked(m_control) && !(side != null && side.graphicstatus);
             startl = m_control.Left;
             startt = m_control.Top;
             startw = m_control.Width;
@@ -191,7 +191,7 @@ namespace JalsaDex
             int dx = e.X - startx;
             int dy = e.Y - starty;
             int l = startl, t = startt, w = startw, h = starth;
-            switch (((Label)sender).TabIndex)
+            switch (((Control)sender).TabIndex)
             {
                 case 0: l += dx; w -= dx; t += dy; h -= dy; break;
                 case 1: t += dy; h -= dy; break;

@@ -111,8 +111,8 @@ namespace JalsaDex
         }
 
         /// <summary>
-        /// A new picture element in the middle of the side shown, selected and wired like the
-        /// other elements; MainForm.retlibimg then gives it the picture.
+        /// A new picture element in the middle of the side shown, added and selected as the tools
+        /// add elements; MainForm.retlibimg then gives it the picture.
         /// </summary>
         private void Add_To_Side(Image img)
         {
@@ -123,16 +123,10 @@ namespace JalsaDex
                 {
                     continue;
                 }
-                PickBox.picbox.Remove();
                 UserControl_picbox pic = new UserControl_picbox();
-                pic.ID = pic.GetHashCode();
-                pic.Size = new Size(120, 120);
-                pic.Location = new Point(Math.Max(0, (side.Width - 120) / 2), Math.Max(0, (side.Height - 120) / 2));
-                pic.MouseClick += side.click;
-                side.Controls.Add(pic);
-                pic.BringToFront();
-                PickBox.picbox.WireControl(pic);
-                side.selectcontrol = pic;
+                pic.imgpath = selectedpath;
+                pic.image = img;
+                MainForm.mainfrm.addelement(side, pic, new Size(120, 120));
                 MainForm.mainfrm.retlibimg(selectedpath, img);
             }
         }

@@ -179,7 +179,7 @@ namespace JalsaDex.Controls
         {
             base.OnPaint(e);
             CardSide side = Parent as CardSide;
-            if (side != null)
+            if (side != null && Name != "UserControl2")
                 side.DrawCard(e.Graphics, new PointF(-Left, -Top));
         }
     }

@@ -36,7 +36,7 @@ namespace JalsaDex.Tests
             Assert.Equal(new Point(60, 40), el.Location);
             Assert.Same(side, pick.lbl[4].Parent);
 
-            Label bottomRight = pick.lbl[4];
+            UserControl2 bottomRight = pick.lbl[4];
             pick.lbl_MouseDown(bottomRight, Left(2, 2));
             pick.lbl_MouseMove(bottomRight, Left(32, 22));
             pick.lbl_MouseUp(bottomRight, Left(32, 22));
