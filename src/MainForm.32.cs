@@ -302,8 +302,12 @@ namespace JalsaDex
             {
                 Button b = (Button)sender;
                 CardSide side = shownside();
-                if (side != null)
-                    addelement(side, new Wingdingsfont(b.Text, b.Font.Name), new Size(80, 80));
+                if (side == null)
+                    return;
+                Wingdingsfont c = new Wingdingsfont(b.Text, b.Font.Name);
+                c.Wingfonttext = b.Text;
+                c.Wingfontname = b.Font.Name;
+                addelement(side, c, new Size(80, 80));
             }
             catch (Exception ex)
             {

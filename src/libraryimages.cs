@@ -138,7 +138,10 @@ namespace JalsaDex
                 PictureBox pb = c as PictureBox;
                 if (pb != null && pb.Image != null)
                 {
-                    pb.Image.Dispose();
+                    // Taken off the box first, which may still paint once.
+                    Image i = pb.Image;
+                    pb.Image = null;
+                    i.Dispose();
                 }
             }
         }

@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using JalsaDex.Controls;
+using Xunit;
+
+namespace JalsaDex.Tests
+{
+    public class ElementJobsTests
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        // A new blank card of 100 x 80 mm folded at the side, its front shown.
+        static MainForm NewCard()
+        {
+            MainForm m = new MainForm(null);
+            foreach (CardSide side in new CardSide[] { Child1.child, Child2.child2, Child3.child3, Child4.child4 })
+                side.Controls.Clear();
+            Child1.child.temp.Clear();
+            m.undotemp.Clear();
+            blankformat.blankfrm.numericUpDown1.Value = 100;
+            blankformat.blankfrm.numericUpDown2.Value = 80;
+            Assert.True(blankformat.blankfrm.Apply_Size());
+            foldtype.foldtypefrm.radioButton2.Checked = true;
+            foldtype.foldtypefrm.radioButton7.Checked = true;
+            foldtype.foldtypefrm.Apply_Fold();
+            m.toolStripButton64.PerformClick();
+            return m;
+        }
+
+        // The front as it shows on screen, through the paint path of the side and its elements.
+        static Bitmap Front()
+        {
+            Bitmap b = new Bitmap(Child1.child.Width, Child1.child.Height);
+            using (Graphics g = Graphics.FromImage(b))
+                Child1.child.DrawCard(g, PointF.Empty);
+            return b;
+        }
+
+        static bool Differs(Bitmap a, Bitmap b, Rectangle r)
+        {
+            r.Intersect(new Rectangle(Point.Empty, a.Size));
+            for (int x = r.Left; x < r.Right; x++)
+                for (int y = r.Top; y < r.Bottom; y++)
+                    if (a.GetPixel(x, y) != b.GetPixel(x, y))
+                        return true;
+            return false;
+        }
+
+        static string Library(string name)
+        {
+            return Path.Combine(Path.GetDirectoryName(typeof(ElementJobsTests).Assembly.Location), "Library", name);
+        }
+
+        static void Mouse(Control c, string on, int x, int y)
+        {
+            typeof(Control).GetMethod(on, Any).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
+        [Fact]
+        public void EveryToolAddsItsElementToTheShownSideWhichDrawsIt()
+        {
+            MainForm m = NewCard();
+            m.comboBox1.SelectedIndex = 2;
+            Button symbol = (Button)m.flowLayoutPanel1.Controls[0];
+            var tools = new List<Tuple<string, Action>>
+            {
+                Tuple.Create<string, Action>("TextLabel", () => m.textToolStripMenuItem.PerformClick()),
+                Tuple.Create<string, Action>("UserControlrec", () => m.rectangleToolStripMenuItem3.PerformClick()),
+                Tuple.Create<string, Action>("RoundedRec", () => m.roundedRectangleToolStripMenuItem2.PerformClick()),
+                Tuple.Create<string, Action>("UserControl1", () => m.ellipseToolStripMenuItem3.PerformClick()),
+                Tuple.Create<string, Action>("UserControl_traingle", () => m.traingleToolStripMenuItem1.PerformClick()),
+                Tuple.Create<string, Action>("UserControl_star", () => m.starToolStripMenuItem1.PerformClick()),
+                Tuple.Create<string, Action>("Diamond", () => m.diamondToolStripMenuItem.PerformClick()),
+                Tuple.Create<string, Action>("Pieshape", () => m.pieToolStripMenuItem1.PerformClick()),
+                Tuple.Create<string, Action>("Arc", () => m.arcToolStripMenuItem1.PerformClick()),
+                Tuple.Create<string, Action>("CustomPolygon", () => m.customPolygonToolStripMenuItem1.PerformClick()),
+                Tuple.Create<string, Action>("line", () => m.toolStripButton19.PerformClick()),
+                Tuple.Create<string, Action>("wordart", () => m.wordArtToolStripMenuItem.PerformClick()),
+                Tuple.Create<string, Action>("barcode", () => m.barcodeToolStripMenuItem.PerformClick()),
+                Tuple.Create<string, Action>("Wingdingsfont", () => m.buttonAdd_Click(symbol, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0))),
+                // What Insert > Picture from File does with the file chosen.
+                Tuple.Create<string, Action>("UserControl_picbox", () => Child1.child.getdesktopimg(Image.FromFile(Library("Heart.png")), Library("Heart.png"))),
+            };
+            foreach (var tool in tools)
+            {
+                foreach (Control c in Child1.child.Controls.OfType<UserControl2>().Where(c => c.Name != "UserControl2").ToList())
+                    Child1.child.Controls.Remove(c);
+                Bitmap before = Front();
+
+                tool.Item2();
+
+                UserControl2 added = Child1.child.selectcontrol;
+                Assert.Equal(tool.Item1, added.Name);
+                Assert.Same(Child1.child, added.Parent);
+                // The pick handles are on the side as well; the side still draws the element.
+                Assert.Same(Child1.child, PickBox.picbox.lbl[0].Parent);
+                Assert.True(Differs(before, Front(), added.Bounds), tool.Item1);
+            }
+        }
+
+        [Fact]
+        public void ALibraryPictureBecomesAPictureElementOfTheShownSide()
+        {
+            MainForm m = NewCard();
+
+            MainWindowTestsAnswer(() => m.toolStripButton3.PerformClick(), f =>
+            {
+                PictureBox first = ((libraryimages)f).panel2.Controls.OfType<PictureBox>().First();
+                typeof(libraryimages).GetMethod("picture_DoubleClick", Any).Invoke(f, new object[] { first, EventArgs.Empty });
+            });
+
+            UserControl_picbox pic = Child1.child.Controls.OfType<UserControl_picbox>().Single();
+            Assert.NotNull(pic.img);
+            Assert.Same(pic, Child1.child.selectcontrol);
+            Assert.Equal("Picture Property", m.label6.Text);
+        }
+
+        [Fact]
+        public void DragsOverANewSignatureDrawIntoIt()
+        {
+            MainForm m = NewCard();
+            m.toolStripButton5.PerformClick();
+            sign s = (sign)Child1.child.selectcontrol;
+            Point at = s.Location;
+
+            Mouse(s, "OnMouseDown", 20, 40);
+            Mouse(s, "OnMouseMove", 100, 40);
+            Mouse(s, "OnMouseUp", 180, 40);
+
+            Assert.Equal(at, s.Location);
+            Assert.NotEqual(0, ((Bitmap)s.img).GetPixel(100, 40).A);
+        }
+
+        [Fact]
+        public void PanelChangesReachTheSelectedElement()
+        {
+            MainForm m = NewCard();
+            m.textToolStripMenuItem.PerformClick();
+            TextLabel text = (TextLabel)Child1.child.selectcontrol;
+
+            m.textBox5.Text = "Happy Birthday";
+            Assert.Equal("Happy Birthday", text.Text1);
+
+            m.rectangleToolStripMenuItem3.PerformClick();
+            UserControl2 rect = Child1.child.selectcontrol;
+            m.transparencytrackBar1.Value = 100;
+            m.numericUpDown15.Value = 30;
+            Assert.Equal(100, rect.transparency);
+            Assert.Equal(30, rect.rotate);
+        }
+
+        [Fact]
+        public void GrayTurnsTheSelectedPictureGray()
+        {
+            MainForm m = NewCard();
+            Child1.child.getdesktopimg(Image.FromFile(Library("Heart.png")), Library("Heart.png"));
+            UserControl2 pic = Child1.child.selectcontrol;
+
+            m.checkBox4.Checked = true;
+
+            Bitmap b = (Bitmap)pic.img;
+            Color mid = b.GetPixel(b.Width / 2, b.Height / 2);
+            Assert.True(pic.gray);
+            Assert.True(mid.R == mid.G && mid.G == mid.B, mid.ToString());
+        }
+
+        // Runs act and hands each modal window it opens to fill.
+        static void MainWindowTestsAnswer(Action act, Action<Form> fill)
+        {
+            Timer t = new Timer { Interval = 300 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    fill(open);
+            };
+            t.Start();
+            try { act(); }
+            finally { t.Stop(); t.Dispose(); }
+        }
+    }
+}
