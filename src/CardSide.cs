@@ -96,7 +96,7 @@ namespace JalsaDex
         public void click(object sender, MouseEventArgs e)
         {
             UserControl2 con = sender as UserControl2;
-            if (con == null || (graphicstatus && con == signtarget))
+            if (con == null || (graphicstatus && (con == signtarget || (signtarget == null && con is sign))))
                 return;
             retgraphicstatus(true);
             selectcontrol = con;
@@ -140,16 +140,22 @@ namespace JalsaDex
                 signtarget = con;
                 graphicstatus = true;
                 Cursor = Cursors.Cross;
-                con.MouseDown -= SignDown;
-                con.MouseMove -= SignMove;
-                con.MouseUp -= SignUp;
-                con.MouseDown += SignDown;
-                con.MouseMove += SignMove;
-                con.MouseUp += SignUp;
+                DrawOver(con);
             }
         }
 
-        // The mouse on the signature being edited draws as on the side beneath it.
+        // The mouse on the signature being edited, or with the pencil on a pencil drawing, draws
+        // as on the side beneath it.
+        private void DrawOver(UserControl2 con)
+        {
+            con.MouseDown -= SignDown;
+            con.MouseMove -= SignMove;
+            con.MouseUp -= SignUp;
+            con.MouseDown += SignDown;
+            con.MouseMove += SignMove;
+            con.MouseUp += SignUp;
+        }
+
         private static MouseEventArgs OnSide(object sender, MouseEventArgs e)
         {
             Control c = (Control)sender;
@@ -158,19 +164,19 @@ namespace JalsaDex
 
         private void SignDown(object sender, MouseEventArgs e)
         {
-            if (graphicstatus && sender == signtarget)
+            if (graphicstatus && (signtarget == null || sender == signtarget))
                 OnMouseDown(OnSide(sender, e));
         }
 
         private void SignMove(object sender, MouseEventArgs e)
         {
-            if (stroke != null && sender == signtarget)
+            if (stroke != null)
                 OnMouseMove(OnSide(sender, e));
         }
 
         private void SignUp(object sender, MouseEventArgs e)
         {
-            if (stroke != null && sender == signtarget)
+            if (stroke != null)
                 OnMouseUp(OnSide(sender, e));
         }
 
@@ -291,6 +297,7 @@ namespace JalsaDex
                 PickBox.picbox.WireControl(s);
                 s.MouseClick += click;
                 s.MouseDoubleClick += signature_click;
+                DrawOver(s);
                 Controls.Add(s);
                 s.BringToFront();
                 pencilshapecount++;

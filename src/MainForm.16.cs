@@ -598,8 +598,10 @@ namespace JalsaDex
 			if (flag3)
 			{
 				// Rotating 180° and then mirroring on X amounts to a vertical flip, which matches
-				// checkBox6 being stored as flipvertical.
-				bitmap.RotateFlip(RotateFlipType.Rotate180FlipX);
+				// checkBox6 being stored as flipvertical. Done in two steps: libgdiplus leaves a
+				// 32bpp ARGB picture unflipped for the combined Rotate180FlipX.
+				bitmap.RotateFlip(RotateFlipType.Rotate180FlipNone);
+				bitmap.RotateFlip(RotateFlipType.RotateNoneFlipX);
 			}
 			bool flag4 = checkBox7.Checked;
 			if (flag4)

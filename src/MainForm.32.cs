@@ -271,7 +271,10 @@ namespace JalsaDex
                 if (s == "Text")
                     c.Text1 = "Text";
                 if (s == "Word Art")
+                {
                     c.Wordtext = "Word Art";
+                    c.tfont = c.duptxtfont = new Font("Arial", 36, FontStyle.Bold);
+                }
                 if (s == "Barcode")
                 {
                     // Black bars of a sample value on white, until data is bound to it.
