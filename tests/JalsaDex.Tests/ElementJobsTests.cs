@@ -169,6 +169,23 @@ namespace JalsaDex.Tests
             Assert.True(mid.R == mid.G && mid.G == mid.B, mid.ToString());
         }
 
+        [Fact]
+        public void FlipVerticalTurnsThePictureUpsideDown()
+        {
+            MainForm m = NewCard();
+            Child1.child.getdesktopimg(Image.FromFile(Library("Heart.png")), Library("Heart.png"));
+            UserControl2 pic = Child1.child.selectcontrol;
+
+            m.checkBox6.Checked = true;
+            Bitmap flipped = (Bitmap)pic.img;
+            m.checkBox6.Checked = false;
+            Bitmap plain = (Bitmap)pic.img;
+
+            int x = plain.Width / 2, y = plain.Height / 8;
+            Assert.NotEqual(plain.GetPixel(x, y).A, flipped.GetPixel(x, y).A);
+            Assert.Equal(plain.GetPixel(x, plain.Height - 1 - y).A, flipped.GetPixel(x, y).A);
+        }
+
         // Runs act and hands each modal window it opens to fill.
         static void MainWindowTestsAnswer(Action act, Action<Form> fill)
         {
