@@ -280,7 +280,8 @@ namespace JalsaDex
 
         /// <summary>
         /// A finished stroke goes into the signature being edited, or else becomes a new pencil
-        /// drawing element (a sign holding the stroke in pencilshape and img, which the side draws). The right button erases.
+        /// drawing element (a sign holding the stroke in pencilshape, and in img, which the side
+        /// draws). The right button erases.
         /// </summary>
         internal void EndStroke(Point[] pts)
         {

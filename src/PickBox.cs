@@ -129,7 +129,7 @@ namespace JalsaDex
             if (e.Button != MouseButtons.Left)
                 return;
             SelectControl(sender, e);
-            // A signature being drawn into stays in place.
+            // While the pencil or a signature draws, nothing under the mouse moves.
             CardSide side = m_control.Parent as CardSide;
             dragging = !Locked(m_control) && !(side != null && side.graphicstatus);
             startl = m_control.Left;
