@@ -129,7 +129,9 @@ namespace JalsaDex
             if (e.Button != MouseButtons.Left)
                 return;
             SelectControl(sender, e);
-            dragging = !Locked(m_control);
+            // While the pencil or a signature draws, nothing under the mouse moves.
+            CardSide side = m_control.Parent as CardSide;
+            dragging = !Locked(m_control) && !(side != null && side.graphicstatus);
             startl = m_control.Left;
             startt = m_control.Top;
             startw = m_control.Width;
