@@ -516,6 +516,8 @@ namespace JalsaDex
                     if (p.frmval == 1) cardside = "Front";
                     if (p.frmval == 2) cardside = "HalfTop";
                     if (p.frmval == 4) cardside = "QuaterTop";
+                    // The first side's record also names its fold (side or top).
+                    if (!string.IsNullOrEmpty(p.cardside)) cardside = p.cardside;
                 }
                 if (load)
                 {

@@ -134,35 +134,24 @@ namespace JalsaDex
         }
 
         /// <summary>
-        /// An icon file with one PNG image of at most 256 pixels a side (GDI+ has no icon
-        /// encoder: Image.Save would write a plain PNG).
+        /// An icon file of the picture at most 256 pixels a side (Image.Save with ImageFormat.Icon
+        /// writes PNG data; an Icon made from the bitmap writes a real icon).
         /// </summary>
         private static void Save_Icon(Bitmap bmp, string file)
         {
             float scale = Math.Min(1f, 256f / Math.Max(bmp.Width, bmp.Height));
             using (Bitmap small = new Bitmap(bmp, new Size(Math.Max(1, (int)(bmp.Width * scale)), Math.Max(1, (int)(bmp.Height * scale)))))
-            using (MemoryStream png = new MemoryStream())
-            using (BinaryWriter w = new BinaryWriter(new FileStream(file, FileMode.Create)))
+            using (Icon icon = Icon.FromHandle(small.GetHicon()))
+            using (FileStream stream = new FileStream(file, FileMode.Create))
             {
-                small.Save(png, ImageFormat.Png);
-                w.Write((short)0);
-                w.Write((short)1);
-                w.Write((short)1);
-                w.Write((byte)(small.Width % 256));
-                w.Write((byte)(small.Height % 256));
-                w.Write((short)0);
-                w.Write((short)1);
-                w.Write((short)32);
-                w.Write((int)png.Length);
-                w.Write(22);
-                w.Write(png.ToArray());
+                icon.Save(stream);
             }
         }
 
         /// <summary>
         /// A metafile holding the picture as one device-independent bitmap record (EMF:
         /// EMR_STRETCHDIBITS, WMF: placeable header and META_STRETCHDIB). GDI+ has no metafile
-        /// encoder (Image.Save would write a plain PNG) and Mono's libgdiplus records none.
+        /// encoder (Image.Save writes PNG data) and a Metafile drawn on under Mono stays empty.
         /// </summary>
         private static void Save_Metafile(Bitmap bmp, string file, bool wmf)
         {

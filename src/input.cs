@@ -63,11 +63,12 @@ namespace JalsaDex
         public string cardside;
 
         // Arguments in the order the save code passes the side's members; the save code always
-        // passes 0 for spare1..spare3 and false for spareflag1/2.
+        // passes 0 for ft and spare1..spare3 and false for spareflag1/2. The side's ft goes to
+        // fitwindwsize, where the loaders read it back.
         public input(
             SizeF size, Point location, Color color1, Color color2, HatchStyle hatch, Image Image,
             string shape, string type, int colorangle, string imgfiller, int frmval, Color Borcolor,
-            int Borwidth, DashStyle Bordash, int ft, int currentsize, int fitwindwsize, int spare1,
+            int Borwidth, DashStyle Bordash, int fitwindwsize, int currentsize, int ft, int spare1,
             int spare2, int spare3, bool gridview, string gridtype, int bright, int contrast,
             int gamma, int hue, Image orignalimage, Color gridcolor, Color watercolor, Font waterfont,
             string watertext, string waterposition, int wateropacity, Color pencilcolor,
