@@ -45,29 +45,16 @@ namespace JalsaDex
             Size px = new Size(m.childwd, m.childht);
 
             Child1.child.cardside = fold.ToString();
-            Child1.child.Size = px;
-            Child1.child.width = (float)px.Width;
-            Child1.child.height = (float)px.Height;
-            Child1.child.wd = w; Child1.child.wd1 = w;
-            Child1.child.ht = h; Child1.child.ht1 = h;
-
-            Child2.child2.Size = px;
-            Child2.child2.width = (float)px.Width;
-            Child2.child2.height = (float)px.Height;
-            Child2.child2.wd = w; Child2.child2.wd1 = w;
-            Child2.child2.ht = h; Child2.child2.ht1 = h;
-
-            Child3.child3.Size = px;
-            Child3.child3.width = (float)px.Width;
-            Child3.child3.height = (float)px.Height;
-            Child3.child3.wd = w; Child3.child3.wd1 = w;
-            Child3.child3.ht = h; Child3.child3.ht1 = h;
-
-            Child4.child4.Size = px;
-            Child4.child4.width = (float)px.Width;
-            Child4.child4.height = (float)px.Height;
-            Child4.child4.wd = w; Child4.child4.wd1 = w;
-            Child4.child4.ht = h; Child4.child4.ht1 = h;
+            // A new card starts at 100 %, as newdocument1 sets the zoom box.
+            foreach (CardSide side in new CardSide[] { Child1.child, Child2.child2, Child3.child3, Child4.child4 })
+            {
+                side.zoomper = 1;
+                side.Size = px;
+                side.width = px.Width;
+                side.height = px.Height;
+                side.wd = side.wd1 = w;
+                side.ht = side.ht1 = h;
+            }
 
             m.orignlht = Child1.child.ht;
             m.orignlwd = Child1.child.wd;

@@ -65,6 +65,8 @@ namespace JalsaDex.Tests
             Assert.NotEqual("100%", m.tZoom.Text);
             Assert.True(side.Width <= room.Width && side.Height <= room.Height);
             Assert.True(room.Width - side.Width <= 30 || room.Height - side.Height <= 30);
+            // The sides are shared by every window: the next test starts from 100 %.
+            m.ApplyZoom(100);
         }
     }
 }
