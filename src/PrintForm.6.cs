@@ -402,11 +402,13 @@ namespace JalsaDex
                         PrintPreviewDialog print_view = new PrintPreviewDialog();
                         if (print_view.Controls[0] is ToolBar) ((ToolBar)print_view.Controls[0]).Buttons[0].Enabled = false; else
                         ((System.Windows.Forms.ToolStripButton)((System.Windows.Forms.ToolStrip)print_view.Controls[1]).Items[0]).Enabled = false;
+                        PrintController print_controller = this.ThePrintDocument.PrintController;
                         print_view.Document = this.ThePrintDocument;
                         print_view.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
                         print_view.UseAntiAlias = true;
                         print_view.ShowIcon = false;
                         print_view.ShowDialog(this);
+                        this.ThePrintDocument.PrintController = print_controller; // Mono's previewer leaves its own controller on the document
                         if (print_view != null)
                         {
                             print_view.Dispose();
