@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -85,6 +86,56 @@ namespace JalsaDex.Tests
             Assert.Equal(new[] { "PrintForm: Print" }, seen.Distinct().ToArray());
             Assert.True(previewed);
             Assert.Equal(before + 1, Directory.GetFiles(folder).Length);
+        }
+
+        [Fact]
+        public void AColumnBoundInTheDetailsFillsEachPrintedCellFromItsRow()
+        {
+            string xlsx = Path.Combine(Path.GetTempPath(), "jalsadex-jobs.xlsx");
+            NewCardAndDataDialogsTests.Write_Xlsx(xlsx, new[] { new[] { "Name" }, new[] { "Asha" }, new[] { "Ravi" } });
+            MainForm m = NewCard();
+            TextLabel guest = Child1.child.Controls.OfType<TextLabel>().First();
+            guest.identification = "Guest";
+            guest.tfont = new Font("DejaVu Sans", 28);
+            PreviewPrintController pages = new PreviewPrintController();
+            try
+            {
+                Assert.True(InvitationDetails.Load_Spreadsheet(xlsx, true));
+                Answer(() => m.toolStripButton16.PerformClick(), f =>
+                {
+                    ((ComboBox)f.Controls.Find("panel1", true)[0].Controls[2]).SelectedIndex = 1;
+                    ((InvitationDetails)f).button3.PerformClick();
+                });
+                Assert.Equal("Excel", (string)guest.barsource);
+
+                Answer(() => m.Print.PerformClick(), f =>
+                {
+                    Assert.True(Find<CheckBox>(f, "checkBox3").Checked);
+                    Assert.Equal(2, Find<NumericUpDown>(f, "numericUpDown6").Value);
+                    ((PrintDocument)typeof(PrintForm).GetField("ThePrintDocument", Any).GetValue(f)).PrintController = pages;
+                    Find<Button>(f, "button2").PerformClick();
+                    f.Close();
+                });
+            }
+            finally
+            {
+                MyExcel_BatchProcessing.MyBatchTable = null;
+                MyExcel_BatchProcessing.EnableExcelBatchProcessing = false;
+                File.Delete(xlsx);
+            }
+            // Cells of 80 mm, 1 mm apart, one above the other: the names are drawn in the right half.
+            Bitmap page = (Bitmap)pages.GetPreviewPageInfo()[0].Image;
+            int asha = InkWidth(page, 0, 318), ravi = InkWidth(page, 318, 636);
+            Assert.InRange(ravi, 40, asha - 6);
+        }
+
+        static int InkWidth(Bitmap page, int top, int bottom)
+        {
+            int left = page.Width, right = 0;
+            for (int y = top; y < bottom; y++)
+                for (int x = page.Width / 2; x < page.Width; x++)
+                    if (page.GetPixel(x, y).R < 128) { left = Math.Min(left, x); right = Math.Max(right, x); }
+            return right - left;
         }
 
         static T Find<T>(Control form, string name) where T : Control

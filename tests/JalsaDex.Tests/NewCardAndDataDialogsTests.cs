@@ -181,7 +181,7 @@ namespace JalsaDex.Tests
             Assert.Equal("Many happy returns of the day.", (string)label.text);
         }
 
-        private static void Write_Xlsx(string path, string[][] rows)
+        internal static void Write_Xlsx(string path, string[][] rows)
         {
             StringBuilder sheet = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\"?><worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>");
             for (int r = 0; r < rows.Length; r++)
