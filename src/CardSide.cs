@@ -516,6 +516,7 @@ namespace JalsaDex
                     if (p.frmval == 1) cardside = "Front";
                     if (p.frmval == 2) cardside = "HalfTop";
                     if (p.frmval == 4) cardside = "QuaterTop";
+                    if (!string.IsNullOrEmpty(p.cardside)) cardside = p.cardside;
                 }
                 if (load)
                 {

@@ -138,6 +138,25 @@ namespace JalsaDex.Tests
             return right - left;
         }
 
+        [Fact]
+        public void AnOpenedDesignKeepsItsSideFoldForPrinting()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "jalsadex-fold.bdd");
+            MainForm m = NewCard();
+            try
+            {
+                Answer(() => m.SerializeDatacontrols(file), f => f.Close());
+
+                new MainForm(null).DeserializeData2(file);
+
+                Assert.Equal(Card_Orientation.HalfSide, MainForm.mainfrm.Get_MyCard_Orientation());
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
