@@ -150,7 +150,12 @@ namespace JalsaDex
                 }
                 else
                 {
+                    if (MyExcel_BatchProcessing.MyBatchTable != null && !Fill_Details())
+                    {
+                        return;
+                    }
                     MainForm.mainfrm.Deserializetemplate(Get_Selected_Path());
+                    Add_Template_Texts();
                 }
                 this.DialogResult = DialogResult.OK;
                 if (!Run_From_MainWindow)
@@ -161,6 +166,63 @@ namespace JalsaDex
             catch (Exception ex)
             {
                 MessageBox.Show(this, ex.Message + ".", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
+        private System.Collections.Generic.List<string> Removed_Texts = new System.Collections.Generic.List<string>();
+
+        /// <summary>
+        /// The details of the template from the spreadsheet: its identified texts are bound to
+        /// columns (or typed, or removed) in InvitationDetails before the card is made.
+        /// </summary>
+        private bool Fill_Details()
+        {
+            Card_Orientation orientation;
+            if (!Enum.TryParse(Convert.ToString(MyTemplate_Load.Side1.cardside), out orientation))
+            {
+                orientation = Card_Orientation.Front;
+            }
+            MySelectedTemplate.My_Template_Orienatation = orientation;
+            MySelectedTemplate.My_Side1 = MyTemplate_Load.Side1;
+            MySelectedTemplate.My_Side2 = MyTemplate_Load.Side2;
+            MySelectedTemplate.My_Side3 = MyTemplate_Load.Side3;
+            MySelectedTemplate.My_Side4 = MyTemplate_Load.Side4;
+            InvitationDetails details = new InvitationDetails();
+            details.My_Template_Type = My_Template_Type;
+            bool ok = details.ShowDialog(this) != DialogResult.Cancel;
+            Removed_Texts = details.RemoveControlList;
+            details.Dispose();
+            return ok;
+        }
+
+        /// <summary>
+        /// Deserializetemplate leaves text elements out (it restyles a card and keeps its texts):
+        /// a new card takes the template's own, less the ones removed in the details.
+        /// </summary>
+        private void Add_Template_Texts()
+        {
+            CardSide[] from = { MyTemplate_Load.Side1, MyTemplate_Load.Side2, MyTemplate_Load.Side3, MyTemplate_Load.Side4 };
+            CardSide[] to = { Child1.child, Child2.child2, Child3.child3, Child4.child4 };
+            for (int i = 0; i < 4; i++)
+            {
+                if (from[i] == null)
+                {
+                    continue;
+                }
+                foreach (Control control in from[i].Controls)
+                {
+                    TextLabel label = control as TextLabel;
+                    if (label == null || Removed_Texts.Contains(label.identification))
+                    {
+                        continue;
+                    }
+                    UserControl2 copy = (UserControl2)ControlFactory.CloneCtrl_Orignal(label);
+                    copy.Enabled = true;
+                    PickBox.picbox.WireControl(copy);
+                    copy.MouseClick += new MouseEventHandler(to[i].click);
+                    to[i].Controls.Add(copy);
+                    copy.BringToFront();
+                }
             }
         }
 
@@ -192,7 +254,7 @@ namespace JalsaDex
                     for (int i = 0; i < rows.Rows.Count; i++)
                     {
                         MyGetSet.Value_Changer_For_Export(i, binding, rows, true, true, o, Child1.child, Child2.child2, Child3.child3, Child4.child4);
-                        string name = folderDialog.SelectedPath + "\\Card_" + (i + 1).ToString();
+                        string name = Path.Combine(folderDialog.SelectedPath, "Card_" + (i + 1).ToString());
                         if (ExportBatch)
                         {
                             Bitmap picture = MyGetSet.GET_IMAGE(o, Child1.child, Child2.child2, Child3.child3, Child4.child4, Export_Side.All, ImageFormat.Png, TextRenderingHint.AntiAlias, 96);

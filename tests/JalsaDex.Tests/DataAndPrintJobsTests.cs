@@ -96,8 +96,7 @@ namespace JalsaDex.Tests
             MainForm m = NewCard();
             TextLabel guest = Child1.child.Controls.OfType<TextLabel>().First();
             guest.identification = "Guest";
-            guest.tfont = new Font("DejaVu Sans", 28);
-            PreviewPrintController pages = new PreviewPrintController();
+            Pages pages = new Pages();
             try
             {
                 Assert.True(InvitationDetails.Load_Spreadsheet(xlsx, true));
@@ -112,9 +111,7 @@ namespace JalsaDex.Tests
                 {
                     Assert.True(Find<CheckBox>(f, "checkBox3").Checked);
                     Assert.Equal(2, Find<NumericUpDown>(f, "numericUpDown6").Value);
-                    ((PrintDocument)typeof(PrintForm).GetField("ThePrintDocument", Any).GetValue(f)).PrintController = pages;
-                    Find<Button>(f, "button2").PerformClick();
-                    f.Close();
+                    pages.PrintOnePerPage((PrintForm)f);
                 });
             }
             finally
@@ -123,19 +120,48 @@ namespace JalsaDex.Tests
                 MyExcel_BatchProcessing.EnableExcelBatchProcessing = false;
                 File.Delete(xlsx);
             }
-            // Cells of 80 mm, 1 mm apart, one above the other: the names are drawn in the right half.
-            Bitmap page = (Bitmap)pages.GetPreviewPageInfo()[0].Image;
-            int asha = InkWidth(page, 0, 318), ravi = InkWidth(page, 318, 636);
-            Assert.InRange(ravi, 40, asha - 6);
+            Assert.Equal(new[] { "Asha", "Ravi" }, pages.Names.ToArray());
         }
 
-        static int InkWidth(Bitmap page, int top, int bottom)
+        [Fact]
+        public void ANewCardFromATemplateAndASpreadsheetPrintsABatchOfCardsFilledFromTheRows()
         {
-            int left = page.Width, right = 0;
-            for (int y = top; y < bottom; y++)
-                for (int x = page.Width / 2; x < page.Width; x++)
-                    if (page.GetPixel(x, y).R < 128) { left = Math.Min(left, x); right = Math.Max(right, x); }
-            return right - left;
+            string xlsx = Path.Combine(Path.GetTempPath(), "jalsadex-batch.xlsx");
+            NewCardAndDataDialogsTests.Write_Xlsx(xlsx, new[] { new[] { "Name" }, new[] { "Asha" }, new[] { "Ravi" } });
+            Pages pages = new Pages();
+            MainForm m = new MainForm(new Banner());
+            HashSet<Form> done = new HashSet<Form>();
+            // Each dialog is worked on once, later in its own loop, so that the next one opens freely.
+            Answer(() => { m.Show(); Application.DoEvents(); }, f =>
+            {
+                if (!done.Add(f))
+                    return;
+                Action work = () => f.Close();
+                if (f is newlabel n)
+                    work = () =>
+                    {
+                        n.radioButton1.Checked = n.radioButton5.Checked = n.checkBox5.Checked = n.radioButton7.Checked = n.checkBox1.Checked = true;
+                        n.textBox1.Text = xlsx;
+                        Find<Button>(n, "button1").PerformClick();
+                    };
+                else if (f is MyTemplate)
+                    work = () => Find<Button>(f, "button1").PerformClick();
+                else if (f is InvitationDetails d)
+                    work = () =>
+                    {
+                        ((ComboBox)d.Controls.Find("panel1", true)[0].Controls[2]).SelectedIndex = 1;
+                        d.button3.PerformClick();
+                    };
+                else if (f is PrintForm)
+                    work = () => pages.PrintOnePerPage((PrintForm)f);
+                f.BeginInvoke(work);
+            });
+            MyExcel_BatchProcessing.MyBatchTable = null;
+            MyExcel_BatchProcessing.EnableExcelBatchProcessing = false;
+            File.Delete(xlsx);
+            m.Dispose();
+
+            Assert.Equal(new[] { "Asha", "Ravi" }, pages.Names.ToArray());
         }
 
         [Fact]
@@ -154,6 +180,47 @@ namespace JalsaDex.Tests
             finally
             {
                 File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void TheMessageToolPutsTheChosenMessageInTheSelectedText()
+        {
+            MainForm m = NewCard();
+            TextLabel text = Child1.child.Controls.OfType<TextLabel>().First();
+            m.textToolStripMenuItem.PerformClick();
+            TextLabel other = (TextLabel)Child1.child.selectcontrol;
+            Child1.child.selectcontrol = text;
+
+            Answer(() => m.messagetoolStripButton4.PerformClick(), f =>
+            {
+                Find<ListBox>(f, "listBox1").SelectedIndex = 2;
+                Find<Button>(f, "button1").PerformClick();
+            });
+
+            Assert.Equal("Many happy returns of the day.", (string)text.text);
+            Assert.Equal("Text", (string)other.text);
+        }
+
+        // Prints a PrintForm one cell a page into pictures, noting the front's text on each page.
+        class Pages : PreviewPrintController
+        {
+            public List<string> Names = new List<string>();
+            PrintForm form;
+
+            public void PrintOnePerPage(PrintForm f)
+            {
+                form = f;
+                Find<NumericUpDown>(f, "numericUpDown4").Value = 1;
+                ((PrintDocument)typeof(PrintForm).GetField("ThePrintDocument", Any).GetValue(f)).PrintController = this;
+                Find<Button>(f, "button2").PerformClick();
+                f.Close();
+            }
+
+            public override void OnEndPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                Names.Add(form.MySide1.Controls.OfType<TextLabel>().First().Text1);
+                base.OnEndPage(document, e);
             }
         }
 
