@@ -15,7 +15,7 @@ namespace JalsaDex.Tests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
-        // Runs act; each modal window it opens goes to work (or is closed if work leaves it open).
+        // Runs act and hands each modal window it opens to work; returns what those windows showed.
         static List<string> Answer(Action act, Action<Form> work)
         {
             List<string> seen = new List<string>();
