@@ -8,7 +8,7 @@ log=$(mktemp)
 # program's Backgrounds, Formats, Library and dataset folders.
 bin=tests/JalsaDex.Tests/bin/Debug/net48
 cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.* "$bin"/
-MONO_IOMAP=all xvfb-run -a mono "$bin"/xunit.console.exe "$bin"/JalsaDex.Tests.dll -parallel none -noshadow "$@" | tee "$log" || true
+MONO_IOMAP=all xvfb-run -a mono "$bin"/xunit.console.exe "$bin"/JalsaDex.Tests.dll -parallel none -noshadow -noappdomain "$@" | tee "$log" || true
 summary=$(grep -Eo "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" "$log" | tail -1)
 total=$(echo "$summary" | sed -E 's/Total: ([0-9]+).*/\1/')
 errors=$(echo "$summary" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
