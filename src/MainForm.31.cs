@@ -381,8 +381,8 @@ namespace JalsaDex
                 mainfrm.toolStripButton66.Enabled = false;
                 mainfrm.toolStripButton67.Enabled = false;
                 mainfrm.frontToolStripMenuItem.Enabled = true;
-                mainfrm.leftToolStripMenuItem.Enabled = false;
-                mainfrm.rightToolStripMenuItem.Enabled = false;
+                mainfrm.insideLeftToolStripMenuItem.Enabled = false;
+                mainfrm.insideRightToolStripMenuItem.Enabled = false;
                 mainfrm.backToolStripMenuItem.Enabled = false;
                 mainfrm.toolStripButton64.Visible = true;
                 mainfrm.toolStripButton65.Visible = false;
@@ -406,8 +406,8 @@ namespace JalsaDex
                 mainfrm.toolStripButton66.Enabled = false;
                 mainfrm.toolStripButton67.Enabled = true;
                 mainfrm.frontToolStripMenuItem.Enabled = true;
-                mainfrm.leftToolStripMenuItem.Enabled = false;
-                mainfrm.rightToolStripMenuItem.Enabled = false;
+                mainfrm.insideLeftToolStripMenuItem.Enabled = false;
+                mainfrm.insideRightToolStripMenuItem.Enabled = false;
                 mainfrm.backToolStripMenuItem.Enabled = true;
                 mainfrm.toolStripButton64.Visible = true;
                 mainfrm.toolStripButton65.Visible = false;
@@ -431,8 +431,8 @@ namespace JalsaDex
                 mainfrm.toolStripButton66.Enabled = true;
                 mainfrm.toolStripButton67.Enabled = true;
                 mainfrm.frontToolStripMenuItem.Enabled = true;
-                mainfrm.leftToolStripMenuItem.Enabled = true;
-                mainfrm.rightToolStripMenuItem.Enabled = true;
+                mainfrm.insideLeftToolStripMenuItem.Enabled = true;
+                mainfrm.insideRightToolStripMenuItem.Enabled = true;
                 mainfrm.backToolStripMenuItem.Enabled = true;
                 mainfrm.toolStripButton64.Visible = true;
                 mainfrm.toolStripButton65.Visible = true;

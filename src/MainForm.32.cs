@@ -216,9 +216,25 @@ namespace JalsaDex
 
         #endregion
 
+        /// <summary>
+        /// A new card from the template newlabel chose (MySelectedTemplate), taken as the
+        /// Templates button takes one.
+        /// </summary>
+        public void Take_Selected_Template()
+        {
+            ActualSize.PerformClick();
+            Clear_All_Sides_And_Set_Default_Setting();
+            tabControl6.SelectedTab = tabPage2;
+            Set_Selected_Template();
+            toolStripButton64.PerformClick();
+        }
+
         // Tools > Card Size: the size dialog resizes the card of the design open.
         private void cardSizeToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // The dialog starts from the size of the card open (mm).
+            labelnamesize.lblsizefrm.numericUpDown1.Value = (decimal)Math.Round(Child1.child.wd);
+            labelnamesize.lblsizefrm.numericUpDown2.Value = (decimal)Math.Round(Child1.child.ht);
             labelnamesize.lblsizefrm.ShowDialog(this);
         }
 

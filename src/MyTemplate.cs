@@ -23,6 +23,8 @@ namespace JalsaDex
         public bool ExportBatch = false;
         public bool SaveBatch = false;
         public bool MailBatch = false;
+        // The details come from a spreadsheet: the details dialog follows the choice.
+        public bool Ask_Details = false;
         private SizeF My_Printer_Size = SizeF.Empty;
 
         public MyTemplate()
@@ -130,27 +132,29 @@ namespace JalsaDex
             }
             try
             {
-                if (Run_From_MainWindow)
+                Card_Orientation orientation;
+                if (!Enum.TryParse(Convert.ToString(MyTemplate_Load.Side1.cardside), out orientation))
                 {
-                    Card_Orientation orientation;
-                    if (!Enum.TryParse(Convert.ToString(MyTemplate_Load.Side1.cardside), out orientation))
-                    {
-                        orientation = Card_Orientation.Front;
-                    }
-                    if (!My_Printer_Size.IsEmpty)
-                    {
-                        // The template is taken at the size of the printer's paper.
-                        CardSize.SET_Existing_Control_Location_And_Size_IF_Card_Size_Change(MyTemplate_Load.Side1.Size, new SizeF(My_Printer_Size.Width * 3.77f, My_Printer_Size.Height * 3.77f), MyTemplate_Load.Side1, MyTemplate_Load.Side2, MyTemplate_Load.Side3, MyTemplate_Load.Side4);
-                    }
-                    MySelectedTemplate.My_Template_Orienatation = orientation;
-                    MySelectedTemplate.My_Side1 = MyTemplate_Load.Side1;
-                    MySelectedTemplate.My_Side2 = MyTemplate_Load.Side2;
-                    MySelectedTemplate.My_Side3 = MyTemplate_Load.Side3;
-                    MySelectedTemplate.My_Side4 = MyTemplate_Load.Side4;
+                    orientation = Card_Orientation.Front;
                 }
-                else
+                if (!My_Printer_Size.IsEmpty)
                 {
-                    MainForm.mainfrm.Deserializetemplate(Get_Selected_Path());
+                    // The template is taken at the size of the printer's paper.
+                    CardSize.SET_Existing_Control_Location_And_Size_IF_Card_Size_Change(MyTemplate_Load.Side1.Size, new SizeF(My_Printer_Size.Width * 3.77f, My_Printer_Size.Height * 3.77f), MyTemplate_Load.Side1, MyTemplate_Load.Side2, MyTemplate_Load.Side3, MyTemplate_Load.Side4);
+                }
+                MySelectedTemplate.My_Template_Orienatation = orientation;
+                MySelectedTemplate.My_Side1 = MyTemplate_Load.Side1;
+                MySelectedTemplate.My_Side2 = MyTemplate_Load.Side2;
+                MySelectedTemplate.My_Side3 = MyTemplate_Load.Side3;
+                MySelectedTemplate.My_Side4 = MyTemplate_Load.Side4;
+                if (!Run_From_MainWindow)
+                {
+                    MainForm m = MainForm.mainfrm;
+                    m.Take_Selected_Template();
+                    if (Ask_Details)
+                    {
+                        (My_Template_Type == Template_Type.Birthday ? m.toolStripButton17 : m.toolStripButton16).PerformClick();
+                    }
                 }
                 this.DialogResult = DialogResult.OK;
                 if (!Run_From_MainWindow)

@@ -90,8 +90,8 @@ namespace JalsaDex
             m.toolStripButton66.Visible = quater;
             m.toolStripButton67.Visible = half;
             m.frontToolStripMenuItem.Enabled = true;
-            m.leftToolStripMenuItem.Enabled = quater;
-            m.rightToolStripMenuItem.Enabled = quater;
+            m.insideLeftToolStripMenuItem.Enabled = quater;
+            m.insideRightToolStripMenuItem.Enabled = quater;
             m.backToolStripMenuItem.Enabled = half;
         }
 

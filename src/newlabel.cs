@@ -68,6 +68,7 @@ namespace JalsaDex
                 myTemplate.ExportBatch = batch && checkBox2.Checked;
                 myTemplate.SaveBatch = batch && checkBox3.Checked;
                 myTemplate.MailBatch = batch && checkBox4.Checked;
+                myTemplate.Ask_Details = radioButton5.Checked;
                 if (myTemplate.ShowDialog(this) == DialogResult.OK)
                 {
                     this.DialogResult = DialogResult.OK;
