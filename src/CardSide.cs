@@ -403,6 +403,8 @@ namespace JalsaDex
             wd = wd1 = w;
             width = w * 3.77f;
             height = h * 3.77f;
+            // current: the zoom the main window hands over before the size change.
+            zoomper = current / 100f;
             Size = new Size((int)(width * zoomper), (int)(height * zoomper));
             sze = new SizeF(wd1, ht1);
             if (MainForm.mainfrm != null)

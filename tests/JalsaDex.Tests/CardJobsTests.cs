@@ -9,14 +9,15 @@ namespace JalsaDex.Tests
 {
     public class CardJobsTests
     {
-        // Runs act; the modal window on top gets fill (or its OK button) once it is up.
+        // Runs act; each modal window on top gets fill (or its OK button) once, when it is up.
         static void Answer(Action act, Action<Form> fill = null)
         {
             Timer t = new Timer { Interval = 300 };
+            var done = new System.Collections.Generic.HashSet<Form>();
             t.Tick += (s, e) =>
             {
                 Form open = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                if (open == null)
+                if (open == null || !done.Add(open))
                     return;
                 // After the tick: Mono's timer does not tick again while a window this opens is up.
                 open.BeginInvoke((Action)(() =>
@@ -139,10 +140,11 @@ namespace JalsaDex.Tests
         }
 
         [Fact]
-        public void CardSizeStartsFromTheCardAndScalesItsSidesAndElements()
+        public void CardSizeStartsFromTheCardAndScalesItsSidesAndElementsAtTheZoomShown()
         {
             MainForm m = NewCard(false);
             m.rectangleToolStripMenuItem3.PerformClick();
+            m.Zoomincon.PerformClick();
             UserControlrec rect = Child1.child.Controls.OfType<UserControlrec>().First();
             int width = rect.Width;
             decimal shownWidth = 0;
@@ -158,7 +160,7 @@ namespace JalsaDex.Tests
 
             Assert.Equal(100, shownWidth);
             Assert.Equal(200f, Child1.child.wd);
-            Assert.Equal(754, Child4.child4.Width);
+            Assert.Equal(754 * 2, Child4.child4.Width);
             Assert.InRange(rect.Width, width * 2 - 2, width * 2 + 2);
         }
     }
