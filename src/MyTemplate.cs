@@ -11,8 +11,8 @@ namespace JalsaDex
 {
     /// <summary>
     /// Lists the saved templates of one kind (the Templates folder beside the program) and loads
-    /// the chosen one: into MySelectedTemplate when run from the main window, otherwise into the
-    /// main window's sides, followed by the batch print, export, save or mail over the
+    /// the chosen one into MySelectedTemplate; for a new card (newlabel) the main window's sides
+    /// then take it, followed by the details and the batch print, export, save or mail over the
     /// spreadsheet rows.
     /// </summary>
     public partial class MyTemplate : Form
