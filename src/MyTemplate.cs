@@ -11,8 +11,8 @@ namespace JalsaDex
 {
     /// <summary>
     /// Lists the saved templates of one kind (the Templates folder beside the program) and loads
-    /// the chosen one: into MySelectedTemplate when run from the main window, otherwise into the
-    /// main window's sides, followed by the batch print, export, save or mail over the
+    /// the chosen one into MySelectedTemplate; for a new card (newlabel) the main window's sides
+    /// then take it, followed by the details and the batch print, export, save or mail over the
     /// spreadsheet rows.
     /// </summary>
     public partial class MyTemplate : Form
@@ -23,6 +23,8 @@ namespace JalsaDex
         public bool ExportBatch = false;
         public bool SaveBatch = false;
         public bool MailBatch = false;
+        // The details come from a spreadsheet: the details dialog follows the choice.
+        public bool Ask_Details = false;
         private SizeF My_Printer_Size = SizeF.Empty;
 
         public MyTemplate()
@@ -130,32 +132,29 @@ namespace JalsaDex
             }
             try
             {
-                if (Run_From_MainWindow)
+                Card_Orientation orientation;
+                if (!Enum.TryParse(Convert.ToString(MyTemplate_Load.Side1.cardside), out orientation))
                 {
-                    Card_Orientation orientation;
-                    if (!Enum.TryParse(Convert.ToString(MyTemplate_Load.Side1.cardside), out orientation))
-                    {
-                        orientation = Card_Orientation.Front;
-                    }
-                    if (!My_Printer_Size.IsEmpty)
-                    {
-                        // The template is taken at the size of the printer's paper.
-                        CardSize.SET_Existing_Control_Location_And_Size_IF_Card_Size_Change(MyTemplate_Load.Side1.Size, new SizeF(My_Printer_Size.Width * 3.77f, My_Printer_Size.Height * 3.77f), MyTemplate_Load.Side1, MyTemplate_Load.Side2, MyTemplate_Load.Side3, MyTemplate_Load.Side4);
-                    }
-                    MySelectedTemplate.My_Template_Orienatation = orientation;
-                    MySelectedTemplate.My_Side1 = MyTemplate_Load.Side1;
-                    MySelectedTemplate.My_Side2 = MyTemplate_Load.Side2;
-                    MySelectedTemplate.My_Side3 = MyTemplate_Load.Side3;
-                    MySelectedTemplate.My_Side4 = MyTemplate_Load.Side4;
+                    orientation = Card_Orientation.Front;
                 }
-                else
+                if (!My_Printer_Size.IsEmpty)
                 {
-                    if (MyExcel_BatchProcessing.MyBatchTable != null && !Fill_Details())
+                    // The template is taken at the size of the printer's paper.
+                    CardSize.SET_Existing_Control_Location_And_Size_IF_Card_Size_Change(MyTemplate_Load.Side1.Size, new SizeF(My_Printer_Size.Width * 3.77f, My_Printer_Size.Height * 3.77f), MyTemplate_Load.Side1, MyTemplate_Load.Side2, MyTemplate_Load.Side3, MyTemplate_Load.Side4);
+                }
+                MySelectedTemplate.My_Template_Orienatation = orientation;
+                MySelectedTemplate.My_Side1 = MyTemplate_Load.Side1;
+                MySelectedTemplate.My_Side2 = MyTemplate_Load.Side2;
+                MySelectedTemplate.My_Side3 = MyTemplate_Load.Side3;
+                MySelectedTemplate.My_Side4 = MyTemplate_Load.Side4;
+                if (!Run_From_MainWindow)
+                {
+                    MainForm m = MainForm.mainfrm;
+                    m.Take_Selected_Template();
+                    if (Ask_Details)
                     {
-                        return;
+                        (My_Template_Type == Template_Type.Birthday ? m.toolStripButton17 : m.toolStripButton16).PerformClick();
                     }
-                    MainForm.mainfrm.Deserializetemplate(Get_Selected_Path());
-                    Add_Template_Texts();
                 }
                 this.DialogResult = DialogResult.OK;
                 if (!Run_From_MainWindow)
@@ -166,63 +165,6 @@ namespace JalsaDex
             catch (Exception ex)
             {
                 MessageBox.Show(this, ex.Message + ".", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            }
-        }
-
-        private System.Collections.Generic.List<string> Removed_Texts = new System.Collections.Generic.List<string>();
-
-        /// <summary>
-        /// The details of the template from the spreadsheet: its identified texts are bound to
-        /// columns (or typed, or removed) in InvitationDetails before the card is made.
-        /// </summary>
-        private bool Fill_Details()
-        {
-            Card_Orientation orientation;
-            if (!Enum.TryParse(Convert.ToString(MyTemplate_Load.Side1.cardside), out orientation))
-            {
-                orientation = Card_Orientation.Front;
-            }
-            MySelectedTemplate.My_Template_Orienatation = orientation;
-            MySelectedTemplate.My_Side1 = MyTemplate_Load.Side1;
-            MySelectedTemplate.My_Side2 = MyTemplate_Load.Side2;
-            MySelectedTemplate.My_Side3 = MyTemplate_Load.Side3;
-            MySelectedTemplate.My_Side4 = MyTemplate_Load.Side4;
-            InvitationDetails details = new InvitationDetails();
-            details.My_Template_Type = My_Template_Type;
-            bool ok = details.ShowDialog(this) != DialogResult.Cancel;
-            Removed_Texts = details.RemoveControlList;
-            details.Dispose();
-            return ok;
-        }
-
-        /// <summary>
-        /// Deserializetemplate leaves text elements out (it restyles a card and keeps its texts):
-        /// a new card takes the template's own, less the ones removed in the details.
-        /// </summary>
-        private void Add_Template_Texts()
-        {
-            CardSide[] from = { MyTemplate_Load.Side1, MyTemplate_Load.Side2, MyTemplate_Load.Side3, MyTemplate_Load.Side4 };
-            CardSide[] to = { Child1.child, Child2.child2, Child3.child3, Child4.child4 };
-            for (int i = 0; i < 4; i++)
-            {
-                if (from[i] == null)
-                {
-                    continue;
-                }
-                foreach (Control control in from[i].Controls)
-                {
-                    TextLabel label = control as TextLabel;
-                    if (label == null || Removed_Texts.Contains(label.identification))
-                    {
-                        continue;
-                    }
-                    UserControl2 copy = (UserControl2)ControlFactory.CloneCtrl_Orignal(label);
-                    copy.Enabled = true;
-                    PickBox.picbox.WireControl(copy);
-                    copy.MouseClick += new MouseEventHandler(to[i].click);
-                    to[i].Controls.Add(copy);
-                    copy.BringToFront();
-                }
             }
         }
 

@@ -159,7 +159,11 @@ namespace JalsaDex.Tests
             MyExcel_BatchProcessing.MyBatchTable = null;
             MyExcel_BatchProcessing.EnableExcelBatchProcessing = false;
             File.Delete(xlsx);
+            m.panel1.Controls.Clear(); // the sides are shared by every window and outlive it
             m.Dispose();
+            // The new-card dialog is shared by every window: back to a blank card, no batch.
+            newlabel.nwlblfrm.radioButton4.Checked = newlabel.nwlblfrm.radioButton3.Checked = newlabel.nwlblfrm.radioButton6.Checked = true;
+            newlabel.nwlblfrm.checkBox1.Checked = newlabel.nwlblfrm.checkBox5.Checked = false;
 
             Assert.Equal(new[] { "Asha", "Ravi" }, pages.Names.ToArray());
         }

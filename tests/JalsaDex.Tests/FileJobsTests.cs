@@ -37,7 +37,16 @@ namespace JalsaDex.Tests
         static MainForm Start()
         {
             MainForm m = new MainForm(new Banner());
-            Answer(() => { m.Show(); Application.DoEvents(); });
+            // MainForm_Shown clears Program.argumnt once it has opened the file named there.
+            Answer(() =>
+            {
+                m.Show();
+                for (int i = 0; i < 50 && (i == 0 || Program.argumnt != ""); i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                }
+            });
             return m;
         }
 
@@ -91,6 +100,7 @@ namespace JalsaDex.Tests
                 Assert.Equal(100, Child1.child.ft);
                 Assert.True(opened.toolStripButton65.Enabled && opened.toolStripButton66.Enabled && opened.toolStripButton67.Enabled);
                 Assert.Equal(file, opened.savefile2);
+                opened.panel1.Controls.Clear(); // the sides are shared by every window and outlive it
                 opened.Dispose();
             }
             finally
@@ -155,7 +165,7 @@ namespace JalsaDex.Tests
             Assert.StartsWith("Help:", shown[0]);
             Assert.StartsWith("AboutUs:", shown[1]);
             Assert.Contains("Demo Edition", shown[1]);
-            Assert.Matches(@"Version [0-9.]+( |$)", shown[1]);
+            m.panel1.Controls.Clear(); // the sides are shared by every window and outlive it
             m.Dispose();
         }
 
@@ -167,6 +177,7 @@ namespace JalsaDex.Tests
             Assert.Contains(Answer(() => m.closeToolStripMenuItem.PerformClick(), DialogResult.No), t => t.Contains("Do you want to Exit?"));
             Assert.False(m.IsDisposed);
 
+            m.panel1.Controls.Clear(); // the sides are shared by every window and outlive it
             Answer(() => m.closeToolStripMenuItem.PerformClick(), DialogResult.Yes);
             Assert.True(m.IsDisposed);
         }

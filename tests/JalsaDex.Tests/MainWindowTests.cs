@@ -112,6 +112,7 @@ namespace JalsaDex.Tests
             }
             finally
             {
+                form.panel1.Controls.Clear(); // the sides are shared by every window and outlive it
                 form.Dispose();
             }
         }
@@ -140,6 +141,7 @@ namespace JalsaDex.Tests
             }
             finally
             {
+                form.panel1.Controls.Clear(); // the sides are shared by every window and outlive it
                 form.Dispose();
             }
         }
@@ -161,6 +163,7 @@ namespace JalsaDex.Tests
             }
             finally
             {
+                form.panel1.Controls.Clear(); // the sides are shared by every window and outlive it
                 form.Dispose();
             }
         }
@@ -272,6 +275,7 @@ namespace JalsaDex.Tests
             }
             finally
             {
+                m.panel1.Controls.Clear(); // the sides are shared by every window and outlive it
                 m.Dispose();
             }
         }
