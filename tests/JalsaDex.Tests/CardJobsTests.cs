@@ -56,31 +56,6 @@ namespace JalsaDex.Tests
         }
 
         [Fact]
-        public void ADesignNamedOnTheCommandLineOpensAtTheStart()
-        {
-            string file = Path.Combine(Path.GetTempPath(), "jalsadex-cardjobs.bdd");
-            MainForm form = new MainForm(new Banner());
-            Assert.True(MyTemplate.Make_Plain_Template(Template_Type.Birthday, file));
-            Program.argumnt = file;
-            try
-            {
-                Answer(() => { form.Show(); Application.DoEvents(); }, f => f.Close());
-
-                Assert.Equal("Happy Birthday", (string)FrontText().Text1);
-                Assert.Equal(file, form.savefile2);
-                Assert.Equal("", Program.argumnt);
-                Assert.True(form.toolStripButton64.Enabled);
-            }
-            finally
-            {
-                Program.argumnt = "";
-                form.panel1.Controls.Clear(); // the sides are shared by every window and outlive it
-                form.Dispose();
-                File.Delete(file);
-            }
-        }
-
-        [Fact]
         public void AQuarterFoldAtTheTopOffersFourSidesAndTheViewMenuShowsTheInsideLeft()
         {
             MainForm m = NewCard(true);

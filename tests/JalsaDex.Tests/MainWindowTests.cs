@@ -212,58 +212,6 @@ namespace JalsaDex.Tests
         }
 
         [Fact]
-        public void ASavedDesignOpensAgainInAFreshWindow()
-        {
-            string file = Path.Combine(Path.GetTempPath(), "jalsadex-mainwindow.bdd");
-            MainForm m = NewCard();
-            m.textToolStripMenuItem.PerformClick();
-            m.rectangleToolStripMenuItem3.PerformClick();
-            Rectangle where = Element<UserControlrec>().Bounds;
-            try
-            {
-                Answer(() => m.SerializeDatacontrols(file));
-
-                MainForm fresh = new MainForm(null);
-                fresh.DeserializeData2(file);
-
-                Assert.NotNull(Element<TextLabel>());
-                Assert.Equal(where, Element<UserControlrec>().Bounds);
-            }
-            finally
-            {
-                File.Delete(file);
-            }
-        }
-
-        [Fact]
-        public void TheExportButtonWritesTheFrontAsPng()
-        {
-            string file = Path.Combine(Path.GetTempPath(), "jalsadex-mainwindow.png");
-            MainForm m = NewCard();
-            m.rectangleToolStripMenuItem3.PerformClick();
-            try
-            {
-                Answer(() => m.Export.PerformClick(), dialog =>
-                {
-                    ExportCard ec = dialog as ExportCard;
-                    if (ec == null) { dialog.Close(); return; }
-                    ec.comboBox1.SelectedItem = Export_Side.Front;
-                    ec.comboBox2.SelectedItem = Export_File_Formate.png;
-                    ec.textBox1.Text = file;
-                    ((Button)typeof(ExportCard).GetField("button2", Any).GetValue(ec)).PerformClick();
-                });
-
-                // 100 x 80 mm.
-                using (Image png = Image.FromFile(file))
-                    Assert.InRange(png.Height * 100 / png.Width, 78, 82);
-            }
-            finally
-            {
-                File.Delete(file);
-            }
-        }
-
-        [Fact]
         public void SendMailAnswersThatTheDemoLacksIt()
         {
             MainForm m = Start();

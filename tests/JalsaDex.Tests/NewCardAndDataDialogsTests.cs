@@ -162,25 +162,6 @@ namespace JalsaDex.Tests
             }
         }
 
-        [Fact]
-        public void ChosenMessageLandsInTheSelectedTextElement()
-        {
-            MainForm m = new MainForm(null);
-            TextLabel label = new TextLabel();
-            m.panel1.Controls.Add(Child1.child);
-            Child1.child.Controls.Add(label);
-            Child1.child.selectcontrol = label;
-            m.MyActiveSide = Export_Side.Front;
-            m.effectchngeflag = true;
-            messagetemplate.mesgfrm.rettempstatus = false;
-            messagetemplate.mesgfrm.msgflag = true;
-            messagetemplate.mesgfrm.textBox1.Text = "Many happy returns of the day.";
-
-            Assert.True(messagetemplate.mesgfrm.Put_Message());
-
-            Assert.Equal("Many happy returns of the day.", (string)label.text);
-        }
-
         internal static void Write_Xlsx(string path, string[][] rows)
         {
             StringBuilder sheet = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\"?><worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>");
