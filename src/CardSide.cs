@@ -423,10 +423,12 @@ namespace JalsaDex
             // The hatch of a "Style" background is named by imgfiller, as the side panels' Paint reads it.
             if (ctype == "Style")
                 stylefiller(imgfiller);
+            // GridType refreshes the grid flag that the drawing reads.
+            string gridtype = GridType();
             DrawCard(g, PointF.Empty);
             g.ResetTransform();
             g.ResetClip();
-            if (GridType() == "Checked Grid" && gridsize > 0)
+            if (gridtype == "Checked Grid" && gridsize > 0)
             {
                 using (Pen gp = new Pen(gridcolor))
                 {

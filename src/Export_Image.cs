@@ -525,11 +525,13 @@ namespace JalsaDex
 						{
 							// The shadow is offset by shdwangle1 and shdwangle2 percent of the box
 							// size. Example: an 80×60 box with 10 and 20 shifts by (8, 12). The
-							// shadow copy is added to the path that already holds the glyph, so
-							// this fill and outline cover both copies.
+							// shadow copy has a path of its own, and the glyph is filled and
+							// outlined again over it.
 							Rectangle shadowRect = new Rectangle(rectangle.Location.X + (int)((float)rectangle.Width * item.shdwangle1 / 100f), rectangle.Location.Y + (int)((float)rectangle.Height * item.shdwangle2 / 100f), rectangle.Width, rectangle.Height);
-							itemPath.AddString(item.Wingfonttext, itemFont.FontFamily, (int)itemFont.Style, (int)itemFont.Size, shadowRect, stringFormat);
-							myGraphic.FillPath(foreBrush, itemPath);
+							GraphicsPath shadowPath = new GraphicsPath();
+							shadowPath.AddString(item.Wingfonttext, itemFont.FontFamily, (int)itemFont.Style, (int)itemFont.Size, shadowRect, stringFormat);
+							myGraphic.FillPath(foreBrush, shadowPath);
+							myGraphic.FillPath(backBrush, itemPath);
 							if (item.toolbordercheck)
 							{
 								pen = new Pen(item._color, (float)item._borderwidth)
@@ -1173,11 +1175,12 @@ namespace JalsaDex
 						}
 						if (item.shadowcheck)
 						{
-							// The shadow copy joins the glyph in one path, so the shadow fill
-							// covers both.
+							// The shadow copy is filled first, then the glyph again over it.
 							Rectangle shadowRect = new Rectangle(rectangle.Location.X + (int)((float)rectangle.Width * item.shdwangle1 / 100f), rectangle.Location.Y + (int)((float)rectangle.Height * item.shdwangle2 / 100f), rectangle.Width, rectangle.Height);
-							itemPath.AddString(item.Wingfonttext, itemFont.FontFamily, (int)itemFont.Style, (int)itemFont.Size, shadowRect, stringFormat);
-							myGraphic.FillPath(foreBrush, itemPath);
+							GraphicsPath shadowPath = new GraphicsPath();
+							shadowPath.AddString(item.Wingfonttext, itemFont.FontFamily, (int)itemFont.Style, (int)itemFont.Size, shadowRect, stringFormat);
+							myGraphic.FillPath(foreBrush, shadowPath);
+							myGraphic.FillPath(backBrush, itemPath);
 							if (item.toolbordercheck)
 							{
 								pen = new Pen(item._color, (float)item._borderwidth)
@@ -1794,11 +1797,13 @@ namespace JalsaDex
 						}
 						if (item.shadowcheck)
 						{
-							// The shadow offset is a percentage of the box size, and the shadow
-							// shares the glyph's path.
+							// The shadow offset is a percentage of the box size; the glyph is
+							// filled again over the shadow.
 							Rectangle shadowRect = new Rectangle(rectangle.Location.X + (int)((float)rectangle.Width * item.shdwangle1 / 100f), rectangle.Location.Y + (int)((float)rectangle.Height * item.shdwangle2 / 100f), rectangle.Width, rectangle.Height);
-							itemPath.AddString(item.Wingfonttext, itemFont.FontFamily, (int)itemFont.Style, (int)itemFont.Size, shadowRect, stringFormat);
-							myGraphic.FillPath(foreBrush, itemPath);
+							GraphicsPath shadowPath = new GraphicsPath();
+							shadowPath.AddString(item.Wingfonttext, itemFont.FontFamily, (int)itemFont.Style, (int)itemFont.Size, shadowRect, stringFormat);
+							myGraphic.FillPath(foreBrush, shadowPath);
+							myGraphic.FillPath(backBrush, itemPath);
 							if (item.toolbordercheck)
 							{
 								pen = new Pen(item._color, (float)item._borderwidth)
@@ -2414,11 +2419,13 @@ namespace JalsaDex
 						}
 						if (item.shadowcheck)
 						{
-							// The shadow is shifted by percentages of the box and filled together
-							// with the glyph in one path.
+							// The shadow is shifted by percentages of the box and drawn under the
+							// glyph, which is filled again over it.
 							Rectangle shadowRect = new Rectangle(rectangle.Location.X + (int)((float)rectangle.Width * item.shdwangle1 / 100f), rectangle.Location.Y + (int)((float)rectangle.Height * item.shdwangle2 / 100f), rectangle.Width, rectangle.Height);
-							itemPath.AddString(item.Wingfonttext, itemFont.FontFamily, (int)itemFont.Style, (int)itemFont.Size, shadowRect, stringFormat);
-							myGraphic.FillPath(foreBrush, itemPath);
+							GraphicsPath shadowPath = new GraphicsPath();
+							shadowPath.AddString(item.Wingfonttext, itemFont.FontFamily, (int)itemFont.Style, (int)itemFont.Size, shadowRect, stringFormat);
+							myGraphic.FillPath(foreBrush, shadowPath);
+							myGraphic.FillPath(backBrush, itemPath);
 							if (item.toolbordercheck)
 							{
 								pen = new Pen(item._color, (float)item._borderwidth)

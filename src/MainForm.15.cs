@@ -580,7 +580,10 @@ namespace JalsaDex
         public void insertintolist(Controls.UserControl2 user)
         {
             // The state is appended to the list of whichever child is in panel1: temp, temp1,
-            // temp2 or temp3. If none is shown, nothing is recorded.
+            // temp2 or temp3. If none is shown, nothing is recorded. Every recorded step is a
+            // change that closing the design asks to save.
+            dirty = true;
+            newstep();
             if (MainForm.mainfrm.panel1.Controls.Contains(Child1.child))
             {
                 // The arguments are positional. Inserting or moving one shifts every later field

@@ -594,14 +594,14 @@ namespace JalsaDex
 			{
 				bitmap = InvertImageColorMatrix(bitmap);
 			}
+			// libgdiplus flips no picture that a Graphics has drawn on, but flips a clone of it.
+			bitmap = (Bitmap)bitmap.Clone();
 			bool flag3 = checkBox6.Checked;
 			if (flag3)
 			{
 				// Rotating 180° and then mirroring on X amounts to a vertical flip, which matches
-				// checkBox6 being stored as flipvertical. Done in two steps: libgdiplus leaves a
-				// 32bpp ARGB picture unflipped for the combined Rotate180FlipX.
-				bitmap.RotateFlip(RotateFlipType.Rotate180FlipNone);
-				bitmap.RotateFlip(RotateFlipType.RotateNoneFlipX);
+				// checkBox6 being stored as flipvertical.
+				bitmap.RotateFlip(RotateFlipType.Rotate180FlipX);
 			}
 			bool flag4 = checkBox7.Checked;
 			if (flag4)

@@ -36,6 +36,7 @@ namespace JalsaDex
             if (saveFileDialog1.ShowDialog() != DialogResult.Cancel)
             {
                 savefile2 = saveFileDialog1.FileName;
+                Child1.child.filename = Path.GetFileName(savefile2);
                 this.Text = Software_Name + "(" + Child1.child.filename + ")";
                 SerializeDatacontrols(savefile2);
             }

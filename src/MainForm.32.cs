@@ -29,7 +29,8 @@ namespace JalsaDex
         public bool _enable;
         private bool _IN_Process;
         private bool _Error_in_Zoom;
-        public bool Dirty;
+        // The loaders clear Dirty after a design is read: the same flag as dirty.
+        public bool Dirty { get => dirty; set => dirty = value; }
         public bool dirty;
         public bool dynamicflag;
         public bool tempflag;
@@ -482,6 +483,15 @@ namespace JalsaDex
             if (panel1.Controls.Contains(Child3.child3)) { history = Child3.child3.temp2; redo = undotemp2; return Child3.child3; }
             if (panel1.Controls.Contains(Child4.child4)) { history = Child4.child4.temp3; redo = undotemp3; return Child4.child4; }
             return null;
+        }
+
+        // A new step on the side shown: what undo took back before it can no longer be redone.
+        internal void newstep()
+        {
+            Template history, redo;
+            if (historyside(out history, out redo) != null)
+                redo.Clear();
+            re.Enabled = Redo.Enabled = false;
         }
 
         private UserControl2 elementbyid(Control side, int id)

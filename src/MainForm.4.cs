@@ -138,8 +138,7 @@ namespace JalsaDex {
                         // pairs of controls.
                         un.Enabled = true;
                         undo.Enabled = true;
-                        Redo.Enabled = false;
-                        re.Enabled = false;
+                        newstep();
                         disable();
                         // The control flag is cleared on all four pages, not only on the page that
                         // lost the element.
@@ -243,8 +242,7 @@ namespace JalsaDex {
                         Child2.child2.selectcontrol = null;
                         un.Enabled = true;
                         undo.Enabled = true;
-                        Redo.Enabled = false;
-                        re.Enabled = false;
+                        newstep();
                         Child1.child.controlflag = false;
                         Child2.child2.controlflag = false;
                         Child3.child3.controlflag = false;
@@ -341,8 +339,7 @@ namespace JalsaDex {
                         Child3.child3.selectcontrol = null;
                         un.Enabled = true;
                         undo.Enabled = true;
-                        Redo.Enabled = false;
-                        re.Enabled = false;
+                        newstep();
                         Child1.child.controlflag = false;
                         Child2.child2.controlflag = false;
                         Child3.child3.controlflag = false;
@@ -440,8 +437,7 @@ namespace JalsaDex {
                         Child4.child4.selectcontrol = null;
                         un.Enabled = true;
                         undo.Enabled = true;
-                        Redo.Enabled = false;
-                        re.Enabled = false;
+                        newstep();
                         Child1.child.controlflag = false;
                         Child2.child2.controlflag = false;
                         Child3.child3.controlflag = false;

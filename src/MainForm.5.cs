@@ -90,6 +90,7 @@ namespace JalsaDex
                     // false after a copy.
                     status2 = true;
                     Cut = false;
+                    newstep();
                                         
                     // The element is gone from the page, so there is nothing left to copy, delete,
                     // arrange, lock or align. These commands are turned off on the main form and
@@ -241,6 +242,9 @@ namespace JalsaDex
                         // enable is set before the history record below is built, so the record
                         // always stores it as true.
                         user.enable = true;
+                        // The copy gets an ID of its own, as addelement gives one, so that undo
+                        // and redo find it and not its source.
+                        user.ID = user.GetHashCode();
                         if (panel1.Controls.Contains(Child1.child))
                         {
 
@@ -407,6 +411,7 @@ namespace JalsaDex
                         // history record but does not enable undo here.
                         mainfrm.un.Enabled = true;
                         mainfrm.undo.Enabled = true;
+                        newstep();
                     }
                 }
 

@@ -40,6 +40,32 @@ namespace JalsaDex.Tests
         }
 
         [Fact]
+        public void RedoBringsBackThePastedCopyAndANewStepEndsTheOldRedo()
+        {
+            MainForm m = NewCard();
+            m.rectangleToolStripMenuItem3.PerformClick();
+            UserControlrec first = Child1.child.Controls.OfType<UserControlrec>().Single();
+            Point at = first.Location;
+            m.CopyControl.PerformClick();
+            m.CutCopyPasteDelete(false, false, true);
+
+            m.undodocument();
+            m.redocontrol();
+
+            Assert.Equal(2, Child1.child.Controls.OfType<UserControlrec>().Count());
+            Assert.Equal(at, first.Location);
+
+            Child1.child.click(first, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 0, 0, 0));
+            m.DeleteControl.PerformClick();
+            m.undodocument();
+            m.CutCopyPasteDelete(false, false, true);
+
+            Assert.False(m.Redo.Enabled);
+            m.redocontrol();
+            Assert.Equal(3, Child1.child.Controls.OfType<UserControlrec>().Count());
+        }
+
+        [Fact]
         public void AStyleBackgroundIsDrawnWithTheHatchChosenInTheList()
         {
             MainForm m = NewCard();

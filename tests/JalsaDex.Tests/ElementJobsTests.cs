@@ -170,20 +170,32 @@ namespace JalsaDex.Tests
         }
 
         [Fact]
-        public void FlipVerticalTurnsThePictureUpsideDown()
+        public void FlipsMirrorThePicture()
         {
             MainForm m = NewCard();
-            Child1.child.getdesktopimg(Image.FromFile(Library("Heart.png")), Library("Heart.png"));
+            string file = Path.Combine(Path.GetTempPath(), "corner.png");
+            using (Bitmap b = new Bitmap(40, 40))
+            {
+                using (Graphics g = Graphics.FromImage(b))
+                {
+                    g.Clear(Color.White);
+                    g.FillRectangle(Brushes.Red, 0, 0, 10, 10);
+                }
+                b.Save(file);
+            }
+            Child1.child.getdesktopimg(Image.FromFile(file), file);
             UserControl2 pic = Child1.child.selectcontrol;
 
             m.checkBox6.Checked = true;
-            Bitmap flipped = (Bitmap)pic.img;
+            Bitmap vertical = (Bitmap)pic.img;
             m.checkBox6.Checked = false;
-            Bitmap plain = (Bitmap)pic.img;
+            m.checkBox7.Checked = true;
+            Bitmap horizontal = (Bitmap)pic.img;
 
-            int x = plain.Width / 2, y = plain.Height / 8;
-            Assert.NotEqual(plain.GetPixel(x, y).A, flipped.GetPixel(x, y).A);
-            Assert.Equal(plain.GetPixel(x, plain.Height - 1 - y).A, flipped.GetPixel(x, y).A);
+            // The red top-left corner goes to the bottom left, or to the top right.
+            Func<Bitmap, float, float, bool> red = (b, x, y) => b.GetPixel((int)(x * (b.Width - 1)), (int)(y * (b.Height - 1))).G < 100;
+            Assert.True(red(vertical, 0, 1) && !red(vertical, 0, 0) && !red(vertical, 1, 1));
+            Assert.True(red(horizontal, 1, 0) && !red(horizontal, 0, 0) && !red(horizontal, 1, 1));
         }
 
         // Runs act and hands each modal window it opens to fill.

@@ -170,6 +170,21 @@ namespace JalsaDex.Tests
         }
 
         [Fact]
+        public void NewAsksToSaveAChangedCardAndCancelKeepsIt()
+        {
+            MainForm m = NewCard(false);
+            m.textToolStripMenuItem.PerformClick();
+
+            List<string> shown = Answer(() => m.newToolStripMenuItem.PerformClick(), DialogResult.Cancel);
+
+            Assert.Contains(shown, t => t.Contains("Do you want to save document"));
+            Assert.Single(Child1.child.Controls.OfType<TextLabel>());
+            Assert.True(m.panel1.Controls.Contains(Child1.child));
+            m.panel1.Controls.Clear(); // the sides are shared by every window and outlive it
+            m.Dispose();
+        }
+
+        [Fact]
         public void ExitAsksFirstAndClosesOnlyOnYes()
         {
             MainForm m = Start();
