@@ -128,7 +128,7 @@ namespace JalsaDex
             }
         }
         /// <summary>
-        /// Appends the lines of DataSet\&lt;name&gt; under the startup folder as a new column.
+        /// Appends the lines of dataset\&lt;name&gt; under the startup folder as a new column.
         /// </summary>
         private static Boolean Add_DataSet_in_Binding_Table(String Dataset_name, DataTable Binding_Data_Table)
         {
@@ -144,7 +144,7 @@ namespace JalsaDex
                     Binding_Data_Table.Columns.Add(Dataset_name);
                     // The column exists before the file is opened, so a missing file leaves the
                     // column present with no values, and the method returns false.
-                    String FilePath = Application.StartupPath + "\\" + "DataSet" + "\\" + Dataset_name;
+                    String FilePath = Application.StartupPath + "\\" + "dataset" + "\\" + Dataset_name;
                     StreamReader SR = new StreamReader(FilePath);
                     int Counter = 0;
                     while (SR.Peek() != -1)

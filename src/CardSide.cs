@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using BarcodeLib;
 using JalsaDex.Controls;
 
 namespace JalsaDex
@@ -180,31 +183,109 @@ namespace JalsaDex
                 OnMouseUp(OnSide(sender, e));
         }
 
-        /// <summary>Shows the fill and border panel for a barcode.</summary>
+        /// <summary>The barcode types of MyGetSet.Value_Changer's switch, with their BarcodeLib types below.</summary>
+        public static readonly string[] barnames = { "UPC-A", "UPC-E", "UPC 2 Digit Ext.", "UPC 5 Digit Ext.", "EAN-13", "JAN-13", "EAN-8", "ITF-14", "Codabar", "PostNet", "Bookland/ISBN", "Code 11", "Code 39", "Code 39 Extended", "Code 93", "LOGMARS", "MSI", "Interleaved 2 of 5", "Standard 2 of 5", "Code 128", "Code 128-A", "Code 128-B", "Code 128-C", "Telepen", "FIM" };
+        private static readonly TYPE[] bartypes = { TYPE.UPCA, TYPE.UPCE, TYPE.UPC_SUPPLEMENTAL_2DIGIT, TYPE.UPC_SUPPLEMENTAL_5DIGIT, TYPE.EAN13, TYPE.JAN13, TYPE.EAN8, TYPE.ITF14, TYPE.Codabar, TYPE.PostNet, TYPE.BOOKLAND, TYPE.CODE11, TYPE.CODE39, TYPE.CODE39Extended, TYPE.CODE93, TYPE.LOGMARS, TYPE.MSI_Mod10, TYPE.Interleaved2of5, TYPE.Standard2of5, TYPE.CODE128, TYPE.CODE128A, TYPE.CODE128B, TYPE.CODE128C, TYPE.TELEPEN, TYPE.FIM };
+
+        /// <summary>Shows the barcode editor (panel30) filled from the barcode's settings.</summary>
         public void barcodecontrol(UserControl2 con)
-        {
-            ToolPanel(con, "Barcode Property");
-        }
-
-        /// <summary>Shows the fill and border panel for a signature or pencil drawing.</summary>
-        public void signatuecontrol(UserControl2 con)
-        {
-            ToolPanel(con, "Signature Property");
-        }
-
-        private void ToolPanel(UserControl2 con, string title)
         {
             MainForm f = MainForm.mainfrm;
             if (f == null)
                 return;
+            f.comboBox17.Text = con.barencode;
+            f.textBox34.Text = con.bardata;
+            f.comboBox18.Text = con.barsource;
+            f.comboBox19.Items.Clear();
+            f.comboBox19.Items.AddRange(Directory.GetFiles(Application.StartupPath + "\\dataset").Select(Path.GetFileName).ToArray());
+            f.comboBox19.Text = con.bardataset;
+            f.checkBox13.Checked = con._bordercheck;
+            f.comboBox20.Text = con.barlblloc;
+            f.barfont(con.duptxtfont);
+            f.comboBox21.Text = con.baralign;
+            f.comboBox22.Text = con.barrotate;
+            f.numericUpDown22.Value = con.barsize.Width;
+            f.numericUpDown23.Value = con.barsize.Height;
+            f.textBox36.BackColor = con.color1;
+            f.textBox37.BackColor = con.color2;
+            f.checkBox14.Checked = con.barchk;
+            ToolPanel("Barcode Property");
+        }
+
+        /// <summary>
+        /// Apply of the barcode editor: the selected barcode is encoded from the editor with the
+        /// BarcodeLib calls of MyGetSet.Value_Changer, keeps the settings, takes the size of its
+        /// bars, is recorded and redrawn. A value the type refuses shows the encoder's message and
+        /// leaves the barcode as it was.
+        /// </summary>
+        public void barcodeapply()
+        {
+            MainForm f = MainForm.mainfrm;
+            UserControl2 con = selectcontrol;
+            Size mm = new Size((int)f.numericUpDown22.Value, (int)f.numericUpDown23.Value);
+            Barcode barcode = new Barcode();
+            barcode.LabelFont = f.fontDialog1.Font;
+            barcode.LabelPosition = (LabelPositions)Enum.Parse(typeof(LabelPositions), f.comboBox20.Text);
+            barcode.Alignment = (AlignmentPositions)Enum.Parse(typeof(AlignmentPositions), f.comboBox21.Text, true);
+            barcode.RotateFlipType = (RotateFlipType)Enum.Parse(typeof(RotateFlipType), f.comboBox22.Text);
+            barcode.IncludeLabel = f.checkBox13.Checked;
+            Bitmap bars;
+            try
+            {
+                bars = (Bitmap)barcode.Encode(bartypes[f.comboBox17.SelectedIndex], f.textBox34.Text.Trim(), f.textBox36.BackColor, f.textBox37.BackColor, Convert.ToInt32(mm.Width * 3.779527559055118), Convert.ToInt32(mm.Height * 3.779527559055118));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(f, ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            if (f.checkBox14.Checked)
+                bars.MakeTransparent(bars.GetPixel(0, 0));
+            con.img = bars;
+            con.barencode = f.comboBox17.Text;
+            con.bardata = f.textBox34.Text.Trim();
+            con.barsource = f.comboBox18.Text;
+            con.bardataset = f.comboBox19.Text;
+            con._bordercheck = f.checkBox13.Checked;
+            con.barlblloc = f.comboBox20.Text;
+            con.duptxtfont = f.fontDialog1.Font;
+            con.baralign = f.comboBox21.Text;
+            con.barrotate = f.comboBox22.Text;
+            con.barsize = mm;
+            con.color1 = f.textBox36.BackColor;
+            con.color2 = f.textBox37.BackColor;
+            con.barchk = f.checkBox14.Checked;
+            con.Size = new Size((int)(bars.Width * zoomper), (int)(bars.Height * zoomper));
+            PickBox.picbox.SelectControl(con, EventArgs.Empty);
+            f.insertintolist(con);
+            Invalidate(true);
+        }
+
+        /// <summary>
+        /// Shows the pen editor (panel31) with what signatures and pencil drawings on this side are
+        /// drawn with: pen colour, pen width and eraser width.
+        /// </summary>
+        public void signatuecontrol(UserControl2 con)
+        {
+            MainForm f = MainForm.mainfrm;
+            if (f == null)
+                return;
+            f.textBox38.BackColor = CurrentColour;
+            f.numericUpDown24.Value = ShapeNum;
+            f.numericUpDown25.Value = eraserwidth;
+            ToolPanel("Signature Property");
+        }
+
+        // The title picks the editor (MainForm.label6_TextChanged); the element tabs are hidden.
+        private void ToolPanel(string title)
+        {
+            MainForm f = MainForm.mainfrm;
             f.label6.Text = title;
             f.tabControl2.Visible = false;
             f.tabControl3.Visible = false;
             f.tabControl4.Visible = false;
-            f.tabControl5.Size = new Size(258, 466);
-            f.tabControl5.Location = new Point(3, 45);
-            f.tabControl5.Visible = true;
-            f.toolfunction(con);
+            f.tabControl5.Visible = false;
+            f.tabControl6.Visible = false;
             f.panel12.Controls.Add(f.panel7);
             f.resize();
         }

@@ -1108,6 +1108,44 @@ namespace JalsaDex
             this.button2 = new System.Windows.Forms.Button();
             this.textBox32 = new System.Windows.Forms.TextBox();
             this.button3 = new System.Windows.Forms.Button();
+            this.panel30 = new System.Windows.Forms.Panel();
+            this.labelP45 = new System.Windows.Forms.Label();
+            this.comboBox17 = new System.Windows.Forms.ComboBox();
+            this.labelP46 = new System.Windows.Forms.Label();
+            this.textBox34 = new System.Windows.Forms.TextBox();
+            this.labelP47 = new System.Windows.Forms.Label();
+            this.comboBox18 = new System.Windows.Forms.ComboBox();
+            this.labelP48 = new System.Windows.Forms.Label();
+            this.comboBox19 = new System.Windows.Forms.ComboBox();
+            this.checkBox13 = new System.Windows.Forms.CheckBox();
+            this.labelP49 = new System.Windows.Forms.Label();
+            this.comboBox20 = new System.Windows.Forms.ComboBox();
+            this.labelP50 = new System.Windows.Forms.Label();
+            this.textBox35 = new System.Windows.Forms.TextBox();
+            this.button40 = new System.Windows.Forms.Button();
+            this.labelP51 = new System.Windows.Forms.Label();
+            this.comboBox21 = new System.Windows.Forms.ComboBox();
+            this.labelP52 = new System.Windows.Forms.Label();
+            this.comboBox22 = new System.Windows.Forms.ComboBox();
+            this.labelP53 = new System.Windows.Forms.Label();
+            this.numericUpDown22 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown23 = new System.Windows.Forms.NumericUpDown();
+            this.labelP54 = new System.Windows.Forms.Label();
+            this.textBox36 = new System.Windows.Forms.TextBox();
+            this.button41 = new System.Windows.Forms.Button();
+            this.labelP55 = new System.Windows.Forms.Label();
+            this.textBox37 = new System.Windows.Forms.TextBox();
+            this.button42 = new System.Windows.Forms.Button();
+            this.checkBox14 = new System.Windows.Forms.CheckBox();
+            this.button43 = new System.Windows.Forms.Button();
+            this.panel31 = new System.Windows.Forms.Panel();
+            this.labelP56 = new System.Windows.Forms.Label();
+            this.textBox38 = new System.Windows.Forms.TextBox();
+            this.button44 = new System.Windows.Forms.Button();
+            this.labelP57 = new System.Windows.Forms.Label();
+            this.numericUpDown24 = new System.Windows.Forms.NumericUpDown();
+            this.labelP58 = new System.Windows.Forms.Label();
+            this.numericUpDown25 = new System.Windows.Forms.NumericUpDown();
             this.fontDialog1 = new System.Windows.Forms.FontDialog();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
@@ -1211,6 +1249,12 @@ namespace JalsaDex
             ((System.ComponentModel.ISupportInitialize)(this.trackBar2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar4)).BeginInit();
+            this.panel30.SuspendLayout();
+            this.panel31.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown22)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown23)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown24)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown25)).BeginInit();
             this.SuspendLayout();
             // 
             // panel10
@@ -2693,6 +2737,8 @@ namespace JalsaDex
             // 
             // panel7
             // 
+            this.panel7.Controls.Add(this.panel30);
+            this.panel7.Controls.Add(this.panel31);
             this.panel7.Controls.Add(this.tabControl5);
             this.panel7.Controls.Add(this.tabControl4);
             this.panel7.Controls.Add(this.tabControl3);
@@ -2711,6 +2757,7 @@ namespace JalsaDex
             this.label6.Size = new System.Drawing.Size(258, 30);
             this.label6.Text = "Background Property";
             this.label6.Name = "label6";
+            this.label6.TextChanged += new System.EventHandler(this.label6_TextChanged);
             // 
             // panel25
             // 
@@ -2722,6 +2769,350 @@ namespace JalsaDex
             this.panel25.Size = new System.Drawing.Size(258, 60);
             this.panel25.Visible = false;
             this.panel25.Name = "panel25";
+            // 
+            // panel30
+            // 
+            this.panel30.Controls.Add(this.button43);
+            this.panel30.Controls.Add(this.checkBox14);
+            this.panel30.Controls.Add(this.button42);
+            this.panel30.Controls.Add(this.textBox37);
+            this.panel30.Controls.Add(this.labelP55);
+            this.panel30.Controls.Add(this.button41);
+            this.panel30.Controls.Add(this.textBox36);
+            this.panel30.Controls.Add(this.labelP54);
+            this.panel30.Controls.Add(this.numericUpDown23);
+            this.panel30.Controls.Add(this.numericUpDown22);
+            this.panel30.Controls.Add(this.labelP53);
+            this.panel30.Controls.Add(this.comboBox22);
+            this.panel30.Controls.Add(this.labelP52);
+            this.panel30.Controls.Add(this.comboBox21);
+            this.panel30.Controls.Add(this.labelP51);
+            this.panel30.Controls.Add(this.button40);
+            this.panel30.Controls.Add(this.textBox35);
+            this.panel30.Controls.Add(this.labelP50);
+            this.panel30.Controls.Add(this.comboBox20);
+            this.panel30.Controls.Add(this.labelP49);
+            this.panel30.Controls.Add(this.checkBox13);
+            this.panel30.Controls.Add(this.comboBox19);
+            this.panel30.Controls.Add(this.labelP48);
+            this.panel30.Controls.Add(this.comboBox18);
+            this.panel30.Controls.Add(this.labelP47);
+            this.panel30.Controls.Add(this.textBox34);
+            this.panel30.Controls.Add(this.labelP46);
+            this.panel30.Controls.Add(this.comboBox17);
+            this.panel30.Controls.Add(this.labelP45);
+            this.panel30.Location = new System.Drawing.Point(3, 45);
+            this.panel30.Size = new System.Drawing.Size(258, 440);
+            this.panel30.Visible = false;
+            this.panel30.Name = "panel30";
+            // 
+            // labelP45
+            // 
+            this.labelP45.Location = new System.Drawing.Point(6, 10);
+            this.labelP45.Size = new System.Drawing.Size(80, 24);
+            this.labelP45.Text = "Type";
+            this.labelP45.Name = "labelP45";
+            // 
+            // comboBox17
+            // 
+            this.comboBox17.Items.AddRange(CardSide.barnames);
+            this.comboBox17.Location = new System.Drawing.Point(90, 10);
+            this.comboBox17.Size = new System.Drawing.Size(150, 24);
+            this.comboBox17.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox17.Name = "comboBox17";
+            // 
+            // labelP46
+            // 
+            this.labelP46.Location = new System.Drawing.Point(6, 40);
+            this.labelP46.Size = new System.Drawing.Size(80, 24);
+            this.labelP46.Text = "Value";
+            this.labelP46.Name = "labelP46";
+            // 
+            // textBox34
+            // 
+            this.textBox34.Location = new System.Drawing.Point(90, 40);
+            this.textBox34.Size = new System.Drawing.Size(150, 24);
+            this.textBox34.Name = "textBox34";
+            // 
+            // labelP47
+            // 
+            this.labelP47.Location = new System.Drawing.Point(6, 70);
+            this.labelP47.Size = new System.Drawing.Size(80, 24);
+            this.labelP47.Text = "Source";
+            this.labelP47.Name = "labelP47";
+            // 
+            // comboBox18
+            // 
+            this.comboBox18.Items.AddRange(new object[] {
+            "Manual",
+            "DataSet"});
+            this.comboBox18.Location = new System.Drawing.Point(90, 70);
+            this.comboBox18.Size = new System.Drawing.Size(150, 24);
+            this.comboBox18.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox18.Name = "comboBox18";
+            // 
+            // labelP48
+            // 
+            this.labelP48.Location = new System.Drawing.Point(6, 100);
+            this.labelP48.Size = new System.Drawing.Size(80, 24);
+            this.labelP48.Text = "Data set";
+            this.labelP48.Name = "labelP48";
+            // 
+            // comboBox19
+            // 
+            this.comboBox19.Location = new System.Drawing.Point(90, 100);
+            this.comboBox19.Size = new System.Drawing.Size(150, 24);
+            this.comboBox19.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox19.Name = "comboBox19";
+            // 
+            // checkBox13
+            // 
+            this.checkBox13.Location = new System.Drawing.Point(6, 130);
+            this.checkBox13.Size = new System.Drawing.Size(150, 24);
+            this.checkBox13.Text = "Show label";
+            this.checkBox13.Name = "checkBox13";
+            // 
+            // labelP49
+            // 
+            this.labelP49.Location = new System.Drawing.Point(6, 160);
+            this.labelP49.Size = new System.Drawing.Size(80, 24);
+            this.labelP49.Text = "Label place";
+            this.labelP49.Name = "labelP49";
+            // 
+            // comboBox20
+            // 
+            this.comboBox20.Items.AddRange(new object[] {
+            "TOPLEFT",
+            "TOPCENTER",
+            "TOPRIGHT",
+            "BOTTOMLEFT",
+            "BOTTOMCENTER",
+            "BOTTOMRIGHT"});
+            this.comboBox20.Location = new System.Drawing.Point(90, 160);
+            this.comboBox20.Size = new System.Drawing.Size(150, 24);
+            this.comboBox20.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox20.Name = "comboBox20";
+            // 
+            // labelP50
+            // 
+            this.labelP50.Location = new System.Drawing.Point(6, 190);
+            this.labelP50.Size = new System.Drawing.Size(80, 24);
+            this.labelP50.Text = "Label font";
+            this.labelP50.Name = "labelP50";
+            // 
+            // textBox35
+            // 
+            this.textBox35.Location = new System.Drawing.Point(90, 190);
+            this.textBox35.Size = new System.Drawing.Size(116, 24);
+            this.textBox35.ReadOnly = true;
+            this.textBox35.Name = "textBox35";
+            // 
+            // button40
+            // 
+            this.button40.Location = new System.Drawing.Point(210, 190);
+            this.button40.Size = new System.Drawing.Size(30, 24);
+            this.button40.Text = "...";
+            this.button40.Name = "button40";
+            this.button40.Click += new System.EventHandler(this.button40_Click);
+            // 
+            // labelP51
+            // 
+            this.labelP51.Location = new System.Drawing.Point(6, 220);
+            this.labelP51.Size = new System.Drawing.Size(80, 24);
+            this.labelP51.Text = "Alignment";
+            this.labelP51.Name = "labelP51";
+            // 
+            // comboBox21
+            // 
+            this.comboBox21.Items.AddRange(new object[] {
+            "Left",
+            "Center",
+            "Right"});
+            this.comboBox21.Location = new System.Drawing.Point(90, 220);
+            this.comboBox21.Size = new System.Drawing.Size(150, 24);
+            this.comboBox21.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox21.Name = "comboBox21";
+            // 
+            // labelP52
+            // 
+            this.labelP52.Location = new System.Drawing.Point(6, 250);
+            this.labelP52.Size = new System.Drawing.Size(80, 24);
+            this.labelP52.Text = "Rotation";
+            this.labelP52.Name = "labelP52";
+            // 
+            // comboBox22
+            // 
+            this.comboBox22.Items.AddRange(new object[] {
+            "RotateNoneFlipNone",
+            "Rotate90FlipNone",
+            "Rotate180FlipNone",
+            "Rotate270FlipNone",
+            "RotateNoneFlipX",
+            "Rotate90FlipX",
+            "Rotate180FlipX",
+            "Rotate270FlipX"});
+            this.comboBox22.Location = new System.Drawing.Point(90, 250);
+            this.comboBox22.Size = new System.Drawing.Size(150, 24);
+            this.comboBox22.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox22.Name = "comboBox22";
+            // 
+            // labelP53
+            // 
+            this.labelP53.Location = new System.Drawing.Point(6, 280);
+            this.labelP53.Size = new System.Drawing.Size(80, 24);
+            this.labelP53.Text = "Size (mm)";
+            this.labelP53.Name = "labelP53";
+            // 
+            // numericUpDown22
+            // 
+            this.numericUpDown22.Location = new System.Drawing.Point(90, 280);
+            this.numericUpDown22.Size = new System.Drawing.Size(60, 24);
+            this.numericUpDown22.Maximum = new decimal(new int[] { 500, 0, 0, 0 });
+            this.numericUpDown22.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numericUpDown22.Value = new decimal(new int[] { 50, 0, 0, 0 });
+            this.numericUpDown22.Name = "numericUpDown22";
+            // 
+            // numericUpDown23
+            // 
+            this.numericUpDown23.Location = new System.Drawing.Point(160, 280);
+            this.numericUpDown23.Size = new System.Drawing.Size(60, 24);
+            this.numericUpDown23.Maximum = new decimal(new int[] { 500, 0, 0, 0 });
+            this.numericUpDown23.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numericUpDown23.Value = new decimal(new int[] { 15, 0, 0, 0 });
+            this.numericUpDown23.Name = "numericUpDown23";
+            // 
+            // labelP54
+            // 
+            this.labelP54.Location = new System.Drawing.Point(6, 310);
+            this.labelP54.Size = new System.Drawing.Size(80, 24);
+            this.labelP54.Text = "Bars";
+            this.labelP54.Name = "labelP54";
+            // 
+            // textBox36
+            // 
+            this.textBox36.Location = new System.Drawing.Point(90, 310);
+            this.textBox36.Size = new System.Drawing.Size(100, 24);
+            this.textBox36.BackColor = System.Drawing.Color.White;
+            this.textBox36.ReadOnly = true;
+            this.textBox36.Name = "textBox36";
+            // 
+            // button41
+            // 
+            this.button41.Location = new System.Drawing.Point(194, 310);
+            this.button41.Size = new System.Drawing.Size(30, 24);
+            this.button41.Text = "...";
+            this.button41.Name = "button41";
+            this.button41.Click += new System.EventHandler(this.button41_Click);
+            // 
+            // labelP55
+            // 
+            this.labelP55.Location = new System.Drawing.Point(6, 340);
+            this.labelP55.Size = new System.Drawing.Size(80, 24);
+            this.labelP55.Text = "Background";
+            this.labelP55.Name = "labelP55";
+            // 
+            // textBox37
+            // 
+            this.textBox37.Location = new System.Drawing.Point(90, 340);
+            this.textBox37.Size = new System.Drawing.Size(100, 24);
+            this.textBox37.BackColor = System.Drawing.Color.White;
+            this.textBox37.ReadOnly = true;
+            this.textBox37.Name = "textBox37";
+            // 
+            // button42
+            // 
+            this.button42.Location = new System.Drawing.Point(194, 340);
+            this.button42.Size = new System.Drawing.Size(30, 24);
+            this.button42.Text = "...";
+            this.button42.Name = "button42";
+            this.button42.Click += new System.EventHandler(this.button42_Click);
+            // 
+            // checkBox14
+            // 
+            this.checkBox14.Location = new System.Drawing.Point(6, 370);
+            this.checkBox14.Size = new System.Drawing.Size(200, 24);
+            this.checkBox14.Text = "Transparent background";
+            this.checkBox14.Name = "checkBox14";
+            // 
+            // button43
+            // 
+            this.button43.Location = new System.Drawing.Point(90, 400);
+            this.button43.Size = new System.Drawing.Size(90, 24);
+            this.button43.Text = "Apply";
+            this.button43.Name = "button43";
+            this.button43.Click += new System.EventHandler(this.button43_Click);
+            // 
+            // panel31
+            // 
+            this.panel31.Controls.Add(this.numericUpDown25);
+            this.panel31.Controls.Add(this.labelP58);
+            this.panel31.Controls.Add(this.numericUpDown24);
+            this.panel31.Controls.Add(this.labelP57);
+            this.panel31.Controls.Add(this.button44);
+            this.panel31.Controls.Add(this.textBox38);
+            this.panel31.Controls.Add(this.labelP56);
+            this.panel31.Location = new System.Drawing.Point(3, 45);
+            this.panel31.Size = new System.Drawing.Size(258, 110);
+            this.panel31.Visible = false;
+            this.panel31.Name = "panel31";
+            // 
+            // labelP56
+            // 
+            this.labelP56.Location = new System.Drawing.Point(6, 10);
+            this.labelP56.Size = new System.Drawing.Size(80, 24);
+            this.labelP56.Text = "Pen colour";
+            this.labelP56.Name = "labelP56";
+            // 
+            // textBox38
+            // 
+            this.textBox38.Location = new System.Drawing.Point(90, 10);
+            this.textBox38.Size = new System.Drawing.Size(100, 24);
+            this.textBox38.BackColor = System.Drawing.Color.Black;
+            this.textBox38.ReadOnly = true;
+            this.textBox38.Name = "textBox38";
+            this.textBox38.BackColorChanged += new System.EventHandler(this.textBox38_BackColorChanged);
+            // 
+            // button44
+            // 
+            this.button44.Location = new System.Drawing.Point(194, 10);
+            this.button44.Size = new System.Drawing.Size(30, 24);
+            this.button44.Text = "...";
+            this.button44.Name = "button44";
+            this.button44.Click += new System.EventHandler(this.button44_Click);
+            // 
+            // labelP57
+            // 
+            this.labelP57.Location = new System.Drawing.Point(6, 40);
+            this.labelP57.Size = new System.Drawing.Size(80, 24);
+            this.labelP57.Text = "Pen width";
+            this.labelP57.Name = "labelP57";
+            // 
+            // numericUpDown24
+            // 
+            this.numericUpDown24.Location = new System.Drawing.Point(90, 40);
+            this.numericUpDown24.Size = new System.Drawing.Size(60, 24);
+            this.numericUpDown24.Maximum = new decimal(new int[] { 50, 0, 0, 0 });
+            this.numericUpDown24.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numericUpDown24.Value = new decimal(new int[] { 2, 0, 0, 0 });
+            this.numericUpDown24.Name = "numericUpDown24";
+            this.numericUpDown24.ValueChanged += new System.EventHandler(this.numericUpDown24_ValueChanged);
+            // 
+            // labelP58
+            // 
+            this.labelP58.Location = new System.Drawing.Point(6, 70);
+            this.labelP58.Size = new System.Drawing.Size(80, 24);
+            this.labelP58.Text = "Eraser width";
+            this.labelP58.Name = "labelP58";
+            // 
+            // numericUpDown25
+            // 
+            this.numericUpDown25.Location = new System.Drawing.Point(90, 70);
+            this.numericUpDown25.Size = new System.Drawing.Size(60, 24);
+            this.numericUpDown25.Maximum = new decimal(new int[] { 100, 0, 0, 0 });
+            this.numericUpDown25.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numericUpDown25.Value = new decimal(new int[] { 10, 0, 0, 0 });
+            this.numericUpDown25.Name = "numericUpDown25";
+            this.numericUpDown25.ValueChanged += new System.EventHandler(this.numericUpDown25_ValueChanged);
             // 
             // tabControl2
             // 
@@ -5006,6 +5397,14 @@ namespace JalsaDex
             ((System.ComponentModel.ISupportInitialize)(this.trackBar2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown22)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown23)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown24)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown25)).EndInit();
+            this.panel30.ResumeLayout(false);
+            this.panel30.PerformLayout();
+            this.panel31.ResumeLayout(false);
+            this.panel31.PerformLayout();
             this.panel9.ResumeLayout(false);
             this.panel9.PerformLayout();
             this.groupBox21.ResumeLayout(false);
@@ -5490,6 +5889,44 @@ namespace JalsaDex
         public System.Windows.Forms.TextBox textBox32;
         public System.Windows.Forms.Button button3;
         public System.Windows.Forms.FontDialog fontDialog1;
+        public System.Windows.Forms.Panel panel30;
+        public System.Windows.Forms.Label labelP45;
+        public System.Windows.Forms.ComboBox comboBox17;
+        public System.Windows.Forms.Label labelP46;
+        public System.Windows.Forms.TextBox textBox34;
+        public System.Windows.Forms.Label labelP47;
+        public System.Windows.Forms.ComboBox comboBox18;
+        public System.Windows.Forms.Label labelP48;
+        public System.Windows.Forms.ComboBox comboBox19;
+        public System.Windows.Forms.CheckBox checkBox13;
+        public System.Windows.Forms.Label labelP49;
+        public System.Windows.Forms.ComboBox comboBox20;
+        public System.Windows.Forms.Label labelP50;
+        public System.Windows.Forms.TextBox textBox35;
+        public System.Windows.Forms.Button button40;
+        public System.Windows.Forms.Label labelP51;
+        public System.Windows.Forms.ComboBox comboBox21;
+        public System.Windows.Forms.Label labelP52;
+        public System.Windows.Forms.ComboBox comboBox22;
+        public System.Windows.Forms.Label labelP53;
+        public System.Windows.Forms.NumericUpDown numericUpDown22;
+        public System.Windows.Forms.NumericUpDown numericUpDown23;
+        public System.Windows.Forms.Label labelP54;
+        public System.Windows.Forms.TextBox textBox36;
+        public System.Windows.Forms.Button button41;
+        public System.Windows.Forms.Label labelP55;
+        public System.Windows.Forms.TextBox textBox37;
+        public System.Windows.Forms.Button button42;
+        public System.Windows.Forms.CheckBox checkBox14;
+        public System.Windows.Forms.Button button43;
+        public System.Windows.Forms.Panel panel31;
+        public System.Windows.Forms.Label labelP56;
+        public System.Windows.Forms.TextBox textBox38;
+        public System.Windows.Forms.Button button44;
+        public System.Windows.Forms.Label labelP57;
+        public System.Windows.Forms.NumericUpDown numericUpDown24;
+        public System.Windows.Forms.Label labelP58;
+        public System.Windows.Forms.NumericUpDown numericUpDown25;
         public System.Windows.Forms.OpenFileDialog openFileDialog1;
     }
 }

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using ZXing;
 
 namespace BarcodeLib
@@ -34,24 +35,17 @@ namespace BarcodeLib
             BarcodeFormat format;
             switch (type)
             {
-                case TYPE.UPCA: format = BarcodeFormat.UPC_A; break;
+                // A value without its check digit gets it here, so that the label shows it too.
+                case TYPE.UPCA: value = Check(value, 11); format = BarcodeFormat.UPC_A; break;
                 case TYPE.UPCE: format = BarcodeFormat.UPC_E; break;
                 // JAN-13 and Bookland are EAN-13 symbols; Bookland takes a 9 or 10 digit ISBN.
                 case TYPE.BOOKLAND:
                     if (value.Length == 9 || value.Length == 10) value = "978" + value.Substring(0, 9);
-                    format = BarcodeFormat.EAN_13; break;
+                    value = Check(value, 12); format = BarcodeFormat.EAN_13; break;
                 case TYPE.EAN13:
-                case TYPE.JAN13: format = BarcodeFormat.EAN_13; break;
-                case TYPE.EAN8: format = BarcodeFormat.EAN_8; break;
-                case TYPE.ITF14:
-                    // 13 digits get the GS1 check digit (weights 3,1,3,... from the right).
-                    if (value.Length == 13)
-                    {
-                        int sum = 0;
-                        for (int i = 0; i < 13; i++) sum += (value[12 - i] - '0') * (i % 2 == 0 ? 3 : 1);
-                        value += (char)('0' + (10 - sum % 10) % 10);
-                    }
-                    format = BarcodeFormat.ITF; break;
+                case TYPE.JAN13: value = Check(value, 12); format = BarcodeFormat.EAN_13; break;
+                case TYPE.EAN8: value = Check(value, 7); format = BarcodeFormat.EAN_8; break;
+                case TYPE.ITF14: value = Check(value, 13); format = BarcodeFormat.ITF; break;
                 case TYPE.Interleaved2of5: format = BarcodeFormat.ITF; break;
                 case TYPE.Codabar: format = BarcodeFormat.CODABAR; break;
                 // ZXing writes Full ASCII Code 39 by itself when the value needs it; LOGMARS is Code 39.
@@ -115,6 +109,15 @@ namespace BarcodeLib
             }
             bitmap.RotateFlip(RotateFlipType);
             return bitmap;
+        }
+
+        // Digits one short of the symbol get the GS1 check digit (weights 3, 1, 3, ... from the right).
+        private static string Check(string value, int length)
+        {
+            if (value.Length != length || value.Any(c => c < '0' || c > '9')) return value;
+            int sum = 0;
+            for (int i = 0; i < length; i++) sum += (value[length - 1 - i] - '0') * (i % 2 == 0 ? 3 : 1);
+            return value + (char)('0' + (10 - sum % 10) % 10);
         }
     }
 }

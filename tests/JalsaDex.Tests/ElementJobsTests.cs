@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using BarcodeLib;
 using JalsaDex.Controls;
 using Xunit;
 
@@ -134,6 +135,42 @@ namespace JalsaDex.Tests
 
             Assert.Equal(at, s.Location);
             Assert.NotEqual(0, ((Bitmap)s.img).GetPixel(100, 40).A);
+        }
+
+        [Fact]
+        public void ThePenColourOfTheSignatureEditorDrawsTheStroke()
+        {
+            MainForm m = NewCard();
+            m.toolStripButton5.PerformClick();
+            sign s = (sign)Child1.child.selectcontrol;
+
+            m.textBox38.BackColor = Color.Red;
+            Mouse(s, "OnMouseDown", 20, 40);
+            Mouse(s, "OnMouseMove", 100, 40);
+            Mouse(s, "OnMouseUp", 180, 40);
+
+            Assert.Equal(Color.Red.ToArgb(), ((Bitmap)s.img).GetPixel(100, 40).ToArgb());
+        }
+
+        [Fact]
+        public void TheBarcodeEditorEncodesTheChosenTypeAndValueAndKeepsTheBarsForARefusedValue()
+        {
+            MainForm m = NewCard();
+            m.barcodeToolStripMenuItem.PerformClick();
+            UserControl2 bar = Child1.child.selectcontrol;
+
+            m.comboBox17.Text = "EAN-13";
+            m.textBox34.Text = "590123412345";
+            Mouse(m.button43, "OnClick", 0, 0);
+            Bitmap ean = (Bitmap)bar.img;
+            Bitmap expected = (Bitmap)new Barcode().Encode(TYPE.EAN13, "590123412345", Color.Black, Color.White, 189, 57);
+            Assert.Equal(expected.Size, ean.Size);
+            Assert.All(Enumerable.Range(0, ean.Width), x => Assert.Equal(expected.GetPixel(x, 20), ean.GetPixel(x, 20)));
+
+            m.textBox34.Text = "ABCDEFGHIJKL";
+            MainWindowTestsAnswer(() => Mouse(m.button43, "OnClick", 0, 0), f => f.Close());
+            Assert.Same(ean, bar.img);
+            Assert.Equal("590123412345", bar.bardata);
         }
 
         [Fact]
