@@ -107,6 +107,8 @@ namespace BarcodeLib
                     g.DrawString(value, LabelFont, fore, new RectangleF(0, top ? 0 : barHeight, width, labelHeight), sf);
                 }
             }
+            // libgdiplus flips no picture that a Graphics has drawn on, but flips a clone of it.
+            bitmap = (Bitmap)bitmap.Clone();
             bitmap.RotateFlip(RotateFlipType);
             return bitmap;
         }
