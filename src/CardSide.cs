@@ -693,6 +693,7 @@ namespace JalsaDex
                 gridsize = p.GridSize;
                 CurrentColour = p.pencilcolor;
                 ShapeNum = p.pencilwidth;
+                eraserwidth = p.eraserwidth;
                 pencilshapecount = p.pencilshpecount;
                 wd = wd1 = p.formwidth;
                 ht = ht1 = p.formheight;
