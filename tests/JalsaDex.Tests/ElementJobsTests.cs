@@ -122,33 +122,19 @@ namespace JalsaDex.Tests
         }
 
         [Fact]
-        public void DragsOverANewSignatureDrawIntoIt()
+        public void DragsOverANewSignatureDrawIntoItWithThePenOfTheSignatureEditor()
         {
             MainForm m = NewCard();
             m.toolStripButton5.PerformClick();
             sign s = (sign)Child1.child.selectcontrol;
             Point at = s.Location;
 
-            Mouse(s, "OnMouseDown", 20, 40);
-            Mouse(s, "OnMouseMove", 100, 40);
-            Mouse(s, "OnMouseUp", 180, 40);
-
-            Assert.Equal(at, s.Location);
-            Assert.NotEqual(0, ((Bitmap)s.img).GetPixel(100, 40).A);
-        }
-
-        [Fact]
-        public void ThePenColourOfTheSignatureEditorDrawsTheStroke()
-        {
-            MainForm m = NewCard();
-            m.toolStripButton5.PerformClick();
-            sign s = (sign)Child1.child.selectcontrol;
-
             m.textBox38.BackColor = Color.Red;
             Mouse(s, "OnMouseDown", 20, 40);
             Mouse(s, "OnMouseMove", 100, 40);
             Mouse(s, "OnMouseUp", 180, 40);
 
+            Assert.Equal(at, s.Location);
             Assert.Equal(Color.Red.ToArgb(), ((Bitmap)s.img).GetPixel(100, 40).ToArgb());
         }
 
