@@ -1,6 +1,7 @@
 using JalsaDex.Controls;
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace JalsaDex
@@ -41,9 +42,9 @@ namespace JalsaDex
                 Side_1.wd = Dup_Width / 3.77f;
                 Side_1.ht = Dup_height / 3.77f;
 
-                // The foreach casts every child to UserControl2. Any child of a different type
-                // makes the cast throw before the Label check is reached.
-                foreach (UserControl2 Cnt1 in Side_1.Controls)
+                // The foreach takes only the UserControl2 children, so children of any other
+                // type are skipped.
+                foreach (UserControl2 Cnt1 in Side_1.Controls.OfType<UserControl2>())
                 {
                     if (Cnt1.GetType() != (typeof(System.Windows.Forms.Label)))
                     {
@@ -72,7 +73,7 @@ namespace JalsaDex
                     Side_2.ht1 = Side_1.ht1;
                     Side_2.wd = Side_1.wd;
                     Side_2.ht = Side_1.ht;
-                    foreach (UserControl2 Cnt2 in Side_2.Controls)
+                    foreach (UserControl2 Cnt2 in Side_2.Controls.OfType<UserControl2>())
                     {
                         if (Cnt2.GetType() != (typeof(System.Windows.Forms.Label)))
                         {
@@ -93,7 +94,7 @@ namespace JalsaDex
                     Side_3.ht1 = Side_1.ht1;
                     Side_3.wd = Side_1.wd;
                     Side_3.ht = Side_1.ht;
-                    foreach (UserControl2 Cnt3 in Side_3.Controls)
+                    foreach (UserControl2 Cnt3 in Side_3.Controls.OfType<UserControl2>())
                     {
                         if (Cnt3.GetType() != (typeof(System.Windows.Forms.Label)))
                         {
@@ -114,7 +115,7 @@ namespace JalsaDex
                     Side_4.ht1 = Side_1.ht1;
                     Side_4.wd = Side_1.wd;
                     Side_4.ht = Side_1.ht;
-                    foreach (UserControl2 Cnt4 in Side_4.Controls)
+                    foreach (UserControl2 Cnt4 in Side_4.Controls.OfType<UserControl2>())
                     {
                         if (Cnt4.GetType() != (typeof(System.Windows.Forms.Label)))
                         {
@@ -161,7 +162,7 @@ namespace JalsaDex
                 // at 50 gives 10 pt. A result of 0 or less makes the Font constructor throw.
                 Side_1.watermarkfont = new System.Drawing.Font(Side_1.watermarkfont.Name, Side_1.watermarkfont.Size * ((float)Change_percent / 100), Side_1.watermarkfont.Style);
 
-                foreach (UserControl2 Cnt1 in Side_1.Controls)
+                foreach (UserControl2 Cnt1 in Side_1.Controls.OfType<UserControl2>())
                 {
                     if (Cnt1.GetType() != (typeof(System.Windows.Forms.Label)))
                     {
@@ -199,7 +200,7 @@ namespace JalsaDex
                     Side_2.wd = Side_1.wd;
                     Side_2.ht = Side_1.ht;
                     Side_2.watermarkfont = new System.Drawing.Font(Side_2.watermarkfont.Name, Side_2.watermarkfont.Size * ((float)Change_percent / 100), Side_2.watermarkfont.Style);
-                    foreach (UserControl2 Cnt2 in Side_2.Controls)
+                    foreach (UserControl2 Cnt2 in Side_2.Controls.OfType<UserControl2>())
                     {
                         if (Cnt2.GetType() != (typeof(System.Windows.Forms.Label)))
                         {
@@ -231,7 +232,7 @@ namespace JalsaDex
                     Side_3.wd = Side_1.wd;
                     Side_3.ht = Side_1.ht;
                     Side_3.watermarkfont = new System.Drawing.Font(Side_3.watermarkfont.Name, Side_3.watermarkfont.Size * ((float)Change_percent / 100), Side_3.watermarkfont.Style);
-                    foreach (UserControl2 Cnt3 in Side_3.Controls)
+                    foreach (UserControl2 Cnt3 in Side_3.Controls.OfType<UserControl2>())
                     {
                         if (Cnt3.GetType() != (typeof(System.Windows.Forms.Label)))
                         {
@@ -263,7 +264,7 @@ namespace JalsaDex
                     Side_4.wd = Side_1.wd;
                     Side_4.ht = Side_1.ht;
                     Side_4.watermarkfont = new System.Drawing.Font(Side_4.watermarkfont.Name, Side_4.watermarkfont.Size * ((float)Change_percent / 100), Side_4.watermarkfont.Style);
-                    foreach (UserControl2 Cnt4 in Side_4.Controls)
+                    foreach (UserControl2 Cnt4 in Side_4.Controls.OfType<UserControl2>())
                     {
                         if (Cnt4.GetType() != (typeof(System.Windows.Forms.Label)))
                         {
@@ -318,7 +319,7 @@ namespace JalsaDex
             {
                 if (F1 != null)
                 {
-                    foreach (UserControl2 Cnt1 in Side_1.Controls)
+                    foreach (UserControl2 Cnt1 in Side_1.Controls.OfType<UserControl2>())
                     {
                         if (Cnt1.GetType() != (typeof(System.Windows.Forms.Label)))
                         {
@@ -336,7 +337,7 @@ namespace JalsaDex
                 // catch below ends processing quietly.
                 if (F2 != null)
                 {
-                    foreach (UserControl2 Cnt1 in Side_2.Controls)
+                    foreach (UserControl2 Cnt1 in Side_2.Controls.OfType<UserControl2>())
                     {
                         if (Cnt1.GetType() != (typeof(System.Windows.Forms.Label)))
                         {
@@ -350,7 +351,7 @@ namespace JalsaDex
                 }
                 if (F3 != null)
                 {
-                    foreach (UserControl2 Cnt1 in Side_3.Controls)
+                    foreach (UserControl2 Cnt1 in Side_3.Controls.OfType<UserControl2>())
                     {
                         if (Cnt1.GetType() != (typeof(System.Windows.Forms.Label)))
                         {
@@ -364,7 +365,7 @@ namespace JalsaDex
                 }
                 if (F4 != null)
                 {
-                    foreach (UserControl2 Cnt1 in Side_4.Controls)
+                    foreach (UserControl2 Cnt1 in Side_4.Controls.OfType<UserControl2>())
                     {
                         if (Cnt1.GetType() != (typeof(System.Windows.Forms.Label)))
                         {
