@@ -490,9 +490,9 @@ namespace JalsaDex
         {
             try
             {
-                // Starts at index 1, so item 0 of the list is never reloaded into pic[0]. pic must
-                // hold at least as many entries as the list, or the catch reports the index error.
-                for (int i = 1; i < listBox1.Items.Count; i++)
+                // pic must hold at least as many entries as the list, or the catch reports the
+                // index error.
+                for (int i = 0; i < listBox1.Items.Count; i++)
                 {
                     // Clears the current image first so the thumbnail is reloaded from
                     // ImageLocation instead of keeping the old picture.

@@ -97,7 +97,7 @@ namespace JalsaDex
                 {
                     if (Child2.child2.controlflag)
                     {
-                        if (Child2.child2.controlflag)
+                        if (Child2.child2.selectcontrol.enable)
                         {
                             if (Child2.child2.selectcontrol != null)
                             {
@@ -146,7 +146,7 @@ namespace JalsaDex
                     if (Child3.child3.controlflag)
                     {
 
-                        if (Child3.child3.controlflag)
+                        if (Child3.child3.selectcontrol.enable)
                         {
                             if (Child3.child3.selectcontrol != null)
                             {
@@ -193,7 +193,7 @@ namespace JalsaDex
                     if (Child4.child4.controlflag)
                     {
 
-                        if (Child4.child4.controlflag)
+                        if (Child4.child4.selectcontrol.enable)
                         {
                             if (Child4.child4.selectcontrol != null)
                             {
@@ -385,7 +385,7 @@ namespace JalsaDex
                 int count = Convert.ToInt32(listBox1.Items.Count);
                 pic = new PictureBox[count];
 
-                for (int i = 1; i < count; i++)
+                for (int i = 0; i < count; i++)
                 {
                     pic[i] = new PictureBox();
                     pic[i].Location = new Point(x, y);
@@ -399,10 +399,10 @@ namespace JalsaDex
                     pic[i].MouseClick += new MouseEventHandler(addbackground);
                     this.tabPage1.Controls.Add(pic[i]);
 
-                    // Thumbnails are 55 x 60 and placed 65 across and 70 down. i = 1 sits at (10,
-                    // 5), i = 2 at (75, 5) and i = 3 at (140, 5). The row then wraps, so i = 4
+                    // Thumbnails are 55 x 60 and placed 65 across and 70 down. i = 0 sits at (10,
+                    // 5), i = 1 at (75, 5) and i = 2 at (140, 5). The row then wraps, so i = 3
                     // lands at (10, 75).
-                    if (i % 3 == 0 && i != 0)
+                    if ((i + 1) % 3 == 0)
                     {
                         x = 10;
                         y = y + 70;
@@ -803,13 +803,13 @@ namespace JalsaDex
                                     return;
                                 }
                             }
+                            Child1.child.pastetoolStripMenuItem1.Enabled = true;
+                            copypastecontrol = Child1.child.selectcontrol;
+                            CutCopyPasteDelete(false, true, false);
+                            pastecon.Enabled = true;
+                            PasteControl.Enabled = true;
+                            Child1.child.Paste.Enabled = true;
                         }
-                        Child1.child.pastetoolStripMenuItem1.Enabled = true;
-                        copypastecontrol = Child1.child.selectcontrol;
-                        CutCopyPasteDelete(false, true, false);
-                        pastecon.Enabled = true;
-                        PasteControl.Enabled = true;
-                        Child1.child.Paste.Enabled = true;
                     }
                     if (panel1.Controls.Contains(Child2.child2))
                     {
@@ -842,13 +842,13 @@ namespace JalsaDex
                                     return;
                                 }
                             }
+                            Child1.child.pastetoolStripMenuItem1.Enabled = true;
+                            copypastecontrol = Child2.child2.selectcontrol;
+                            CutCopyPasteDelete(false, true, false);
+                            pastecon.Enabled = true;
+                            PasteControl.Enabled = true;
+                            Child1.child.Paste.Enabled = true;
                         }
-                        Child1.child.pastetoolStripMenuItem1.Enabled = true;
-                        copypastecontrol = Child2.child2.selectcontrol;
-                        CutCopyPasteDelete(false, true, false);
-                        pastecon.Enabled = true;
-                        PasteControl.Enabled = true;
-                        Child1.child.Paste.Enabled = true;
                     }
                     if (panel1.Controls.Contains(Child3.child3))
                     {
@@ -881,13 +881,13 @@ namespace JalsaDex
                                     return;
                                 }
                             }
+                            Child1.child.pastetoolStripMenuItem1.Enabled = true;
+                            copypastecontrol = Child3.child3.selectcontrol;
+                            CutCopyPasteDelete(false, true, false);
+                            pastecon.Enabled = true;
+                            PasteControl.Enabled = true;
+                            Child1.child.Paste.Enabled = true;
                         }
-                        Child1.child.pastetoolStripMenuItem1.Enabled = true;
-                        copypastecontrol = Child3.child3.selectcontrol;
-                        CutCopyPasteDelete(false, true, false);
-                        pastecon.Enabled = true;
-                        PasteControl.Enabled = true;
-                        Child1.child.Paste.Enabled = true;
 
                     }
                     if (panel1.Controls.Contains(Child4.child4))
@@ -921,13 +921,13 @@ namespace JalsaDex
                                     return;
                                 }
                             }
+                            Child1.child.pastetoolStripMenuItem1.Enabled = true;
+                            copypastecontrol = Child4.child4.selectcontrol;
+                            CutCopyPasteDelete(false, true, false);
+                            pastecon.Enabled = true;
+                            PasteControl.Enabled = true;
+                            Child1.child.Paste.Enabled = true;
                         }
-                        Child1.child.pastetoolStripMenuItem1.Enabled = true;
-                        copypastecontrol = Child4.child4.selectcontrol;
-                        CutCopyPasteDelete(false, true, false);
-                        pastecon.Enabled = true;
-                        PasteControl.Enabled = true;
-                        Child1.child.Paste.Enabled = true;
 
                     }
                 }

@@ -257,8 +257,12 @@ namespace JalsaDex.Tests
         public void APictureOfTheBackgroundLibraryBecomesTheBackgroundOfTheSide()
         {
             MainForm m = NewCard();
+            string folder = Path.Combine(Path.GetDirectoryName(typeof(MainWindowTests).Assembly.Location), "Backgrounds");
+            m.createbackgrounds();
+            // One thumbnail for each picture of the Backgrounds folder, the first one included.
+            Assert.Equal(Directory.GetFiles(folder, "*.png").Length, m.tabPage1.Controls.OfType<PictureBox>().Count());
             // A thumbnail as createbackgrounds makes one for each picture of the Backgrounds folder.
-            string file = Path.Combine(Path.GetDirectoryName(typeof(MainWindowTests).Assembly.Location), "Backgrounds", "Background2.png");
+            string file = Path.Combine(folder, "Background2.png");
             PictureBox thumb = new PictureBox { Image = Image.FromFile(file), ImageLocation = file };
 
             m.addbackground(thumb, EventArgs.Empty);
