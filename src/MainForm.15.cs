@@ -397,11 +397,13 @@ namespace JalsaDex
                     }
                 }
                 // This is reached only when every step above succeeds. An exception goes to the
-                // empty catch and skips closing the splash.
+                // catch, which closes the splash and shows the message.
                 this._splash.Close();
             }
             catch (Exception Exp1)
             {
+                this._splash.Close();
+                MessageBox.Show(this, Exp1.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
