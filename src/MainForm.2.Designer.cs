@@ -39,6 +39,10 @@ namespace JalsaDex
                 Child1.child.filename = Path.GetFileName(savefile2);
                 this.Text = Software_Name + "(" + Child1.child.filename + ")";
                 SerializeDatacontrols(savefile2);
+                if (dirty)
+                {
+                    return false;
+                }
             }
             else
             {
@@ -286,9 +290,10 @@ namespace JalsaDex
 
                 MessageBox.Show(this, "File saved Successfully.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                dirty = true;
+                MessageBox.Show(this, "File could not be saved: " + ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
