@@ -87,6 +87,7 @@ namespace JalsaDex
             else if (Child1.child.ctype == "Image")
             {
                 Bitmap image = new Bitmap(Child1.child.dskimg);
+                tBrush = null;
                 // An empty imgfiller is handled the same as "Stretch".
                 if (Child1.child.imgfiller == "Stretch" || Child1.child.imgfiller == "")
                 {
@@ -121,6 +122,12 @@ namespace JalsaDex
                 if (Child1.child.imgfiller == "Clamp")
                 {
                     tBrush = new TextureBrush((Image) image, WrapMode.Clamp,
+                        new Rectangle(0, 0, image.Width, image.Height));
+                }
+
+                if (tBrush == null)
+                {
+                    tBrush = new TextureBrush((Image) image,
                         new Rectangle(0, 0, image.Width, image.Height));
                 }
 
@@ -591,10 +598,10 @@ namespace JalsaDex
                                     nwrec, sformat);
                                 g.FillPath(brush30,
                                     pth);
-                                // Each AddString appends to pth, so every later fill and border
-                                // covers all outlines added so far. From here pth holds the glyph
-                                // at nwrec and the offset copy at rect, and after the next
-                                // AddString it holds nwrec twice.
+                                // pth is emptied before each AddString, so every fill and border
+                                // covers only the outline just added: the offset copy at rect, then
+                                // the glyph at nwrec.
+                                pth.Reset();
                                 pth.AddString(uc.Wingfonttext, font1.FontFamily, (int)font1.Style, (int)font1.Size,
                                     rect, sformat);
                                 if (uc.toolbordercheck)
@@ -604,6 +611,7 @@ namespace JalsaDex
 
                                 g.FillPath(brushShad,
                                     pth);
+                                pth.Reset();
                                 pth.AddString(uc.Wingfonttext, font1.FontFamily, (int)font1.Style, (int)font1.Size,
                                     nwrec, sformat);
                                 g.FillPath(brush30,
@@ -657,6 +665,7 @@ namespace JalsaDex
                                     nwrec, sformat);
                                 g.FillPath(brush33,
                                     pth);
+                                pth.Reset();
                                 pth.AddString(uc.Wingfonttext, font1.FontFamily, (int)font1.Style, (int)font1.Size,
                                     rect, sformat);
                                 if (uc.toolbordercheck)
@@ -666,6 +675,7 @@ namespace JalsaDex
 
                                 g.FillPath(brushShad,
                                     pth);
+                                pth.Reset();
                                 pth.AddString(uc.Wingfonttext, font1.FontFamily, (int)font1.Style, (int)font1.Size,
                                     nwrec, sformat);
                                 g.FillPath(brush33,
@@ -720,6 +730,7 @@ namespace JalsaDex
                                     nwrec, sformat);
                                 g.FillPath(brush35,
                                     pth);
+                                pth.Reset();
                                 pth.AddString(uc.Wingfonttext, font1.FontFamily, (int)font1.Style, (int)font1.Size,
                                     rect, sformat);
                                 if (uc.toolbordercheck)
@@ -729,6 +740,7 @@ namespace JalsaDex
 
                                 g.FillPath(brushShad,
                                     pth);
+                                pth.Reset();
                                 pth.AddString(uc.Wingfonttext, font1.FontFamily, (int)font1.Style, (int)font1.Size,
                                     nwrec, sformat);
                                 g.FillPath(brush35,
@@ -783,6 +795,7 @@ namespace JalsaDex
                                     nwrec, sformat);
                                 g.FillPath(brush,
                                     pth);
+                                pth.Reset();
                                 pth.AddString(uc.Wingfonttext, font1.FontFamily, (int)font1.Style, (int)font1.Size,
                                     rect, sformat);
                                 if (uc.toolbordercheck)
@@ -792,6 +805,7 @@ namespace JalsaDex
 
                                 g.FillPath(brushShad,
                                     pth);
+                                pth.Reset();
                                 pth.AddString(uc.Wingfonttext, font1.FontFamily, (int)font1.Style, (int)font1.Size,
                                     nwrec, sformat);
                                 g.FillPath(brush,
@@ -992,6 +1006,7 @@ namespace JalsaDex
                 // Any failure abandons the remaining items, but the card border below is still
                 // drawn.
                 MessageBox.Show(exc.Message);
+                mainlist.Clear();
             }
 
             // The border is drawn last so it sits above all items. It strokes the same path as the

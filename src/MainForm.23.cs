@@ -815,6 +815,7 @@ namespace JalsaDex
 				// Any exception ends the element loop at that element, so the elements after it
 				// stay unpainted, and its message is shown.
 				MessageBox.Show(ex.Message);
+				mainlist.Clear();
 			}
 			// The outline border is drawn outside the try, so it goes on top of the elements and
 			// is still drawn when element painting fails.

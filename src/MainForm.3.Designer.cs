@@ -712,6 +712,7 @@ namespace JalsaDex
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                this.mainlist.Clear();
             }
             if (Child4.child4.borderflag)
             {

@@ -797,6 +797,7 @@ namespace JalsaDex
 				// Any failure shows its message and skips the remaining items, but the card border
 				// below is still drawn.
 				MessageBox.Show(ex.Message);
+				mainlist.Clear();
 			}
 			// The border is drawn last so it sits above every element. It uses the width and dash
 			// style set on pen at the top.
