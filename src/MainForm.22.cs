@@ -93,6 +93,7 @@ namespace JalsaDex
                 {
                     tBrush = new TextureBrush((Image) image,
                         new Rectangle(0, 0, image.Width, image.Height));
+                    ((TextureBrush)tBrush).ScaleTransform((float)panel26.Width / image.Width, (float)panel26.Height / image.Height);
                 }
 
                 if (Child1.child.imgfiller == "Tile")

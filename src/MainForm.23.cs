@@ -89,10 +89,12 @@ namespace JalsaDex
 			else if (Child2.child2.ctype == "Image")
 			{
 				Bitmap bitmap = new Bitmap(Child2.child2.dskimg);
+				tBrush = null;
 				// An empty imgfiller is handled the same way as "Stretch".
 				if (Child2.child2.imgfiller == "Stretch" || Child2.child2.imgfiller == "")
 				{
 					tBrush = new TextureBrush(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
+					((TextureBrush)tBrush).ScaleTransform((float)panel27.Width / bitmap.Width, (float)panel27.Height / bitmap.Height);
 				}
 				if (Child2.child2.imgfiller == "Tile")
 				{
@@ -113,6 +115,10 @@ namespace JalsaDex
 				if (Child2.child2.imgfiller == "Clamp")
 				{
 					tBrush = new TextureBrush(bitmap, WrapMode.Clamp, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
+				}
+				if (tBrush == null)
+				{
+					tBrush = new TextureBrush(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
 				}
 				e.Graphics.FillPath(tBrush, graphicsPath);
 				tBrush.Dispose();
@@ -492,10 +498,10 @@ namespace JalsaDex
 						{
 							LinearGradientBrush linearGradientBrush4 = new LinearGradientBrush(nwrec, color3, color4, item2._gradientangle);
 							LinearGradientBrush linearGradientBrush5 = new LinearGradientBrush(nwrec, item2.shdwcolr, item2.shdwcolr, item2._gradientangle);
-							// The path is not reset between AddString calls, so each fill covers
-							// every string added so far. The face is filled first, then face and
-							// shadow together in the shadow colour, and finally everything again
-							// in the face brush, so the face colour ends on top.
+							// The path is not reset before the shadow string is added, so the
+							// shadow fill covers face and shadow together. The face is filled first,
+							// then face and shadow together in the shadow colour, and finally the
+							// face alone again in the face brush, so the face colour ends on top.
 							if (item2.shadowcheck)
 							{
 								graphicsPath2.Reset();
@@ -512,6 +518,7 @@ namespace JalsaDex
 									graphics.DrawPath(pen4, graphicsPath2);
 								}
 								graphics.FillPath(linearGradientBrush5, graphicsPath2);
+								graphicsPath2.Reset();
 								graphicsPath2.AddString(item2.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, nwrec, stringFormat2);
 								graphics.FillPath(linearGradientBrush4, graphicsPath2);
 							}
@@ -556,6 +563,7 @@ namespace JalsaDex
 									graphics.DrawPath(pen4, graphicsPath2);
 								}
 								graphics.FillPath(hatchBrush3, graphicsPath2);
+								graphicsPath2.Reset();
 								graphicsPath2.AddString(item2.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, nwrec, stringFormat2);
 								graphics.FillPath(hatchBrush2, graphicsPath2);
 							}
@@ -600,6 +608,7 @@ namespace JalsaDex
 									graphics.DrawPath(pen4, graphicsPath2);
 								}
 								graphics.FillPath(linearGradientBrush7, graphicsPath2);
+								graphicsPath2.Reset();
 								graphicsPath2.AddString(item2.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, nwrec, stringFormat2);
 								graphics.FillPath(linearGradientBrush6, graphicsPath2);
 							}
@@ -645,6 +654,7 @@ namespace JalsaDex
 									graphics.DrawPath(pen4, graphicsPath2);
 								}
 								graphics.FillPath(linearGradientBrush8, graphicsPath2);
+								graphicsPath2.Reset();
 								graphicsPath2.AddString(item2.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, nwrec, stringFormat2);
 								graphics.FillPath(textureBrush, graphicsPath2);
 							}

@@ -82,10 +82,12 @@ namespace JalsaDex
 			else if (Child3.child3.ctype == "Image")
 			{
 				Bitmap img = new Bitmap(Child3.child3.dskimg);
+				tBrush = null;
 				// An empty imgfiller is treated the same as Stretch.
 				if (Child3.child3.imgfiller == "Stretch" || Child3.child3.imgfiller == "")
 				{
 					tBrush = new TextureBrush(img, new Rectangle(0, 0, img.Width, img.Height));
+					((TextureBrush)tBrush).ScaleTransform((float)panel28.Width / img.Width, (float)panel28.Height / img.Height);
 				}
 				if (Child3.child3.imgfiller == "Tile")
 				{
@@ -106,6 +108,10 @@ namespace JalsaDex
 				if (Child3.child3.imgfiller == "Clamp")
 				{
 					tBrush = new TextureBrush(img, WrapMode.Clamp, new Rectangle(0, 0, img.Width, img.Height));
+				}
+				if (tBrush == null)
+				{
+					tBrush = new TextureBrush(img, new Rectangle(0, 0, img.Width, img.Height));
 				}
 				e.Graphics.FillPath(tBrush, graphicsPath);
 				tBrush.Dispose();
@@ -505,6 +511,7 @@ namespace JalsaDex
 									graphics.DrawPath(pen3, graphicsPath2);
 								}
 								graphics.FillPath(linearGradientBrush3, graphicsPath2);
+								graphicsPath2.Reset();
 								graphicsPath2.AddString(item.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, nwrec, stringFormat2);
 								graphics.FillPath(linearGradientBrush2, graphicsPath2);
 							}
@@ -549,6 +556,7 @@ namespace JalsaDex
 									graphics.DrawPath(pen3, graphicsPath2);
 								}
 								graphics.FillPath(hatchBrush3, graphicsPath2);
+								graphicsPath2.Reset();
 								graphicsPath2.AddString(item.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, nwrec, stringFormat2);
 								graphics.FillPath(hatchBrush2, graphicsPath2);
 							}
@@ -593,6 +601,7 @@ namespace JalsaDex
 									graphics.DrawPath(pen3, graphicsPath2);
 								}
 								graphics.FillPath(linearGradientBrush3, graphicsPath2);
+								graphicsPath2.Reset();
 								graphicsPath2.AddString(item.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, nwrec, stringFormat2);
 								graphics.FillPath(linearGradientBrush2, graphicsPath2);
 							}
@@ -638,6 +647,7 @@ namespace JalsaDex
 									graphics.DrawPath(pen3, graphicsPath2);
 								}
 								graphics.FillPath(linearGradientBrush3, graphicsPath2);
+								graphicsPath2.Reset();
 								graphicsPath2.AddString(item.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, nwrec, stringFormat2);
 								graphics.FillPath(textureBrush2, graphicsPath2);
 							}
