@@ -19,7 +19,8 @@ namespace JalsaDex
 				// handles come back.
 				PickBox.Run_From_Template = true;
 				// Normalize_Panel is paired with Denormalize_Panel after the dialog. Both run
-				// whether the user confirms or cancels, but an exception skips the second call.
+				// whether the user confirms or cancels, and an exception reaches the second call
+				// through the catch.
 				Normalize_Panel();
 				MySelectedTemplate.My_Template_Orienatation = Get_MyCard_Orientation();
 				MySelectedTemplate.My_Side1 = C1;
@@ -130,7 +131,7 @@ namespace JalsaDex
 					List<Control> matchedControls = new List<Control>();
 					// Zoom text such as "150 %" has the percent sign and spaces stripped before
 					// parsing, giving 150 and a zoomFactor of 1.5. Text that does not parse throws
-					// into the empty catch, and nothing after that point runs.
+					// into the catch, and nothing else in this block runs.
 					int currentZoom = int.Parse(tZoom.Text.Trim().Replace("%", "").Trim());
 					float zoomFactor = currentZoom / 100f;
 					if (invitationDetails.ActiveSide == Export_Side.Front)
@@ -534,8 +535,12 @@ namespace JalsaDex
 				PickBox.Run_From_Template = false;
 				PickBox.picbox.ShowHandles();
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				Denormalize_Panel();
+				PickBox.Run_From_Template = false;
+				PickBox.picbox.ShowHandles();
+				MessageBox.Show(this, ex.Message);
 			}
 		}
 	}
