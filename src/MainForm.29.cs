@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using JalsaDex.Controls;
 
@@ -88,9 +89,9 @@ namespace JalsaDex
 		{
 			if (ActiveSide != Export_Side.Front)
 			{
-				// The loop casts each child to UserControl2, so this side's panel is expected to
-				// hold only that type.
-				foreach (UserControl2 userControl in Child1.child.Controls)
+				// The loop visits only the UserControl2 children; other control types on this
+				// side's panel are passed over.
+				foreach (UserControl2 userControl in Child1.child.Controls.OfType<UserControl2>())
 				{
 					// Elements with a blank or whitespace-only identification are skipped even
 					// when bound to "Excel".
@@ -104,7 +105,7 @@ namespace JalsaDex
 			}
 			if (ActiveSide != Export_Side.Inner_Left)
 			{
-				foreach (UserControl2 userControl2 in Child2.child2.Controls)
+				foreach (UserControl2 userControl2 in Child2.child2.Controls.OfType<UserControl2>())
 				{
 					if (userControl2.identification.Trim().Length > 0 && userControl2.barsource == "Excel")
 					{
@@ -115,7 +116,7 @@ namespace JalsaDex
 			}
 			if (ActiveSide != Export_Side.Inner_Right)
 			{
-				foreach (UserControl2 userControl3 in Child3.child3.Controls)
+				foreach (UserControl2 userControl3 in Child3.child3.Controls.OfType<UserControl2>())
 				{
 					if (userControl3.identification.Trim().Length > 0 && userControl3.barsource == "Excel")
 					{
@@ -126,7 +127,7 @@ namespace JalsaDex
 			}
 			if (ActiveSide != Export_Side.Back)
 			{
-				foreach (UserControl2 userControl4 in Child4.child4.Controls)
+				foreach (UserControl2 userControl4 in Child4.child4.Controls.OfType<UserControl2>())
 				{
 					if (userControl4.identification.Trim().Length > 0 && userControl4.barsource == "Excel")
 					{
