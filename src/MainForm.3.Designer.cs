@@ -65,16 +65,18 @@ namespace JalsaDex
             }
             else if (Child4.child4.ctype == "Gradient")
             {
-                LinearGradientBrush brush3 = new LinearGradientBrush(new Rectangle(0, 0, panel26.Width, panel26.Height), Child4.child4.clr, Child4.child4.clrg, (float)Child4.child4.anstyle);
+                LinearGradientBrush brush3 = new LinearGradientBrush(new Rectangle(0, 0, panel29.Width, panel29.Height), Child4.child4.clr, Child4.child4.clrg, (float)Child4.child4.anstyle);
                 e.Graphics.FillPath(brush3, path);
                 brush3.Dispose();
             }
             else if (Child4.child4.ctype == "Image")
             {
                 Bitmap image = new Bitmap(Child4.child4.dskimg);
+                this.tBrush = null;
                 if (Child4.child4.imgfiller == "Stretch" || Child4.child4.imgfiller == "")
                 {
                     this.tBrush = new TextureBrush(image, new Rectangle(0, 0, image.Width, image.Height));
+                    ((TextureBrush)this.tBrush).ScaleTransform((float)panel29.Width / image.Width, (float)panel29.Height / image.Height);
                 }
                 if (Child4.child4.imgfiller == "Tile")
                 {
@@ -96,6 +98,10 @@ namespace JalsaDex
                 {
                     this.tBrush = new TextureBrush(image, WrapMode.Clamp, new Rectangle(0, 0, image.Width, image.Height));
                 }
+                if (this.tBrush == null)
+                {
+                    this.tBrush = new TextureBrush(image, new Rectangle(0, 0, image.Width, image.Height));
+                }
                 e.Graphics.FillPath(this.tBrush, path);
                 this.tBrush.Dispose();
                 image.Dispose();
@@ -116,16 +122,16 @@ namespace JalsaDex
                 {
                     int num14 = Child4.child4.gridsize;
 
-                    while (num14 < panel26.Width)
+                    while (num14 < panel29.Width)
                     {
-                        graphics.DrawLine(pen2, num14, 0, num14, panel26.Height);
+                        graphics.DrawLine(pen2, num14, 0, num14, panel29.Height);
                         num14 += Child4.child4.gridsize;
                     }
                     int num15 = Child4.child4.gridsize;
 
-                    while (num15 < panel26.Height)
+                    while (num15 < panel29.Height)
                     {
-                        graphics.DrawLine(pen2, 0, num15, panel26.Width, num15);
+                        graphics.DrawLine(pen2, 0, num15, panel29.Width, num15);
                         num15 += Child4.child4.gridsize;
                     }
                 }
@@ -142,9 +148,9 @@ namespace JalsaDex
             if (Child4.child4.watermarkcheck)
             {
                 Child4.child4.watermarkcheck = true;
-                if (sizeF.Width > panel26.Width)
+                if (sizeF.Width > panel29.Width)
                 {
-                    sizeF.Width = panel26.Width;
+                    sizeF.Width = panel29.Width;
                 }
                 if (sizeF.Width > 380f && sizeF.Width < 760f)
                 {
@@ -172,39 +178,39 @@ namespace JalsaDex
                 }
                 if (Child4.child4.watermarkposition == "Top")
                 {
-                    num16 = (int)Math.Abs((float)(panel26.Width / 2) - sizeF.Width / 2f);
+                    num16 = (int)Math.Abs((float)(panel29.Width / 2) - sizeF.Width / 2f);
                     top = base.Top;
                     Rectangle layoutRectangle = new Rectangle(num16 + Child4.child4.chldbrdrwd, 20, Convert.ToInt32(sizeF.Width - (float)Child4.child4.chldbrdrwd), Convert.ToInt32(sizeF.Height) + 15);
                     e.Graphics.DrawString(Child4.child4.watermarktext, Child4.child4.watermarkfont, brush, layoutRectangle);
                 }
                 if (Child4.child4.watermarkposition == "Center")
                 {
-                    num16 = (int)Math.Abs((float)(panel26.Width / 2) - sizeF.Width / 2f);
-                    top = (int)Math.Abs((float)(panel26.Height / 2) - sizeF2.Height / 2f);
+                    num16 = (int)Math.Abs((float)(panel29.Width / 2) - sizeF.Width / 2f);
+                    top = (int)Math.Abs((float)(panel29.Height / 2) - sizeF2.Height / 2f);
                     Rectangle layoutRectangle2 = new Rectangle(num16 + Child4.child4.chldbrdrwd, top, Convert.ToInt32(sizeF.Width - (float)Child4.child4.chldbrdrwd), Convert.ToInt32(sizeF.Height) + 15);
                     e.Graphics.DrawString(Child4.child4.watermarktext, Child4.child4.watermarkfont, brush, layoutRectangle2);
                 }
                 if (Child4.child4.watermarkposition == "Bottom")
                 {
-                    num16 = (int)Math.Abs((float)(panel26.Width / 2) - sizeF.Width / 2f);
-                    top = (int)Math.Abs((float)panel26.Height - sizeF2.Height);
+                    num16 = (int)Math.Abs((float)(panel29.Width / 2) - sizeF.Width / 2f);
+                    top = (int)Math.Abs((float)panel29.Height - sizeF2.Height);
                     Rectangle layoutRectangle3 = new Rectangle(num16 + Child4.child4.chldbrdrwd, top, Convert.ToInt32(sizeF.Width - (float)Child4.child4.chldbrdrwd), Convert.ToInt32(sizeF.Height) + 15);
                     e.Graphics.DrawString(Child4.child4.watermarktext, Child4.child4.watermarkfont, brush, layoutRectangle3);
                 }
                 if (Child4.child4.watermarkposition == "Diagonal X")
                 {
-                    e.Graphics.TranslateTransform((float)(panel26.Width / 2), (float)(panel26.Height / 2));
+                    e.Graphics.TranslateTransform((float)(panel29.Width / 2), (float)(panel29.Height / 2));
                     e.Graphics.RotateTransform(50f);
-                    e.Graphics.TranslateTransform((float)(-(float)(panel26.Width / 2)), (float)(-(float)(panel26.Height / 2)));
-                    Rectangle layoutRectangle4 = new Rectangle(0, 0, panel26.Width, panel26.Height);
+                    e.Graphics.TranslateTransform((float)(-(float)(panel29.Width / 2)), (float)(-(float)(panel29.Height / 2)));
+                    Rectangle layoutRectangle4 = new Rectangle(0, 0, panel29.Width, panel29.Height);
                     e.Graphics.DrawString(Child4.child4.watermarktext, Child4.child4.watermarkfont, brush, layoutRectangle4, format);
                 }
                 if (Child4.child4.watermarkposition == "Diagonal Y")
                 {
-                    e.Graphics.TranslateTransform((float)(panel26.Width / 2), (float)(panel26.Height / 2));
+                    e.Graphics.TranslateTransform((float)(panel29.Width / 2), (float)(panel29.Height / 2));
                     e.Graphics.RotateTransform(310f);
-                    e.Graphics.TranslateTransform((float)(-(float)(panel26.Width / 2)), (float)(-(float)(panel26.Height / 2)));
-                    Rectangle layoutRectangle5 = new Rectangle(0, 0, panel26.Width, panel26.Height);
+                    e.Graphics.TranslateTransform((float)(-(float)(panel29.Width / 2)), (float)(-(float)(panel29.Height / 2)));
+                    Rectangle layoutRectangle5 = new Rectangle(0, 0, panel29.Width, panel29.Height);
                     e.Graphics.DrawString(Child4.child4.watermarktext, Child4.child4.watermarkfont, brush, layoutRectangle5, format);
                 }
             }
@@ -434,6 +440,7 @@ namespace JalsaDex
                                     graphics.DrawPath(pen4, graphicsPath);
                                 }
                                 graphics.FillPath(brush7, graphicsPath);
+                                graphicsPath.Reset();
                                 graphicsPath.AddString(userControl2.Wingfonttext, font.FontFamily, (int)font.Style, (float)((int)font.Size), this.nwrec, format2);
                                 graphics.FillPath(brush6, graphicsPath);
                             }
@@ -478,6 +485,7 @@ namespace JalsaDex
                                     graphics.DrawPath(pen4, graphicsPath);
                                 }
                                 graphics.FillPath(brush9, graphicsPath);
+                                graphicsPath.Reset();
                                 graphicsPath.AddString(userControl2.Wingfonttext, font.FontFamily, (int)font.Style, (float)((int)font.Size), this.nwrec, format2);
                                 graphics.FillPath(brush8, graphicsPath);
                             }
@@ -522,6 +530,7 @@ namespace JalsaDex
                                     graphics.DrawPath(pen4, graphicsPath);
                                 }
                                 graphics.FillPath(brush11, graphicsPath);
+                                graphicsPath.Reset();
                                 graphicsPath.AddString(userControl2.Wingfonttext, font.FontFamily, (int)font.Style, (float)((int)font.Size), this.nwrec, format2);
                                 graphics.FillPath(brush10, graphicsPath);
                             }
@@ -567,6 +576,7 @@ namespace JalsaDex
                                     graphics.DrawPath(pen4, graphicsPath);
                                 }
                                 graphics.FillPath(brush13, graphicsPath);
+                                graphicsPath.Reset();
                                 graphicsPath.AddString(userControl2.Wingfonttext, font.FontFamily, (int)font.Style, (float)((int)font.Size), this.nwrec, format2);
                                 graphics.FillPath(brush12, graphicsPath);
                             }
