@@ -414,6 +414,7 @@ namespace JalsaDex
                         panel28.Controls.Clear();
                         panel29.Controls.Clear();
                         JalsaDex.PickBox.picbox.Remove();
+                        int scaled = 0;
                         // Caps the page image at 775 wide and 1025 high. Each side is capped on
                         // its own, so an image within both limits keeps its size.
                         if (inchht <= 1025 && inchwd <= 775)
@@ -469,6 +470,7 @@ namespace JalsaDex
                             // The copied items are scaled back to 100 percent before capture, so
                             // the PDF does not depend on the zoom on screen.
                             ZoomInOut1(zoom);
+                            scaled = 1;
 
                
 
@@ -534,6 +536,7 @@ namespace JalsaDex
 
                             ZoomInOut1(zoom);
                             ZoomInOut2(zoom);
+                            scaled = 2;
 
                             Bitmap bmpcopyy1 = new Bitmap(panel26.Width, panel26.Height);
                             Bitmap bmpcopyy2 = new Bitmap(panel27.Width, panel27.Height);
@@ -614,6 +617,7 @@ namespace JalsaDex
                             ZoomInOut2(zoom);
                             ZoomInOut3(zoom);
                             ZoomInOut4(zoom);
+                            scaled = 4;
 
                             Bitmap bmpcopyy1 = new Bitmap(panel26.Width, panel26.Height);
                             Bitmap bmpcopyy2 = new Bitmap(panel27.Width, panel27.Height);
@@ -710,15 +714,15 @@ namespace JalsaDex
                         {
                             Child1.child.watermarkfont = new Font(Child1.child.watermarkfont.FontFamily, Convert.ToInt32(((Child1.child.watermarkfont.Size) * re_int)), Child1.child.watermarkfont.Style);
                         }
-                        if (Child2.child2.watermarktext != "" && (sh > 0))
+                        if (scaled >= 2 && Child2.child2.watermarktext != "" && (sh > 0))
                         {
                             Child2.child2.watermarkfont = new Font(Child2.child2.watermarkfont.FontFamily, Convert.ToInt32(((Child2.child2.watermarkfont.Size) * re_int)), Child2.child2.watermarkfont.Style);
                         }
-                        if (Child3.child3.watermarktext != "" && (sh > 0))
+                        if (scaled >= 4 && Child3.child3.watermarktext != "" && (sh > 0))
                         {
                             Child3.child3.watermarkfont = new Font(Child3.child3.watermarkfont.FontFamily, Convert.ToInt32(((Child3.child3.watermarkfont.Size) * re_int)), Child3.child3.watermarkfont.Style);
                         }
-                        if (Child4.child4.watermarktext != "" && (sh > 0))
+                        if (scaled >= 4 && Child4.child4.watermarktext != "" && (sh > 0))
                         {
                             Child4.child4.watermarkfont = new Font(Child4.child4.watermarkfont.FontFamily, Convert.ToInt32(((Child4.child4.watermarkfont.Size) * re_int)), Child4.child4.watermarkfont.Style);
                         }
