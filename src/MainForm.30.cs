@@ -268,7 +268,7 @@ namespace JalsaDex
 
                                         f = new Font(f.Name, f.Size * ZoomValue, f.Style);
                                         ((Controls.TextLabel)C1old).tfont = f;
-                                        ((Controls.TextLabel)C1old).duptxtfont = ((Controls.TextLabel)C1old).tfont;
+                                        ((Controls.TextLabel)C1old).duptxtfont = ID_Font;
                                     }
                                     else
                                     {
@@ -383,7 +383,7 @@ namespace JalsaDex
 
                                         f = new Font(f.Name, f.Size * ZoomValue, f.Style);
                                         ((Controls.TextLabel)C1old).tfont = f;
-                                        ((Controls.TextLabel)C1old).duptxtfont = ((Controls.TextLabel)C1old).tfont;
+                                        ((Controls.TextLabel)C1old).duptxtfont = ID_Font;
                                     }
                                     else
                                     {
@@ -492,7 +492,7 @@ namespace JalsaDex
 
                                         f = new Font(f.Name, f.Size * ZoomValue, f.Style);
                                         ((Controls.TextLabel)C1old).tfont = f;
-                                        ((Controls.TextLabel)C1old).duptxtfont = ((Controls.TextLabel)C1old).tfont;
+                                        ((Controls.TextLabel)C1old).duptxtfont = ID_Font;
                                     }
                                     else
                                     {
@@ -601,7 +601,7 @@ namespace JalsaDex
 
                                         f = new Font(f.Name, f.Size * ZoomValue, f.Style);
                                         ((Controls.TextLabel)C1old).tfont = f;
-                                        ((Controls.TextLabel)C1old).duptxtfont = ((Controls.TextLabel)C1old).tfont;
+                                        ((Controls.TextLabel)C1old).duptxtfont = ID_Font;
                                     }
                                     else
                                     {
