@@ -37,7 +37,7 @@ namespace JalsaDex
                 Child3.child3.Controls.Clear();
                 Child4.child4.Controls.Clear();
             }
-            if (toolStripButton64.Enabled == true && toolStripButton65.Enabled == true && toolStripButton66.Enabled == false && toolStripButton67.Enabled == false)
+            if (toolStripButton64.Enabled == true && toolStripButton65.Enabled == false && toolStripButton66.Enabled == false && toolStripButton67.Enabled == true)
             {
                 frm1 = 2;
                  Child3.child3.Controls.Clear();
