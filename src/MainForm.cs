@@ -443,7 +443,7 @@ namespace JalsaDex
                     }
                     catch (Exception ex)
                     {
-
+                        MessageBox.Show(this, ex.Message + ".", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
 
@@ -452,7 +452,7 @@ namespace JalsaDex
 
             catch (Exception ex)
             {
-
+                MessageBox.Show(this, ex.Message + ".", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -668,6 +668,12 @@ namespace JalsaDex
         {
             try
             {
+                foreach (Control c in flowLayoutPanel1.Controls.Cast<Control>().ToList())
+                {
+                    Font f = c.Font;
+                    c.Dispose();
+                    if (!ReferenceEquals(f, flowLayoutPanel1.Font)) f.Dispose();
+                }
                 flowLayoutPanel1.Controls.Clear();
                 if (comboBox1.Text == "Birthday")
                 {
