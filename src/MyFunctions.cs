@@ -281,6 +281,7 @@ namespace JalsaDex
                 }
                 catch (Exception)
                 {
+                    return false;
                 }
                 finally
                 {
