@@ -69,8 +69,9 @@ namespace JalsaDex
 
             // Clones are rebuilt from the serializable property values of each control, so the
             // controls of the template itself stay on Side.
-            foreach (Control Ctrl in Side.Controls)
+            for (int i = Side.Controls.Count - 1; i >= 0; i--)
             {
+                Control Ctrl = Side.Controls[i];
                 Control CtrlClone = ControlFactory.CloneCtrl_Orignal(Ctrl);
                 // Only UserControl2 clones are enabled and wired to PickBox, which is what makes
                 // template shapes editable again. Other control types are added as they are.
@@ -81,8 +82,8 @@ namespace JalsaDex
                 }
 
                 My_Side1.Controls.Add(CtrlClone);
-                // Each clone is moved to the front as it is added, so the control enumerated last
-                // ends on top.
+                // Controls are visited bottom-first and each clone is moved to the front as it is
+                // added, so the template's stacking order is kept.
                 CtrlClone.BringToFront();
             }
 
