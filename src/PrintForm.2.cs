@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
@@ -224,7 +225,7 @@ namespace JalsaDex
                 // Every child except those named "UserControl2" is collected into mainlist.
                 // Sorting with sortMyInputs sets the order in which elements overpaint one
                 // another.
-                foreach (UserControl2 con in Side.Controls)
+                foreach (UserControl2 con in Side.Controls.OfType<UserControl2>())
                 {
                     if (con.Name != "UserControl2")
                     {
@@ -241,6 +242,7 @@ namespace JalsaDex
                     Rectangle rec = new Rectangle((int)(con.Location.X + X), (int)(con.Location.Y + Y), con.Width, con.Height);
                     mygraphics.ResetTransform();
                     mygraphics.ScaleTransform(xscale, yscale);
+                    try
                     {
                         if (If_180_Rotate)
                         {
@@ -534,17 +536,21 @@ namespace JalsaDex
                                 Rectangle topRec1 = new Rectangle(rec.Location.X + ((int)(rec.Width * con.shdwangle1 / 100.0f)),
                                                                    rec.Location.Y + ((int)(rec.Height * con.shdwangle2 / 100.0f)),
                                                                    rec.Width, rec.Height);
-                                // The shadow glyph is appended to the same path as the symbol. The
-                                // fill with brush2 therefore paints both outlines, after the
-                                // symbol itself.
-                                con_pth.AddString(con.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, topRec1, format);
-                                mygraphics.FillPath(brush2, con_pth);
+                                // The shadow glyph gets its own path, so the fill with brush2
+                                // paints only the shadow outline; the symbol is filled again over it.
+                                GraphicsPath shdw_pth = new GraphicsPath();
+                                shdw_pth.AddString(con.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, topRec1, format);
+                                mygraphics.FillPath(brush2, shdw_pth);
                                 if (con.toolbordercheck)
                                 {
                                     pen = new Pen(con._color, (float)con._borderwidth);
                                     pen.DashStyle = con._dashstyle;
-                                    mygraphics.DrawPath(pen, con_pth);
+                                    mygraphics.DrawPath(pen, shdw_pth);
                                 }
+                                shdw_pth.Dispose();
+                                mygraphics.FillPath(brush1, con_pth);
+                                if (con.toolbordercheck)
+                                    mygraphics.DrawPath(pen, con_pth);
 
                             }
                             mygraphics.ResetTransform();
@@ -558,7 +564,8 @@ namespace JalsaDex
                         }
                         if (control_name == "UserControl_picbox")
                         {
-                            mygraphics.DrawImage(con.img, rec);
+                            if (con.img != null)
+                                mygraphics.DrawImage(con.img, rec);
                             if (con.Picturebordercheck)
                             {
                                 pen = new Pen(con.Bordercolor1, con.Borderwidth1);
@@ -724,12 +731,19 @@ namespace JalsaDex
                         con_pth.Dispose();
                         con_pth = null;
                     }
+                    catch (Exception)
+                    {
+                    }
                 }
                 // The shared list is emptied so the next side starts with only its own elements.
                 mainlist.Clear();
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                mainlist.Clear();
             }
 
             #endregion

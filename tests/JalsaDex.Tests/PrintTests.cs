@@ -69,6 +69,34 @@ namespace JalsaDex.Tests
         }
 
         [Fact]
+        public void ASymbolIsPrintedOverItsShadow()
+        {
+            PrintForm pf = OpenPrintForm();
+            // A full block in the middle of the card, its grey shadow 10 % down and right.
+            Wingdingsfont symbol = new Wingdingsfont("\u2588", FontFamily.GenericSansSerif.Name);
+            symbol.Wingfonttext = "\u2588";
+            symbol.Wingfontname = FontFamily.GenericSansSerif.Name;
+            symbol.Bounds = new Rectangle(40, 20, 120, 80);
+            symbol.hatchstyle = "Fill Color :";
+            symbol.color1 = symbol.color2 = Color.Blue;
+            symbol.transparency = 255;
+            symbol.shadowcheck = true;
+            symbol.shdwangle1 = symbol.shdwangle2 = 10;
+            symbol.shdwcolr = Color.Gray;
+            pf.MySide1.Controls.Add(symbol);
+            PreviewPrintController pages = new PreviewPrintController();
+            ((PrintDocument)typeof(PrintForm).GetField("ThePrintDocument", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pf)).PrintController = pages;
+
+            Find<Button>(pf, "button2").PerformClick();
+
+            pf.Close();
+            Bitmap page = (Bitmap)pages.GetPreviewPageInfo()[0].Image;
+            // The left of the block, which its shadow does not reach, and the middle, which it does.
+            Assert.Equal(Color.Blue.ToArgb(), page.GetPixel((int)(74 * 100 / 96f), (int)(60 * 100 / 96f)).ToArgb());
+            Assert.Equal(Color.Blue.ToArgb(), page.GetPixel((int)(100 * 100 / 96f), (int)(60 * 100 / 96f)).ToArgb());
+        }
+
+        [Fact]
         public void CellsPerPageFollowThePageMarginsAndTheSpaceBetweenCells()
         {
             PageSettings a4 = new PageSettings();
