@@ -553,7 +553,8 @@ namespace JalsaDex
 					}
 					if (item.Name == "UserControl_picbox")
 					{
-						myGraphic.DrawImage(item.img, rectangle);
+						if (item.img != null)
+							myGraphic.DrawImage(item.img, rectangle);
 						if (item.Picturebordercheck)
 						{
 							pen = new Pen(item.Bordercolor1, (float)item.Borderwidth1)
@@ -1201,7 +1202,8 @@ namespace JalsaDex
 					}
 					if (item.Name == "UserControl_picbox")
 					{
-						myGraphic.DrawImage(item.img, rectangle);
+						if (item.img != null)
+							myGraphic.DrawImage(item.img, rectangle);
 						if (item.Picturebordercheck)
 						{
 							pen = new Pen(item.Bordercolor1, (float)item.Borderwidth1)
@@ -1824,7 +1826,8 @@ namespace JalsaDex
 					}
 					if (item.Name == "UserControl_picbox")
 					{
-						myGraphic.DrawImage(item.img, rectangle);
+						if (item.img != null)
+							myGraphic.DrawImage(item.img, rectangle);
 						if (item.Picturebordercheck)
 						{
 							pen = new Pen(item.Bordercolor1, (float)item.Borderwidth1)
@@ -2446,7 +2449,8 @@ namespace JalsaDex
 					}
 					if (item.Name == "UserControl_picbox")
 					{
-						myGraphic.DrawImage(item.img, rectangle);
+						if (item.img != null)
+							myGraphic.DrawImage(item.img, rectangle);
 						if (item.Picturebordercheck)
 						{
 							pen = new Pen(item.Bordercolor1, (float)item.Borderwidth1)

@@ -867,10 +867,11 @@ namespace JalsaDex
                             Color opaco2 = Color.FromArgb(uc.transparency, uc.color2);
                             Pen blackpen2 = new Pen(uc.Bordercolor1, uc.Borderwidth1);
                             blackpen2.DashStyle = uc.Borderstyle1;
-                            // DrawImage stretches the picture to the bounds, and uc.img must not
-                            // be null. The border is then stroked over the picture, centred on the
+                            // DrawImage stretches the picture to the bounds; a null uc.img draws
+                            // no picture. The border is then stroked over the picture, centred on the
                             // edge.
-                            g.DrawImage(uc.img, nwrec);
+                            if (uc.img != null)
+                                g.DrawImage(uc.img, nwrec);
                             g.DrawRectangle(blackpen2, nwrec);
                             blackpen2.Dispose();
                         }
@@ -880,7 +881,8 @@ namespace JalsaDex
                             Color opaco2 = Color.FromArgb(uc.transparency, uc.color2);
                             Pen blackpen2 = new Pen(uc.Bordercolor1, uc.Borderwidth1);
                             blackpen2.DashStyle = DashStyle.Solid;
-                            g.DrawImage(uc.img, nwrec);
+                            if (uc.img != null)
+                                g.DrawImage(uc.img, nwrec);
                             blackpen2.Dispose();
                         }
                     }

@@ -703,9 +703,8 @@ namespace JalsaDex
 							Color color6 = Color.FromArgb(item2.transparency, item2.color2);
 							Pen pen5 = new Pen(item2.Bordercolor1, item2.Borderwidth1);
 							pen5.DashStyle = item2.Borderstyle1;
-							// img must not be null here; DrawImage throws ArgumentNullException on
-							// null.
-							graphics.DrawImage(item2.img, nwrec);
+							if (item2.img != null)
+								graphics.DrawImage(item2.img, nwrec);
 							graphics.DrawRectangle(pen5, nwrec);
 							pen5.Dispose();
 						}
@@ -715,7 +714,8 @@ namespace JalsaDex
 							Color color8 = Color.FromArgb(item2.transparency, item2.color2);
 							Pen pen6 = new Pen(item2.Bordercolor1, item2.Borderwidth1);
 							pen6.DashStyle = DashStyle.Solid;
-							graphics.DrawImage(item2.img, nwrec);
+							if (item2.img != null)
+								graphics.DrawImage(item2.img, nwrec);
 							pen6.Dispose();
 						}
 					}

@@ -623,7 +623,8 @@ namespace JalsaDex
                             Color.FromArgb(userControl2.transparency, userControl2.color2);
                             Pen pen5 = new Pen(userControl2.Bordercolor1, (float)userControl2.Borderwidth1);
                             pen5.DashStyle = userControl2.Borderstyle1;
-                            graphics.DrawImage(userControl2.img, this.nwrec);
+                            if (userControl2.img != null)
+                                graphics.DrawImage(userControl2.img, this.nwrec);
                             graphics.DrawRectangle(pen5, this.nwrec);
                             pen5.Dispose();
                         }
@@ -633,7 +634,8 @@ namespace JalsaDex
                             Color.FromArgb(userControl2.transparency, userControl2.color2);
                             Pen pen6 = new Pen(userControl2.Bordercolor1, (float)userControl2.Borderwidth1);
                             pen6.DashStyle = DashStyle.Solid;
-                            graphics.DrawImage(userControl2.img, this.nwrec);
+                            if (userControl2.img != null)
+                                graphics.DrawImage(userControl2.img, this.nwrec);
                             pen6.Dispose();
                         }
                     }

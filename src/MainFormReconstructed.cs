@@ -694,7 +694,8 @@ namespace JalsaDex
 						{
 							Pen pen4 = new Pen(item.Bordercolor1, item.Borderwidth1);
 							pen4.DashStyle = item.Borderstyle1;
-							graphics.DrawImage(item.img, nwrec);
+							if (item.img != null)
+								graphics.DrawImage(item.img, nwrec);
 							graphics.DrawRectangle(pen4, nwrec);
 							pen4.Dispose();
 						}
@@ -702,7 +703,8 @@ namespace JalsaDex
 						{
 							Pen pen4 = new Pen(item.Bordercolor1, item.Borderwidth1);
 							pen4.DashStyle = DashStyle.Solid;
-							graphics.DrawImage(item.img, nwrec);
+							if (item.img != null)
+								graphics.DrawImage(item.img, nwrec);
 							pen4.Dispose();
 						}
 					}

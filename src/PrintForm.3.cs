@@ -1,6 +1,7 @@
 using JalsaDex;
 using JalsaDex.Controls;
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Drawing;
@@ -207,15 +208,14 @@ namespace JalsaDex
 			}
 			try
 			{
-				// Every child is cast to UserControl2, so a child of any other type throws and the
-				// catch below silently skips every item on this face.
-				foreach (UserControl2 childControl in Side.Controls)
+				// Only the UserControl2 children are taken; a child of any other type is passed over.
+				foreach (UserControl2 childControl in Side.Controls.OfType<UserControl2>())
 				{
 					if (childControl.Name != "UserControl2")
 					{
 						// Items are collected into the shared mainlist so they can be sorted into
-						// paint order. The list is cleared after a successful pass, but it is not
-						// cleared when an exception is thrown.
+						// paint order. The list is cleared after the pass, or in the catch when an
+						// exception ends it.
 						this.mainlist.Add(childControl);
 					}
 				}
@@ -572,15 +572,22 @@ namespace JalsaDex
 								int shadowX = location.X + (int)((float)rectangle.Width * toolControl.shdwangle1 / 100f);
 								location = rectangle.Location;
 								Rectangle layoutRectangle = new Rectangle(shadowX, location.Y + (int)((float)rectangle.Height * toolControl.shdwangle2 / 100f), rectangle.Width, rectangle.Height);
-								// The shadow text is added to the same path that already holds the
-								// main glyph. Because of this, the shadow fill also covers the
-								// main glyph, and it is painted after it.
-								toolPath.AddString(toolControl.Wingfonttext, toolFont.FontFamily, (int)toolFont.Style, (float)((int)toolFont.Size), layoutRectangle, stringFormat);
-								graphics.FillPath(secondaryBrush, toolPath);
+								// The shadow text is built in its own path, and the main glyph is
+								// painted again afterwards so that it stays on top of the shadow.
+								using (GraphicsPath shadowPath = new GraphicsPath())
+								{
+									shadowPath.AddString(toolControl.Wingfonttext, toolFont.FontFamily, (int)toolFont.Style, (float)((int)toolFont.Size), layoutRectangle, stringFormat);
+									graphics.FillPath(secondaryBrush, shadowPath);
+									if (toolControl.toolbordercheck)
+									{
+										pen = new Pen(toolControl._color, (float)toolControl._borderwidth);
+										pen.DashStyle = toolControl._dashstyle;
+										graphics.DrawPath(pen, shadowPath);
+									}
+								}
+								graphics.FillPath(primaryBrush, toolPath);
 								if (toolControl.toolbordercheck)
 								{
-									pen = new Pen(toolControl._color, (float)toolControl._borderwidth);
-									pen.DashStyle = toolControl._dashstyle;
 									graphics.DrawPath(pen, toolPath);
 								}
 							}
@@ -592,10 +599,12 @@ namespace JalsaDex
 						}
 						if (toolControl.Name == "UserControl_picbox")
 						{
-							// The picture is drawn with no null check, unlike the barcode branch
-							// just above. A missing image throws here and stops the rest of the
-							// face.
-							graphics.DrawImage(toolControl.img, rectangle);
+							// The picture is drawn only when one is set; the border is still drawn
+							// either way.
+							if (toolControl.img != null)
+							{
+								graphics.DrawImage(toolControl.img, rectangle);
+							}
 							if (toolControl.Picturebordercheck)
 							{
 								pen = new Pen(toolControl.Bordercolor1, (float)toolControl.Borderwidth1);
@@ -759,6 +768,7 @@ namespace JalsaDex
 			}
 			catch (Exception)
 			{
+				this.mainlist.Clear();
 			}
 			if (Side.borderflag)
 			{

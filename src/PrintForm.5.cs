@@ -648,7 +648,8 @@ namespace JalsaDex
                     if (temp.Name == "UserControl_picbox")
                     {
 
-                        My_Graphics1.DrawImage(temp.img, newChildRect);
+                        if (temp.img != null)
+                            My_Graphics1.DrawImage(temp.img, newChildRect);
 
                         if (temp.Picturebordercheck)
                         {
