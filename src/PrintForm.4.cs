@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -254,9 +255,8 @@ namespace JalsaDex
             {
 
                 // Collects the side's items into the shared mainlist, skipping the placeholder
-                // named "UserControl2". The cast means every child control must be a UserControl2,
-                // or the catch below stops the drawing.
-                foreach (JalsaDex.Controls.UserControl2 li in Side.Controls)
+                // named "UserControl2". Children of any other type are passed over.
+                foreach (JalsaDex.Controls.UserControl2 li in Side.Controls.OfType<JalsaDex.Controls.UserControl2>())
                 {
                     if (li.Name != "UserControl2")
                     {
@@ -265,8 +265,7 @@ namespace JalsaDex
                 }
 
                 // Sorting fixes the drawing order, so later items paint over earlier ones.
-                // mainlist is cleared only when the loop finishes, so an exception leaves items
-                // behind that get drawn again on the next call.
+                // mainlist is cleared when the loop finishes or when an exception ends it.
                 mainlist.Sort(new Comparison<JalsaDex.Controls.UserControl2>(MyFunctions.sortMyInputs));
 
                 foreach (JalsaDex.Controls.UserControl2 c_Object in mainlist)
@@ -577,23 +576,27 @@ namespace JalsaDex
                             m.DashStyle = c_Object._dashstyle;
                             g.DrawPath(m, my_Graphics_Path_Rec);
                         }
-                        // The shadow glyph is appended to the same path, so j1 fills the shadow
-                        // and the main glyph again. It is drawn after the main symbol, so it lies
-                        // on top of it.
+                        // The shadow glyph is built in its own path, and the main symbol is filled
+                        // again afterwards, so the main symbol lies on top of the shadow.
                         if (c_Object.shadowcheck)
                         {
                             // The shadow offset is a percentage of the box. For example, with a
                             // width of 200 and shdwangle1 of 5, the shadow moves right by 10.
                             Rectangle hc = new Rectangle(rect.Location.X + (int)(rect.Width * c_Object.shdwangle1 / 100f), rect.Location.Y + (int)(rect.Height * c_Object.shdwangle2 / 100f), rect.Width, rect.Height);
-                            my_Graphics_Path_Rec.AddString(c_Object.Wingfonttext, gerfont.FontFamily, (int)gerfont.Style, (int)gerfont.Size, hc, sf);
-                            g.FillPath(j1, my_Graphics_Path_Rec);
+                            GraphicsPath shadowPath = new GraphicsPath();
+                            shadowPath.AddString(c_Object.Wingfonttext, gerfont.FontFamily, (int)gerfont.Style, (int)gerfont.Size, hc, sf);
+                            g.FillPath(j1, shadowPath);
 
                             if (c_Object.toolbordercheck)
                             {
                                 m = new Pen(c_Object._color, (float)c_Object._borderwidth);
                                 m.DashStyle = c_Object._dashstyle;
-                                g.DrawPath(m, my_Graphics_Path_Rec);
+                                g.DrawPath(m, shadowPath);
                             }
+                            shadowPath.Dispose();
+                            g.FillPath(j, my_Graphics_Path_Rec);
+                            if (c_Object.toolbordercheck)
+                                g.DrawPath(m, my_Graphics_Path_Rec);
                         }
 
                         g.ResetTransform();
@@ -613,9 +616,9 @@ namespace JalsaDex
                     }
                     if (c_Object.Name == "UserControl_picbox")
                     {
-                        // No null check is made here. A picture box with no image throws and ends
-                        // drawing of all later items.
-                        g.DrawImage(c_Object.img, rect);
+                        // A picture box with no image draws only its border.
+                        if (c_Object.img != null)
+                            g.DrawImage(c_Object.img, rect);
                         if (c_Object.Picturebordercheck)
                         {
                             m = new Pen(c_Object.Bordercolor1, (float)c_Object.Borderwidth1);
@@ -772,6 +775,7 @@ namespace JalsaDex
             }
             catch (Exception)
             {
+                mainlist.Clear();
             }
             ////end to draw user control
 
