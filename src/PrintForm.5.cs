@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
@@ -250,16 +251,14 @@ namespace JalsaDex
             try
             {
 
-                // Every child of Side is cast to UserControl2, so any other control type throws.
-                // The catch below then silently skips all elements for this face, but the border
-                // and the demo notice are still drawn.
-                foreach (Controls.UserControl2 temp1 in Side.Controls)
+                // Only children of Side that are UserControl2 are taken; any other control type
+                // is passed over.
+                foreach (Controls.UserControl2 temp1 in Side.Controls.OfType<Controls.UserControl2>())
                 {
                     if (temp1.Name != "UserControl2")
                     {
                         // mainlist is a shared field. It is filled here and emptied after the
-                        // loop, but an exception skips the Clear, so leftover entries would be
-                        // drawn again on the next face.
+                        // loop, or in the catch below if an exception ends the loop early.
                         mainlist.Add(temp1);
                     }
                 }
@@ -615,9 +614,10 @@ namespace JalsaDex
                                 new Rectangle(newChildRect.Location.X + (int)(newChildRect.Width * temp.shdwangle1 / 100f)
                                     , newChildRect.Location.Y + (int)(newChildRect.Height * temp.shdwangle2 / 100f), newChildRect.Width, newChildRect.Height);
 
-                            // The shadow glyph is added to the same path that already holds the
-                            // main glyph. The shadow fill then covers both glyphs and is drawn
-                            // after, so it lies over the main glyph.
+                            // The path is emptied before the shadow glyph is added, so the
+                            // shadow fill covers only the shadow glyph; the main glyph is then
+                            // filled again over it.
+                            textPath.Reset();
                             textPath.AddString(temp.Wingfonttext, newFont1.FontFamily, (int)newFont1.Style,
                             (float)(int)newFont1.Size, shadowrect, StringFormat1);
 
@@ -629,6 +629,12 @@ namespace JalsaDex
                                 My_Pen.DashStyle = temp._dashstyle;
                                 My_Graphics1.DrawPath(My_Pen, textPath);
                             }
+                            textPath.Reset();
+                            textPath.AddString(temp.Wingfonttext, newFont1.FontFamily, (int)newFont1.Style,
+                            (float)(int)newFont1.Size, newChildRect, StringFormat1);
+                            My_Graphics1.FillPath(My_gBrush, textPath);
+                            if (temp.toolbordercheck)
+                                My_Graphics1.DrawPath(My_Pen, textPath);
                         }
 
 
@@ -805,7 +811,7 @@ namespace JalsaDex
             }
             catch (Exception)
             {
-
+                mainlist.Clear();
             }
             // The border strokes the face outline with the clip still in place, so only the inner
             // half of a wide pen shows.
