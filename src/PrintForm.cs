@@ -636,6 +636,7 @@ namespace JalsaDex
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "PrintPage Event");
                 e.HasMorePages = false;
                 e.Cancel = true;
             }
