@@ -82,6 +82,7 @@ namespace JalsaDex
 			// Children are cloned rather than moved. Adding a control to another parent removes it
 			// from Side1.Controls, which would empty the real card and change the collection
 			// during this loop.
+			Clear_Children(My_SubSide1);
 			foreach (Control control in Side1.Controls)
 			{
 				Control control2 = ControlFactory.CloneCtrl_Orignal(control);
@@ -123,6 +124,7 @@ namespace JalsaDex
 			My_SubSide2.brightness = Side2.brightness;
 			My_SubSide2.contrast = Side2.contrast;
 			My_SubSide2.hue = Side2.hue;
+			Clear_Children(My_SubSide2);
 			foreach (Control control3 in Side2.Controls)
 			{
 				Control control4 = ControlFactory.CloneCtrl_Orignal(control3);
@@ -162,6 +164,7 @@ namespace JalsaDex
 			My_SubSide3.brightness = Side3.brightness;
 			My_SubSide3.contrast = Side3.contrast;
 			My_SubSide3.hue = Side3.hue;
+			Clear_Children(My_SubSide3);
 			foreach (Control control5 in Side3.Controls)
 			{
 				Control control6 = ControlFactory.CloneCtrl_Orignal(control5);
@@ -201,6 +204,7 @@ namespace JalsaDex
 			My_SubSide4.brightness = Side4.brightness;
 			My_SubSide4.contrast = Side4.contrast;
 			My_SubSide4.hue = Side4.hue;
+			Clear_Children(My_SubSide4);
 			foreach (Control control7 in Side4.Controls)
 			{
 				Control control8 = ControlFactory.CloneCtrl_Orignal(control7);
@@ -233,6 +237,16 @@ namespace JalsaDex
 			{
 				My_SubSide4.Dispose();
 				My_SubSide4 = null;
+			}
+		}
+
+		private static void Clear_Children(Control panel)
+		{
+			while (panel.Controls.Count > 0)
+			{
+				Control child = panel.Controls[0];
+				panel.Controls.RemoveAt(0);
+				child.Dispose();
 			}
 		}
 	}
