@@ -5,7 +5,7 @@ using JalsaDex.Controls;
 namespace JalsaDex
 {
     /// <summary>
-    /// The outline of a shape element, as the side paint code draws it (MainForm.22 panel26_Paint).
+    /// The outline of a shape element, as the side paint code draws it (panel26_Paint).
     /// </summary>
     public class Get_Tool_Path
     {
