@@ -643,14 +643,14 @@ namespace JalsaDex
         #region saved record
         /// <summary>
         /// Applies the side's saved record (the input written when the design was saved): when
-        /// load is true the background and its picture too. abc is the main window's fold choice;
-        /// while empty the card side is taken from the record.
+        /// load is true the background and its picture too. While the main window's foldchoice is
+        /// empty, the card side is taken from the record.
         /// </summary>
-        public void retchildrecord1(Template1 record, bool load, string abc)
+        public void retchildrecord1(Template1 record, bool load, string foldchoice)
         {
             foreach (input p in record)
             {
-                if (string.IsNullOrEmpty(abc))
+                if (string.IsNullOrEmpty(foldchoice))
                 {
                     if (p.frmval == 1) cardside = "Front";
                     if (p.frmval == 2) cardside = "HalfTop";

@@ -211,7 +211,7 @@ namespace JalsaDex
                 dynamicflag = false;
                 if (toolStripButton64.Enabled == false && toolStripButton65.Enabled == false && toolStripButton66.Enabled == false && toolStripButton67.Enabled == false)
                 {
-                    abc = "";
+                    foldchoice = "";
                 }
                 Child1.child.Controls.Clear();
                 Child2.child2.Controls.Clear();
@@ -244,10 +244,10 @@ namespace JalsaDex
                     ob6 = (Template1)b.Deserialize(fs);
                     ob7 = (Template1)b.Deserialize(fs);
                     ob8 = (Template1)b.Deserialize(fs);
-                    Child1.child.retchildrecord1(ob5, true, abc);
-                    Child2.child2.retchildrecord1(ob6, true, abc);
-                    Child3.child3.retchildrecord1(ob7, true, abc);
-                    Child4.child4.retchildrecord1(ob8, true, abc);
+                    Child1.child.retchildrecord1(ob5, true, foldchoice);
+                    Child2.child2.retchildrecord1(ob6, true, foldchoice);
+                    Child3.child3.retchildrecord1(ob7, true, foldchoice);
+                    Child4.child4.retchildrecord1(ob8, true, foldchoice);
 
                     fs.Close();
                     fs.Dispose();

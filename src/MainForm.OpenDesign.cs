@@ -33,7 +33,7 @@ namespace JalsaDex
                 dynamicflag = false;
                 if (!toolStripButton64.Enabled && !toolStripButton65.Enabled && !toolStripButton66.Enabled && !toolStripButton67.Enabled)
                 {
-                    abc = "";
+                    foldchoice = "";
                 }
                 Child1.child.Controls.Clear();
                 Child2.child2.Controls.Clear();
@@ -67,10 +67,10 @@ namespace JalsaDex
                     record2 = (Template1)formatter.Deserialize(stream);
                     record3 = (Template1)formatter.Deserialize(stream);
                     record4 = (Template1)formatter.Deserialize(stream);
-                    Child1.child.retchildrecord1(record1, true, abc);
-                    Child2.child2.retchildrecord1(record2, true, abc);
-                    Child3.child3.retchildrecord1(record3, true, abc);
-                    Child4.child4.retchildrecord1(record4, true, abc);
+                    Child1.child.retchildrecord1(record1, true, foldchoice);
+                    Child2.child2.retchildrecord1(record2, true, foldchoice);
+                    Child3.child3.retchildrecord1(record3, true, foldchoice);
+                    Child4.child4.retchildrecord1(record4, true, foldchoice);
                     stream.Close();
                     stream.Dispose();
                     foreach (Classinputstore item1 in store1)

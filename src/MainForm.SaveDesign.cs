@@ -139,39 +139,39 @@ namespace JalsaDex
 
             try
             {
-                int z = 0;
+                int zoom = 0;
                 BinaryFormatter b = new BinaryFormatter();
                 b.Serialize(f, template);
                 b.Serialize(f, template1);
                 b.Serialize(f, template2);
                 b.Serialize(f, template3);
 
-                string online = "";
+                string zoomtext = "";
 
                 if (Child1.child.currentzoom.Contains("%"))
                 {
-                    online = Child1.child.currentzoom.Replace("%", "").Trim();
+                    zoomtext = Child1.child.currentzoom.Replace("%", "").Trim();
                 }
                 else
                 {
-                    online = Child1.child.currentzoom;
+                    zoomtext = Child1.child.currentzoom;
                 }
 
 
 
-                if (online != "")
+                if (zoomtext != "")
                 {
-                    z = Convert.ToInt32(online);
+                    zoom = Convert.ToInt32(zoomtext);
 
                 }
                 else
                 {
-                    z = 0;
+                    zoom = 0;
                 }
 
 
 
-                Point p3 = new Point(357, 80);
+                Point topleft = new Point(357, 80);
                 int sides2 = 1;
 
                 if (toolStripButton64.Enabled == true && toolStripButton65.Enabled == false && toolStripButton66.Enabled == false && toolStripButton67.Enabled == false)
@@ -236,7 +236,7 @@ namespace JalsaDex
                 }
 
 
-                string abcd = string.Empty;
+                string watermark = string.Empty;
                 DataTable newTable = null;
                 string Excel_Path = null;
 
@@ -249,40 +249,40 @@ namespace JalsaDex
 
                 Template1 newtemp = new Template1();
 
-                abcd = Child1.child.watermarktext;
+                watermark = Child1.child.watermarktext;
                 if (Child1.child.watermarkcheck == false)
                 {
-                    abcd = "";
+                    watermark = "";
                 }
-                newtemp.Add2(new input(Child1.child.sze, p3, Child1.child.clr, Child1.child.clrg, Child1.child.style, Child1.child.dskimg, Child1.child.gtshpe, Child1.child.ctype, Child1.child.anstyle, Child1.child.imgfiller, sides2, Child1.child.chldbrdrclr, Child1.child.chldbrdrwd, Child1.child.chlddash, Child1.child.ft, z, 0, 0, 0, 0, mainfrm.gridview, mainfrm.gridtype, Child1.child.brightness, Child1.child.contrast, Child1.child.gamma, Child1.child.hue, Child1.child.dummyimage, Child1.child.gridcolor, Child1.child.watermrkclr, Child1.child.watermarkfont, abcd, Child1.child.watermarkposition, Child1.child.watermarkopacity, Child1.child.CurrentColour, Child1.child.ShapeNum, Child1.child.pencilshapecount, Child1.child.ht, Child1.child.wd, Child1.child.borderflag, Child1.child.imgtext, false, false, Child1.child.eraserwidth, Child1.child.gridsize, Child1.child.filename, Child1.child.waterfont1, newTable, Excel_Path, Child1.child.cardside));
+                newtemp.Add2(new input(Child1.child.sze, topleft, Child1.child.clr, Child1.child.clrg, Child1.child.style, Child1.child.dskimg, Child1.child.gtshpe, Child1.child.ctype, Child1.child.anstyle, Child1.child.imgfiller, sides2, Child1.child.chldbrdrclr, Child1.child.chldbrdrwd, Child1.child.chlddash, Child1.child.ft, zoom, 0, 0, 0, 0, mainfrm.gridview, mainfrm.gridtype, Child1.child.brightness, Child1.child.contrast, Child1.child.gamma, Child1.child.hue, Child1.child.dummyimage, Child1.child.gridcolor, Child1.child.watermrkclr, Child1.child.watermarkfont, watermark, Child1.child.watermarkposition, Child1.child.watermarkopacity, Child1.child.CurrentColour, Child1.child.ShapeNum, Child1.child.pencilshapecount, Child1.child.ht, Child1.child.wd, Child1.child.borderflag, Child1.child.imgtext, false, false, Child1.child.eraserwidth, Child1.child.gridsize, Child1.child.filename, Child1.child.waterfont1, newTable, Excel_Path, Child1.child.cardside));
 				
 				b.Serialize(f, newtemp);
                 Template1 newtemp1 = new Template1();
 
-                abcd = Child2.child2.watermarktext;
+                watermark = Child2.child2.watermarktext;
                 if (Child2.child2.watermarkcheck == false)
                 {
-                    abcd = "";
+                    watermark = "";
                 }
-                newtemp1.Add2(new input(Child2.child2.sze, p3, Child2.child2.clr, Child2.child2.clrg, Child2.child2.style, Child2.child2.dskimg, Child2.child2.gtshpe, Child2.child2.ctype, Child2.child2.anstyle, Child2.child2.imgfiller, sides2, Child2.child2.chldbrdrclr, Child2.child2.chldbrdrwd, Child2.child2.chlddash, Child2.child2.ft, z, 0, 0, 0, 0, mainfrm.gridview2, mainfrm.gridtype2, Child2.child2.brightness, Child2.child2.contrast, Child2.child2.gamma, Child2.child2.hue, Child2.child2.dummyimage, Child2.child2.gridcolor, Child2.child2.watermrkclr, Child2.child2.watermarkfont, abcd, Child2.child2.watermarkposition, Child2.child2.watermarkopacity, Child2.child2.CurrentColour, Child2.child2.ShapeNum, Child2.child2.pencilshapecount, Child2.child2.ht, Child2.child2.wd, Child2.child2.borderflag, Child2.child2.imgtext, false, false, Child2.child2.eraserwidth, Child2.child2.gridsize, Child1.child.filename, Child2.child2.waterfont1, null, Excel_Path, string.Empty));
+                newtemp1.Add2(new input(Child2.child2.sze, topleft, Child2.child2.clr, Child2.child2.clrg, Child2.child2.style, Child2.child2.dskimg, Child2.child2.gtshpe, Child2.child2.ctype, Child2.child2.anstyle, Child2.child2.imgfiller, sides2, Child2.child2.chldbrdrclr, Child2.child2.chldbrdrwd, Child2.child2.chlddash, Child2.child2.ft, zoom, 0, 0, 0, 0, mainfrm.gridview2, mainfrm.gridtype2, Child2.child2.brightness, Child2.child2.contrast, Child2.child2.gamma, Child2.child2.hue, Child2.child2.dummyimage, Child2.child2.gridcolor, Child2.child2.watermrkclr, Child2.child2.watermarkfont, watermark, Child2.child2.watermarkposition, Child2.child2.watermarkopacity, Child2.child2.CurrentColour, Child2.child2.ShapeNum, Child2.child2.pencilshapecount, Child2.child2.ht, Child2.child2.wd, Child2.child2.borderflag, Child2.child2.imgtext, false, false, Child2.child2.eraserwidth, Child2.child2.gridsize, Child1.child.filename, Child2.child2.waterfont1, null, Excel_Path, string.Empty));
                 
 				b.Serialize(f, newtemp1);
                 Template1 newtemp2 = new Template1();
-                abcd = Child3.child3.watermarktext;
+                watermark = Child3.child3.watermarktext;
                 if (Child3.child3.watermarkcheck == false)
                 {
-                    abcd = "";
+                    watermark = "";
                 }
-                newtemp2.Add2(new input(Child3.child3.sze, p3, Child3.child3.clr, Child3.child3.clrg, Child3.child3.style, Child3.child3.dskimg, Child3.child3.gtshpe, Child3.child3.ctype, Child3.child3.anstyle, Child3.child3.imgfiller, sides2, Child3.child3.chldbrdrclr, Child3.child3.chldbrdrwd, Child3.child3.chlddash, Child3.child3.ft, z, 0, 0, 0, 0, mainfrm.gridview3, mainfrm.gridtype3, Child3.child3.brightness, Child3.child3.contrast, Child3.child3.gamma, Child3.child3.hue, Child3.child3.dummyimage, Child3.child3.gridcolor, Child3.child3.watermrkclr, Child3.child3.watermarkfont, abcd, Child3.child3.watermarkposition, Child3.child3.watermarkopacity, Child3.child3.CurrentColour, Child3.child3.ShapeNum, Child3.child3.pencilshapecount, Child3.child3.ht, Child3.child3.wd, Child3.child3.borderflag, Child3.child3.imgtext, false, false, Child3.child3.eraserwidth, Child3.child3.gridsize, Child1.child.filename, Child3.child3.waterfont1, null, Excel_Path, string.Empty));
+                newtemp2.Add2(new input(Child3.child3.sze, topleft, Child3.child3.clr, Child3.child3.clrg, Child3.child3.style, Child3.child3.dskimg, Child3.child3.gtshpe, Child3.child3.ctype, Child3.child3.anstyle, Child3.child3.imgfiller, sides2, Child3.child3.chldbrdrclr, Child3.child3.chldbrdrwd, Child3.child3.chlddash, Child3.child3.ft, zoom, 0, 0, 0, 0, mainfrm.gridview3, mainfrm.gridtype3, Child3.child3.brightness, Child3.child3.contrast, Child3.child3.gamma, Child3.child3.hue, Child3.child3.dummyimage, Child3.child3.gridcolor, Child3.child3.watermrkclr, Child3.child3.watermarkfont, watermark, Child3.child3.watermarkposition, Child3.child3.watermarkopacity, Child3.child3.CurrentColour, Child3.child3.ShapeNum, Child3.child3.pencilshapecount, Child3.child3.ht, Child3.child3.wd, Child3.child3.borderflag, Child3.child3.imgtext, false, false, Child3.child3.eraserwidth, Child3.child3.gridsize, Child1.child.filename, Child3.child3.waterfont1, null, Excel_Path, string.Empty));
                 
 				b.Serialize(f, newtemp2);
                 Template1 newtemp3 = new Template1();
-                abcd = Child4.child4.watermarktext;
+                watermark = Child4.child4.watermarktext;
                 if (Child4.child4.watermarkcheck == false)
                 {
-                    abcd = "";
+                    watermark = "";
                 }
-                newtemp3.Add2(new input(Child4.child4.sze, p3, Child4.child4.clr, Child4.child4.clrg, Child4.child4.style, Child4.child4.dskimg, Child4.child4.gtshpe, Child4.child4.ctype, Child4.child4.anstyle, Child4.child4.imgfiller, sides2, Child4.child4.chldbrdrclr, Child4.child4.chldbrdrwd, Child4.child4.chlddash, Child4.child4.ft, z, 0, 0, 0, 0, mainfrm.gridview4, mainfrm.gridtype4, Child4.child4.brightness, Child4.child4.contrast, Child4.child4.gamma, Child4.child4.hue, Child4.child4.dummyimage, Child4.child4.gridcolor, Child4.child4.watermrkclr, Child4.child4.watermarkfont, abcd, Child4.child4.watermarkposition, Child4.child4.watermarkopacity, Child4.child4.CurrentColour, Child4.child4.ShapeNum, Child4.child4.pencilshapecount, Child4.child4.ht, Child4.child4.wd, Child4.child4.borderflag, Child4.child4.imgtext, false, false, Child4.child4.eraserwidth, Child4.child4.gridsize, Child1.child.filename, Child4.child4.waterfont1, null, Excel_Path, string.Empty));
+                newtemp3.Add2(new input(Child4.child4.sze, topleft, Child4.child4.clr, Child4.child4.clrg, Child4.child4.style, Child4.child4.dskimg, Child4.child4.gtshpe, Child4.child4.ctype, Child4.child4.anstyle, Child4.child4.imgfiller, sides2, Child4.child4.chldbrdrclr, Child4.child4.chldbrdrwd, Child4.child4.chlddash, Child4.child4.ft, zoom, 0, 0, 0, 0, mainfrm.gridview4, mainfrm.gridtype4, Child4.child4.brightness, Child4.child4.contrast, Child4.child4.gamma, Child4.child4.hue, Child4.child4.dummyimage, Child4.child4.gridcolor, Child4.child4.watermrkclr, Child4.child4.watermarkfont, watermark, Child4.child4.watermarkposition, Child4.child4.watermarkopacity, Child4.child4.CurrentColour, Child4.child4.ShapeNum, Child4.child4.pencilshapecount, Child4.child4.ht, Child4.child4.wd, Child4.child4.borderflag, Child4.child4.imgtext, false, false, Child4.child4.eraserwidth, Child4.child4.gridsize, Child1.child.filename, Child4.child4.waterfont1, null, Excel_Path, string.Empty));
                 b.Serialize(f, newtemp3);
 
                 dirty = false;

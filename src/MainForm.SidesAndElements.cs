@@ -34,7 +34,7 @@ namespace JalsaDex
         public bool dirty;
         public bool dynamicflag;
         public bool tempflag;
-        public string abc = "";
+        public string foldchoice = "";
         public string[] filePaths;
         public PictureBox[] pic;
         public UserControl2 copypastecontrol;

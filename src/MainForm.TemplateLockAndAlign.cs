@@ -61,7 +61,7 @@ namespace JalsaDex
                     newtem6 = (Template1)bf.Deserialize(fs);
                     newtem7 = (Template1)bf.Deserialize(fs);
 
-                    Child1.child.retchildrecord1(newtem4, true, abc);
+                    Child1.child.retchildrecord1(newtem4, true, foldchoice);
                     fs.Close();
                     fs.Dispose();
                     //applies the control properties from child's temp

@@ -132,10 +132,10 @@ namespace JalsaDex
                         childRecord3 = (Template1)formatters.Deserialize(fs);
                         childRecord4 = (Template1)formatters.Deserialize(fs);
 
-                        Child1.child.retchildrecord1(childRecord1, true, abc);
-                        Child2.child2.retchildrecord1(childRecord2, true, abc);
-                        Child3.child3.retchildrecord1(childRecord3, true, abc);
-                        Child4.child4.retchildrecord1(childRecord4, true, abc);
+                        Child1.child.retchildrecord1(childRecord1, true, foldchoice);
+                        Child2.child2.retchildrecord1(childRecord2, true, foldchoice);
+                        Child3.child3.retchildrecord1(childRecord3, true, foldchoice);
+                        Child4.child4.retchildrecord1(childRecord4, true, foldchoice);
 
 
                         fs.Close();
