@@ -76,7 +76,7 @@ namespace JalsaDex
                 if (Child4.child4.imgfiller == "Stretch" || Child4.child4.imgfiller == "")
                 {
                     this.tBrush = new TextureBrush(image, new Rectangle(0, 0, image.Width, image.Height));
-                    ((TextureBrush)this.tBrush).ScaleTransform((float)panel29.Width / image.Width, (float)panel29.Height / image.Height);
+                    this.tBrush.ScaleTransform((float)panel29.Width / image.Width, (float)panel29.Height / image.Height);
                 }
                 if (Child4.child4.imgfiller == "Tile")
                 {

@@ -73,7 +73,7 @@ namespace JalsaDex
             if (Child1.child.ctype == "Solid Color")
             {
                 SolidBrush brush = new SolidBrush(Child1.child.clr);
-                e.Graphics.FillPath((Brush) brush, path);
+                e.Graphics.FillPath(brush, path);
                 brush.Dispose();
             }
             else if (Child1.child.ctype == "Gradient")
@@ -81,7 +81,7 @@ namespace JalsaDex
                 LinearGradientBrush brush2 = new LinearGradientBrush(
                     new Rectangle(0, 0, panel26.Width, panel26.Height), Child1.child.clr, Child1.child.clrg,
                     Child1.child.anstyle);
-                e.Graphics.FillPath((Brush) brush2, path);
+                e.Graphics.FillPath(brush2, path);
                 brush2.Dispose();
             }
             else if (Child1.child.ctype == "Image")
@@ -91,44 +91,44 @@ namespace JalsaDex
                 // An empty imgfiller is handled the same as "Stretch".
                 if (Child1.child.imgfiller == "Stretch" || Child1.child.imgfiller == "")
                 {
-                    tBrush = new TextureBrush((Image) image,
+                    tBrush = new TextureBrush(image,
                         new Rectangle(0, 0, image.Width, image.Height));
-                    ((TextureBrush)tBrush).ScaleTransform((float)panel26.Width / image.Width, (float)panel26.Height / image.Height);
+                    tBrush.ScaleTransform((float)panel26.Width / image.Width, (float)panel26.Height / image.Height);
                 }
 
                 if (Child1.child.imgfiller == "Tile")
                 {
-                    tBrush = new TextureBrush((Image) image, WrapMode.Tile,
+                    tBrush = new TextureBrush(image, WrapMode.Tile,
                         new Rectangle(0, 0, image.Width, image.Height));
                 }
 
                 if (Child1.child.imgfiller == "TileFlipX")
                 {
-                    tBrush = new TextureBrush((Image) image, WrapMode.TileFlipX,
+                    tBrush = new TextureBrush(image, WrapMode.TileFlipX,
                         new Rectangle(0, 0, image.Width, image.Height));
                 }
 
                 if (Child1.child.imgfiller == "TileFlipXY")
                 {
-                    tBrush = new TextureBrush((Image) image, WrapMode.TileFlipXY,
+                    tBrush = new TextureBrush(image, WrapMode.TileFlipXY,
                         new Rectangle(0, 0, image.Width, image.Height));
                 }
 
                 if (Child1.child.imgfiller == "TileFlipY")
                 {
-                    tBrush = new TextureBrush((Image) image, WrapMode.TileFlipY,
+                    tBrush = new TextureBrush(image, WrapMode.TileFlipY,
                         new Rectangle(0, 0, image.Width, image.Height));
                 }
 
                 if (Child1.child.imgfiller == "Clamp")
                 {
-                    tBrush = new TextureBrush((Image) image, WrapMode.Clamp,
+                    tBrush = new TextureBrush(image, WrapMode.Clamp,
                         new Rectangle(0, 0, image.Width, image.Height));
                 }
 
                 if (tBrush == null)
                 {
-                    tBrush = new TextureBrush((Image) image,
+                    tBrush = new TextureBrush(image,
                         new Rectangle(0, 0, image.Width, image.Height));
                 }
 
@@ -143,7 +143,7 @@ namespace JalsaDex
                 Child1.child.stylefiller(Child1.child.imgfiller);
                 HatchBrush brush3 =
                     new HatchBrush(Child1.child.style, Child1.child.clr, Child1.child.clrg);
-                e.Graphics.FillPath((Brush) brush3, path);
+                e.Graphics.FillPath(brush3, path);
                 brush3.Dispose();
             }
 

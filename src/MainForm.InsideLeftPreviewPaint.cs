@@ -94,7 +94,7 @@ namespace JalsaDex
 				if (Child2.child2.imgfiller == "Stretch" || Child2.child2.imgfiller == "")
 				{
 					tBrush = new TextureBrush(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
-					((TextureBrush)tBrush).ScaleTransform((float)panel27.Width / bitmap.Width, (float)panel27.Height / bitmap.Height);
+					tBrush.ScaleTransform((float)panel27.Width / bitmap.Width, (float)panel27.Height / bitmap.Height);
 				}
 				if (Child2.child2.imgfiller == "Tile")
 				{

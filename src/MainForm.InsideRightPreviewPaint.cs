@@ -87,7 +87,7 @@ namespace JalsaDex
 				if (Child3.child3.imgfiller == "Stretch" || Child3.child3.imgfiller == "")
 				{
 					tBrush = new TextureBrush(img, new Rectangle(0, 0, img.Width, img.Height));
-					((TextureBrush)tBrush).ScaleTransform((float)panel28.Width / img.Width, (float)panel28.Height / img.Height);
+					tBrush.ScaleTransform((float)panel28.Width / img.Width, (float)panel28.Height / img.Height);
 				}
 				if (Child3.child3.imgfiller == "Tile")
 				{

@@ -143,7 +143,7 @@ namespace JalsaDex
 
                             if (item1.ControlImage != null)
                             {
-                                ctrl1.BackgroundImage = (Image)MyGetSet.SET_IMAGE_DIMENSION(item1.ControlImage);
+                                ctrl1.BackgroundImage = MyGetSet.SET_IMAGE_DIMENSION(item1.ControlImage);
                             }
                             if (ctrl1.imgpath == null)
                             {
@@ -158,7 +158,7 @@ namespace JalsaDex
                         {
                             if (item1.ControlImage != null)
                             {
-                                ctrl1.BackgroundImage = (Image)MyGetSet.SET_IMAGE_DIMENSION(item1.ControlImage);
+                                ctrl1.BackgroundImage = MyGetSet.SET_IMAGE_DIMENSION(item1.ControlImage);
                             }
                             ctrl1.img = MyGetSet.SET_IMAGE_DIMENSION(item1.Image);
                             ctrl1.imgpath = item1.Imagepath;
@@ -167,7 +167,7 @@ namespace JalsaDex
                         {
                             if (item1.ControlImage != null)
                             {
-                                ctrl1.BackgroundImage = (Image)MyGetSet.SET_IMAGE_DIMENSION(item1.ControlImage);
+                                ctrl1.BackgroundImage = MyGetSet.SET_IMAGE_DIMENSION(item1.ControlImage);
                             }
                             ctrl1.img = MyGetSet.SET_IMAGE_DIMENSION(item1.Image);
                             ctrl1.imgpath = item1.Imagepath;

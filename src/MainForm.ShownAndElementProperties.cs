@@ -210,19 +210,19 @@ namespace JalsaDex
             trackBar4.Value = Convert.ToInt32(0);
             if (panel1.Controls.Contains(Child1.child))
             {
-                pictureBox5.BackgroundImage = (Image)MyGetSet.SET_IMAGE_DIMENSION(Child1.child.dummyimage);
+                pictureBox5.BackgroundImage = MyGetSet.SET_IMAGE_DIMENSION(Child1.child.dummyimage);
             }
             if (panel1.Controls.Contains(Child2.child2))
             {
-                pictureBox5.BackgroundImage = (Image)MyGetSet.SET_IMAGE_DIMENSION(Child2.child2.dummyimage);
+                pictureBox5.BackgroundImage = MyGetSet.SET_IMAGE_DIMENSION(Child2.child2.dummyimage);
             }
             if (panel1.Controls.Contains(Child3.child3))
             {
-                pictureBox5.BackgroundImage = (Image)MyGetSet.SET_IMAGE_DIMENSION(Child3.child3.dummyimage);
+                pictureBox5.BackgroundImage = MyGetSet.SET_IMAGE_DIMENSION(Child3.child3.dummyimage);
             }
             if (panel1.Controls.Contains(Child4.child4))
             {
-                pictureBox5.BackgroundImage = (Image)MyGetSet.SET_IMAGE_DIMENSION(Child4.child4.dummyimage);
+                pictureBox5.BackgroundImage = MyGetSet.SET_IMAGE_DIMENSION(Child4.child4.dummyimage);
             }
         }
      

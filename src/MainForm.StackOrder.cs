@@ -814,11 +814,11 @@ namespace JalsaDex
                 minidiscsize2 = minidiscsize2 / 2;
             }
 
-            Bitmap b2 = new Bitmap((Image)b);
-            TextureBrush B = new TextureBrush((Image)b2, new Rectangle(0, 0, b2.Width, b2.Height));
+            Bitmap b2 = new Bitmap(b);
+            TextureBrush B = new TextureBrush(b2, new Rectangle(0, 0, b2.Width, b2.Height));
             Graphics g = Child1.child.CreateGraphics();
             // The graphics object draws into the copy b2, not onto the screen.
-            g = Graphics.FromImage((Image)b2);
+            g = Graphics.FromImage(b2);
             g.SmoothingMode = SmoothingMode.HighQuality;
             g.PixelOffsetMode = PixelOffsetMode.HighQuality;
             g.CompositingMode = CompositingMode.SourceOver;
