@@ -40,8 +40,8 @@ namespace JalsaDex
             if (toolStripButton64.Enabled == true && toolStripButton65.Enabled == false && toolStripButton66.Enabled == false && toolStripButton67.Enabled == true)
             {
                 frm1 = 2;
-                 Child3.child3.Controls.Clear();
-                Child4.child4.Controls.Clear();
+                Child2.child2.Controls.Clear();
+                Child3.child3.Controls.Clear();
 
             }
             if (toolStripButton64.Enabled == true && toolStripButton65.Enabled == true && toolStripButton66.Enabled == true && toolStripButton67.Enabled == true)

@@ -2767,7 +2767,6 @@ namespace JalsaDex
             this.panel25.Controls.Add(this.textBox31);
             this.panel25.Location = new System.Drawing.Point(3, 600);
             this.panel25.Size = new System.Drawing.Size(258, 60);
-            this.panel25.Visible = false;
             this.panel25.Name = "panel25";
             // 
             // panel30

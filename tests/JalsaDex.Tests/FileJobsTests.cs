@@ -50,16 +50,17 @@ namespace JalsaDex.Tests
             return m;
         }
 
-        // A new blank card of 100 x 80 mm, single or quarter fold at the side, front shown.
-        static MainForm NewCard(bool quarter)
+        // A new blank card of 100 x 80 mm, with the fold of the given button at the side, front shown;
+        // made in the started window when shown is set.
+        static MainForm NewCard(RadioButton fold, bool shown = false)
         {
-            MainForm m = new MainForm(null);
+            MainForm m = shown ? Start() : new MainForm(null);
             foreach (CardSide side in new CardSide[] { Child1.child, Child2.child2, Child3.child3, Child4.child4 })
                 side.Controls.Clear();
             blankformat.blankfrm.numericUpDown1.Value = 100;
             blankformat.blankfrm.numericUpDown2.Value = 80;
             Assert.True(blankformat.blankfrm.Apply_Size());
-            (quarter ? foldtype.foldtypefrm.radioButton3 : foldtype.foldtypefrm.radioButton1).Checked = true;
+            fold.Checked = true;
             foldtype.foldtypefrm.radioButton7.Checked = true;
             foldtype.foldtypefrm.Apply_Fold();
             m.toolStripButton64.PerformClick();
@@ -70,7 +71,7 @@ namespace JalsaDex.Tests
         public void ACardSavedWithSaveComesBackTheSameFromTheCommandLine()
         {
             string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".bdd");
-            MainForm m = NewCard(true);
+            MainForm m = NewCard(foldtype.foldtypefrm.radioButton3);
             m.textToolStripMenuItem.PerformClick();
             Child1.child.Controls.OfType<TextLabel>().First().Text1 = "Hello";
             m.starToolStripMenuItem1.PerformClick();
@@ -111,11 +112,47 @@ namespace JalsaDex.Tests
         }
 
         [Fact]
+        public void SaveDataAndLoadDataBringBackBothSidesOfATwoSidedCard()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".bdd");
+            MainForm m = NewCard(foldtype.foldtypefrm.radioButton2, true);
+            m.textToolStripMenuItem.PerformClick();
+            m.toolStripButton67.PerformClick();
+            m.rectangleToolStripMenuItem3.PerformClick();
+            m.ellipseToolStripMenuItem3.PerformClick();
+            try
+            {
+                // changeback hides the panel each time a side's background shows; it is shown as at the start.
+                m.panel25.Visible = true;
+                m.textBox31.Text = file;
+                Answer(() => m.button2.PerformClick());
+                m.panel1.Controls.Clear(); // the sides are shared by every window and outlive it
+                m.Dispose();
+
+                MainForm loaded = NewCard(foldtype.foldtypefrm.radioButton1, true);
+                loaded.textToolStripMenuItem.PerformClick();
+                loaded.panel25.Visible = true;
+                loaded.textBox32.Text = file;
+                Answer(() => loaded.button3.PerformClick());
+
+                Assert.True(loaded.toolStripButton67.Enabled && !loaded.toolStripButton65.Enabled && !loaded.toolStripButton66.Enabled);
+                Assert.Single(Child1.child.Controls.OfType<TextLabel>());
+                Assert.Equal(2, Child4.child4.Controls.OfType<UserControl2>().Count());
+                loaded.panel1.Controls.Clear();
+                loaded.Dispose();
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void TheExportButtonWritesARealIconAndARealMetafile()
         {
             string ico = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".ico");
             string emf = Path.ChangeExtension(ico, ".emf");
-            MainForm m = NewCard(false);
+            MainForm m = NewCard(foldtype.foldtypefrm.radioButton1);
             m.rectangleToolStripMenuItem3.PerformClick();
             foreach (string file in new[] { ico, emf })
             {
@@ -172,7 +209,7 @@ namespace JalsaDex.Tests
         [Fact]
         public void NewAsksToSaveAChangedCardAndCancelKeepsIt()
         {
-            MainForm m = NewCard(false);
+            MainForm m = NewCard(foldtype.foldtypefrm.radioButton1);
             m.textToolStripMenuItem.PerformClick();
 
             List<string> shown = Answer(() => m.newToolStripMenuItem.PerformClick(), DialogResult.Cancel);
