@@ -130,7 +130,6 @@ namespace JalsaDex.Tests
                 m.Dispose();
 
                 MainForm loaded = NewCard(foldtype.foldtypefrm.radioButton1, true);
-                loaded.textToolStripMenuItem.PerformClick();
                 loaded.panel25.Visible = true;
                 loaded.textBox32.Text = file;
                 Answer(() => loaded.button3.PerformClick());
