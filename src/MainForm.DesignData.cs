@@ -235,7 +235,7 @@ namespace JalsaDex
                 FileStream fs = new FileStream(s1, FileMode.Open, FileAccess.Read);
                 try
                 {
-                    BinaryFormatter b = new BinaryFormatter();
+                    BinaryFormatter b = new BinaryFormatter { Binder = new CardFileBinder() };
                     ob1 = (Template)b.Deserialize(fs);
                     ob2 = (Template)b.Deserialize(fs);
                     ob3 = (Template)b.Deserialize(fs);

@@ -58,7 +58,7 @@ namespace JalsaDex
 
                 try
                 {
-                    BinaryFormatter formatter = new BinaryFormatter();
+                    BinaryFormatter formatter = new BinaryFormatter { Binder = new CardFileBinder() };
                     store1 = (Template)formatter.Deserialize(stream);
                     store2 = (Template)formatter.Deserialize(stream);
                     store3 = (Template)formatter.Deserialize(stream);

@@ -50,7 +50,7 @@ namespace JalsaDex
                 FileStream fs = new FileStream(s1, FileMode.Open, FileAccess.Read);        // as per file name provided path
                 try
                 {
-                    BinaryFormatter bf = new BinaryFormatter();
+                    BinaryFormatter bf = new BinaryFormatter { Binder = new CardFileBinder() };
                     newtem = (Template)bf.Deserialize(fs);           // Deserealization of file on the basis of sequence saved
                     newtem1 = (Template)bf.Deserialize(fs);
                     newtem2 = (Template)bf.Deserialize(fs);

@@ -121,7 +121,7 @@ namespace JalsaDex
                 {
                     try
                     {
-                        BinaryFormatter formatters = new BinaryFormatter();
+                        BinaryFormatter formatters = new BinaryFormatter { Binder = new CardFileBinder() };
                         controls1 = (Template)formatters.Deserialize(fs);
                         controls2 = (Template)formatters.Deserialize(fs);
                         controls3 = (Template)formatters.Deserialize(fs);

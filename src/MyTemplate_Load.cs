@@ -55,7 +55,7 @@ namespace JalsaDex
                 FileStream fsr = new FileStream(s1, FileMode.Open, FileAccess.Read);
                 try
                 {
-                    BinaryFormatter streamformatter = new BinaryFormatter();
+                    BinaryFormatter streamformatter = new BinaryFormatter { Binder = new CardFileBinder() };
                     streamobject = (Template)streamformatter.Deserialize(fsr);
                     toemplate_backside = (Template)streamformatter.Deserialize(fsr);
                     toemplate_rightside = (Template)streamformatter.Deserialize(fsr);
