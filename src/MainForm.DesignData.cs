@@ -251,7 +251,13 @@ namespace JalsaDex
 
                     fs.Close();
                     fs.Dispose();
-                    foreach (Classinputstore obj in ob1)
+                    // Each page's elements go onto their own side, with that side's lock list and zoom.
+                    CardSide[] sides = { Child1.child, Child2.child2, Child3.child3, Child4.child4 };
+                    Template[] pages = { ob1, ob2, ob3, ob4 };
+                    Template1[] records = { ob5, ob6, ob7, ob8 };
+                    List<UserControl2>[] locks = { lockcontrols, lockcontrols2, lockcontrols3, lockcontrols4 };
+                    for (int page = 0; page < 4; page++)
+                    foreach (Classinputstore obj in pages[page])
                     {
                         int frmval = obj.frmval;
                         if (frmval == 1)
@@ -522,29 +528,30 @@ namespace JalsaDex
                             dynamicUserControl.identification = obj.identification;
                             dynamicUserControl.Control = false;
                             dynamicUserControl.enable = obj.Enable;
-                            Child1.child.Controls.Add(dynamicUserControl);
+                            sides[page].Controls.Add(dynamicUserControl);
                             if (!dynamicUserControl.enable)
                             {
-                                lockcontrols.Add(dynamicUserControl);
+                                locks[page].Add(dynamicUserControl);
                             }
                             PickBox.picbox.WireControl(dynamicUserControl);
-                            dynamicUserControl.MouseClick += new MouseEventHandler(Child1.child.click);
+                            dynamicUserControl.MouseClick += new MouseEventHandler(sides[page].click);
                             if (dynamicUserControl == barcode.bar)
                             {
-                                dynamicUserControl.DoubleClick += new EventHandler(Child1.child.img_click);
+                                dynamicUserControl.DoubleClick += new EventHandler(sides[page].img_click);
                             }
                             else if (dynamicUserControl.Name == "sign")
                             {
-                                dynamicUserControl.MouseDoubleClick += new MouseEventHandler(Child1.child.signature_click);
+                                dynamicUserControl.MouseDoubleClick += new MouseEventHandler(sides[page].signature_click);
                             }
 
                             dynamicUserControl.Show();
                         }
 
                     }
-                    foreach (input ip in ob5)
+                    for (int page = 0; page < 4; page++)
+                    foreach (input ip in records[page])
                     {
-                        Child1.child.ZoomInOutfittowindow(ip.currentsize, ip.fitwindwsize);
+                        sides[page].ZoomInOutfittowindow(ip.currentsize, ip.fitwindwsize);
                     }
                     Dirty = false;
                 

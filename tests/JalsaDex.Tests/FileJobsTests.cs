@@ -112,6 +112,35 @@ namespace JalsaDex.Tests
         }
 
         [Fact]
+        public void ATemplateReadBackPutsEachPagesElementsOnItsOwnSide()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".bdd");
+            MainForm m = NewCard(foldtype.foldtypefrm.radioButton2);
+            m.starToolStripMenuItem1.PerformClick();
+            m.toolStripButton67.PerformClick();
+            m.ellipseToolStripMenuItem3.PerformClick();
+            m.savefile2 = file;
+            try
+            {
+                Answer(() => m.Save.PerformClick());
+                m.panel1.Controls.Clear(); // the sides are shared by every window and outlive it
+                m.Dispose();
+
+                MainForm read = new MainForm(null);
+                read.Deserializetemplate(file);
+
+                Assert.Single(Child1.child.Controls.OfType<UserControl_star>());
+                Assert.Single(Child4.child4.Controls.OfType<UserControl1>());
+                read.panel1.Controls.Clear();
+                read.Dispose();
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void SaveDataAndLoadDataBringBackBothSidesOfATwoSidedCard()
         {
             string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".bdd");
