@@ -169,7 +169,8 @@ namespace JalsaDex
                     // Controls while it is being enumerated would change the collection mid-loop.
                     List<Control> li = new List<Control>();
                     // The toolbar zoom text such as "150%" becomes 1.5. Text that is not a whole
-                    // number makes int.Parse throw, and the catch below only shows the message.
+                    // number makes int.Parse throw; the catch below then restores the panel, the
+                    // template flag and the handles, and shows the message.
                     int ZoomVal = int.Parse(tZoom.Text.Trim().Replace("%", "").Trim());
                     float ZoomValue = (float)(ZoomVal / 100f);
                     #region "Front Section"
@@ -673,6 +674,9 @@ namespace JalsaDex
             }
             catch (Exception ex)
             {
+                Denormalize_Panel();
+                PickBox.Run_From_Template = false;
+                PickBox.picbox.ShowHandles();
                 MessageBox.Show(ex.Message);
             }
         }

@@ -124,6 +124,16 @@ namespace JalsaDex.Tests
         }
 
         [Fact]
+        public void BirthdayDetailsThatFailOnAnEmptyZoomBoxGiveTheSelectionHandlesBack()
+        {
+            MainForm m = NewCard();
+            m.tZoom.Text = "";
+            List<string> seen = Answer(() => m.toolStripButton17.PerformClick(), f => f.DialogResult = DialogResult.OK);
+            Assert.Contains("Input string", Assert.Single(seen));
+            Assert.False(PickBox.Run_From_Template);
+        }
+
+        [Fact]
         public void ANewCardFromATemplateAndASpreadsheetPrintsABatchOfCardsFilledFromTheRows()
         {
             string xlsx = Path.Combine(Path.GetTempPath(), "jalsadex-batch.xlsx");
