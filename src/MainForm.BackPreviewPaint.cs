@@ -434,6 +434,7 @@ namespace JalsaDex
                                 }
                                 graphicsPath.AddString(userControl2.Wingfonttext, font.FontFamily, (int)font.Style, (float)((int)font.Size), this.nwrec, format2);
                                 graphics.FillPath(brush6, graphicsPath);
+                                graphicsPath.Reset();
                                 graphicsPath.AddString(userControl2.Wingfonttext, font.FontFamily, (int)font.Style, (float)((int)font.Size), rectangle, format2);
                                 if (userControl2.toolbordercheck)
                                 {
@@ -479,6 +480,7 @@ namespace JalsaDex
                                 }
                                 graphicsPath.AddString(userControl2.Wingfonttext, font.FontFamily, (int)font.Style, (float)((int)font.Size), this.nwrec, format2);
                                 graphics.FillPath(brush8, graphicsPath);
+                                graphicsPath.Reset();
                                 graphicsPath.AddString(userControl2.Wingfonttext, font.FontFamily, (int)font.Style, (float)((int)font.Size), rectangle, format2);
                                 if (userControl2.toolbordercheck)
                                 {
@@ -524,6 +526,7 @@ namespace JalsaDex
                                 }
                                 graphicsPath.AddString(userControl2.Wingfonttext, font.FontFamily, (int)font.Style, (float)((int)font.Size), this.nwrec, format2);
                                 graphics.FillPath(brush10, graphicsPath);
+                                graphicsPath.Reset();
                                 graphicsPath.AddString(userControl2.Wingfonttext, font.FontFamily, (int)font.Style, (float)((int)font.Size), rectangle, format2);
                                 if (userControl2.toolbordercheck)
                                 {
@@ -570,6 +573,7 @@ namespace JalsaDex
                                 }
                                 graphicsPath.AddString(userControl2.Wingfonttext, font.FontFamily, (int)font.Style, (float)((int)font.Size), this.nwrec, format2);
                                 graphics.FillPath(brush12, graphicsPath);
+                                graphicsPath.Reset();
                                 graphicsPath.AddString(userControl2.Wingfonttext, font.FontFamily, (int)font.Style, (float)((int)font.Size), rectangle, format2);
                                 if (userControl2.toolbordercheck)
                                 {

@@ -498,10 +498,10 @@ namespace JalsaDex
 						{
 							LinearGradientBrush linearGradientBrush4 = new LinearGradientBrush(nwrec, color3, color4, item2._gradientangle);
 							LinearGradientBrush linearGradientBrush5 = new LinearGradientBrush(nwrec, item2.shdwcolr, item2.shdwcolr, item2._gradientangle);
-							// The path is not reset before the shadow string is added, so the
-							// shadow fill covers face and shadow together. The face is filled first,
-							// then face and shadow together in the shadow colour, and finally the
-							// face alone again in the face brush, so the face colour ends on top.
+							// The path is reset before the shadow string is added, so the shadow
+							// fill covers the shadow alone. The face is filled first, then the
+							// shadow in the shadow colour, and finally the face again in the face
+							// brush, so the face colour ends on top.
 							if (item2.shadowcheck)
 							{
 								graphicsPath2.Reset();
@@ -512,6 +512,7 @@ namespace JalsaDex
 								}
 								graphicsPath2.AddString(item2.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, nwrec, stringFormat2);
 								graphics.FillPath(linearGradientBrush4, graphicsPath2);
+								graphicsPath2.Reset();
 								graphicsPath2.AddString(item2.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, layoutRectangle7, stringFormat2);
 								if (item2.toolbordercheck)
 								{
@@ -557,6 +558,7 @@ namespace JalsaDex
 								}
 								graphicsPath2.AddString(item2.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, nwrec, stringFormat2);
 								graphics.FillPath(hatchBrush2, graphicsPath2);
+								graphicsPath2.Reset();
 								graphicsPath2.AddString(item2.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, layoutRectangle7, stringFormat2);
 								if (item2.toolbordercheck)
 								{
@@ -602,6 +604,7 @@ namespace JalsaDex
 								}
 								graphicsPath2.AddString(item2.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, nwrec, stringFormat2);
 								graphics.FillPath(linearGradientBrush6, graphicsPath2);
+								graphicsPath2.Reset();
 								graphicsPath2.AddString(item2.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, layoutRectangle7, stringFormat2);
 								if (item2.toolbordercheck)
 								{
@@ -648,6 +651,7 @@ namespace JalsaDex
 								}
 								graphicsPath2.AddString(item2.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, nwrec, stringFormat2);
 								graphics.FillPath(textureBrush, graphicsPath2);
+								graphicsPath2.Reset();
 								graphicsPath2.AddString(item2.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, layoutRectangle7, stringFormat2);
 								if (item2.toolbordercheck)
 								{

@@ -492,11 +492,10 @@ namespace JalsaDex
 							LinearGradientBrush linearGradientBrush3 = new LinearGradientBrush(nwrec, item.shdwcolr, item.shdwcolr, item._gradientangle);
 							if (item.shadowcheck)
 							{
-								// With a shadow, the path is not reset between AddString calls, so
-								// each fill covers every glyph added so far. The main text is
-								// filled first. The offset copy is then added, and the shadow
-								// brush fills both copies. The main text is added a third time and
-								// filled last, so it ends up above the shadow.
+								// With a shadow, the path is emptied before each AddString, so each
+								// fill covers only the glyph just added. The main text is filled
+								// first, then the offset copy in the shadow brush, and the main
+								// text again last, so it ends up above the shadow.
 								graphicsPath2.Reset();
 								if (item.Region != null)
 								{
@@ -505,6 +504,7 @@ namespace JalsaDex
 								}
 								graphicsPath2.AddString(item.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, nwrec, stringFormat2);
 								graphics.FillPath(linearGradientBrush2, graphicsPath2);
+								graphicsPath2.Reset();
 								graphicsPath2.AddString(item.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, rectangle, stringFormat2);
 								if (item.toolbordercheck)
 								{
@@ -550,6 +550,7 @@ namespace JalsaDex
 								}
 								graphicsPath2.AddString(item.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, nwrec, stringFormat2);
 								graphics.FillPath(hatchBrush2, graphicsPath2);
+								graphicsPath2.Reset();
 								graphicsPath2.AddString(item.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, rectangle, stringFormat2);
 								if (item.toolbordercheck)
 								{
@@ -595,6 +596,7 @@ namespace JalsaDex
 								}
 								graphicsPath2.AddString(item.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, nwrec, stringFormat2);
 								graphics.FillPath(linearGradientBrush2, graphicsPath2);
+								graphicsPath2.Reset();
 								graphicsPath2.AddString(item.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, rectangle, stringFormat2);
 								if (item.toolbordercheck)
 								{
@@ -641,6 +643,7 @@ namespace JalsaDex
 								}
 								graphicsPath2.AddString(item.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, nwrec, stringFormat2);
 								graphics.FillPath(textureBrush2, graphicsPath2);
+								graphicsPath2.Reset();
 								graphicsPath2.AddString(item.Wingfonttext, font.FontFamily, (int)font.Style, (int)font.Size, rectangle, stringFormat2);
 								if (item.toolbordercheck)
 								{

@@ -178,6 +178,30 @@ namespace JalsaDex.Tests
         }
 
         [Fact]
+        public void TheSidePreviewsPaintTheWholeShadowUnderAnUnfilledSymbol()
+        {
+            MainForm m = NewCard();
+            foreach (Panel preview in new[] { m.panel26, m.panel27, m.panel28, m.panel29 })
+            {
+                // A full block with no fill, its grey shadow 10 px to the right: in the middle the shadow shows through.
+                Wingdingsfont symbol = new Wingdingsfont("\u2588", FontFamily.GenericSansSerif.Name);
+                symbol.Wingfonttext = "\u2588";
+                symbol.Wingfontname = FontFamily.GenericSansSerif.Name;
+                symbol.Bounds = new Rectangle(40, 20, 120, 80);
+                symbol.shadowcheck = true;
+                symbol.dupshdw1 = 10;
+                symbol.shdwcolr = Color.Gray;
+                preview.Size = new Size(200, 120);
+                preview.Controls.Add(symbol);
+                Bitmap b = new Bitmap(200, 120);
+                using (Graphics g = Graphics.FromImage(b))
+                    typeof(MainForm).GetMethod(preview.Name + "_Paint", Any).Invoke(m, new object[] { preview, new PaintEventArgs(g, new Rectangle(0, 0, 200, 120)) });
+                preview.Controls.Clear();
+                Assert.Equal(Color.Gray.ToArgb(), b.GetPixel(100, 60).ToArgb());
+            }
+        }
+
+        [Fact]
         public void GrayTurnsTheSelectedPictureGray()
         {
             MainForm m = NewCard();
