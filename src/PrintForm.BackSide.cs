@@ -267,7 +267,9 @@ namespace JalsaDex
                 // earlier ones.
                 mainlist.Sort(new Comparison<Controls.UserControl2>(MyFunctions.sortMyInputs));
 
+                // An item that throws while it is drawn is passed over; the items after it are still drawn.
                 foreach (Controls.UserControl2 temp in mainlist)
+                try
                 {
                     GraphicsPath textPath = new GraphicsPath();
 
@@ -806,6 +808,9 @@ namespace JalsaDex
                     My_Graphics1.ResetTransform();
                     textPath.Dispose();
                     textPath = null;
+                }
+                catch (Exception)
+                {
                 }
                 mainlist.Clear();
             }

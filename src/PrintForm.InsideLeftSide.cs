@@ -222,7 +222,9 @@ namespace JalsaDex
 				this.mainlist.Sort(new Comparison<UserControl2>(MyFunctions.sortMyInputs));
 				using (List<UserControl2>.Enumerator enumerator = this.mainlist.GetEnumerator())
 				{
+					// An item that throws while it is drawn is passed over; the items after it are still drawn.
 					while (enumerator.MoveNext())
+					try
 					{
 						UserControl2 toolControl = enumerator.Current;
 						GraphicsPath toolPath = new GraphicsPath();
@@ -762,6 +764,9 @@ namespace JalsaDex
 						graphics.ResetTransform();
 						toolPath.Dispose();
 						toolPath = null;
+					}
+					catch (Exception)
+					{
 					}
 				}
 				this.mainlist.Clear();

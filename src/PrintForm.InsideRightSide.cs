@@ -14,9 +14,9 @@ namespace JalsaDex
         /// <summary>
         /// Renders one side onto My_Graphics at _NewPoint, scaled by X_Scaling and Y_Scaling in
         /// world units. When If_180_Rotate is set, every layer is turned 180 degrees about the
-        /// side's centre, so the side reads correctly after the card is folded. Any exception while
-        /// drawing the controls is swallowed, so a bad control ends the item loop quietly and the
-        /// border, cleanup and demo stamp still run.
+        /// side's centre, so the side reads correctly after the card is folded. A control that
+        /// throws while it is drawn is passed over, the rest are still drawn, and the border,
+        /// cleanup and demo stamp still run.
         /// </summary>
         private void MyPrint_Card_Funtion_Child_3(Graphics My_Graphics, Child3 Side, PointF _NewPoint, bool If_180_Rotate, Single X_Scaling, Single Y_Scaling)
         {
@@ -268,7 +268,9 @@ namespace JalsaDex
                 // mainlist is cleared when the loop finishes or when an exception ends it.
                 mainlist.Sort(new Comparison<JalsaDex.Controls.UserControl2>(MyFunctions.sortMyInputs));
 
+                // An item that throws while it is drawn is passed over; the items after it are still drawn.
                 foreach (JalsaDex.Controls.UserControl2 c_Object in mainlist)
+                try
                 {
                     GraphicsPath my_Graphics_Path_Rec = new GraphicsPath();
 
@@ -520,7 +522,7 @@ namespace JalsaDex
                         if (minwh != 0)
                             gerfont = new Font(c_Object.Wingfontname, minwh);
                         // Unlike shapes, the alpha here is not clamped below. A negative
-                        // transparency would make FromArgb throw, which the catch swallows.
+                        // transparency would make FromArgb throw, and the item is passed over.
                         fc = System.Drawing.Color.FromArgb(Math.Min(255, c_Object.transparency), c_Object.color1);
                         bc = System.Drawing.Color.FromArgb(Math.Min(255, c_Object.transparency), c_Object.color2);
                         if (c_Object.rotate > 0)
@@ -769,6 +771,9 @@ namespace JalsaDex
                     g.ResetTransform();
                     my_Graphics_Path_Rec.Dispose();
                     my_Graphics_Path_Rec = null;
+                }
+                catch (Exception)
+                {
                 }
                 mainlist.Clear();
 
